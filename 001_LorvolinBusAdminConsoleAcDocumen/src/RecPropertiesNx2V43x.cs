@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace Lorvolin.Bus.AdminConsole.AcDocument {
+    /********************************************************/
+    /*	ストレージ プロパティ管理 入出力クラス ( NX2V4.3.0x ) */
+    /********************************************************/
+    public class RecPropertiesNx2V43x : RecPropertiesCommonNx011 {
+        public RecPropertiesNx2V43x()
+            : base() {
+            // RecModel is set before Initialize() so that the call already sees this model code.
+            RecModel = 200;
+            Initialize();
+        }
+    }
+}

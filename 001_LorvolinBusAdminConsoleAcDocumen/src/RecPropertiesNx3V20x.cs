@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace Lorvolin.Bus.AdminConsole.AcDocument {
+    /********************************************************/
+    /*	ストレージ プロパティ管理 入出力クラス ( NX3V2.0.0x ) */
+    /********************************************************/
+    public class RecPropertiesNx3V20x : RecPropertiesCommonNx002 {
+        public RecPropertiesNx3V20x()
+            : base() {
+            // RecModel is set before Initialize() so that the call already sees this model code.
+            RecModel = 300;
+            Initialize();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace Lorvolin.Bus.AdminConsole.AcDocument {
+    /********************************************************/
+    /*	ストレージ プロパティ管理 入出力クラス ( NX3V2.4.0x ) */
+    /********************************************************/
+    public class RecPropertiesNx3V24x : RecPropertiesCommonNx005 {
+        public RecPropertiesNx3V24x()
+            : base() {
+            // RecModel is set before Initialize() so that the call already sees this model code.
+            RecModel = 300;
+            Initialize();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace Lorvolin.Bus.AdminConsole.AcDocument
+{
+    public class RecPropertiesNx4V30x : RecPropertiesCommonNx006
+    {
+        /// <summary>
+        /// RecModel is assigned before Initialize so the value is already in place when Initialize
+        /// runs.
+        /// </summary>
+        public RecPropertiesNx4V30x()
+        {
+            this.RecModel = 400;
+            this.Initialize();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// Carries only BaseData's members.
+    /// </summary>
+    [DataContract]
+    public class SvAreaClearSearchNtyData : BaseData
+    {
+        /// <summary>
+        /// Handler receives the BaseData fields only.
+        /// </summary>
+        public delegate void DelegateSvAreaClearSearchNtyEvent(SvAreaClearSearchNtyData data);
+
+    }
+}

@@ -1,0 +1,26 @@
+using System.Runtime.Serialization;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// Luminance request; the step travels beside BaseData's area fields.
+    /// </summary>
+    [DataContract]
+    public class SvCamLumiNtyData : BaseData
+    {
+        /// <summary>
+        /// DOWN 0, NORMAL 1, UP 2, END 3.
+        /// </summary>
+        public enum LumiType
+        {
+            DOWN,
+            NORMAL,	
+            UP,	
+            END	
+        }
+
+
+        public delegate void DelegateSvCamLumiNtyEvent(LumiType type, SvCamLumiNtyData data);
+
+    }
+}

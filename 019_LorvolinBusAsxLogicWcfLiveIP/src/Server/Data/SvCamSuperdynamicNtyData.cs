@@ -1,0 +1,24 @@
+using System.Runtime.Serialization;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// Super dynamic switch for the area in BaseData.
+    /// </summary>
+    [DataContract]
+    public class SvCamSuperdynamicNtyData : BaseData
+    {
+        /// <summary>
+        /// ON 0, OFF 1.
+        /// </summary>
+        public enum SuperdynamicType
+        {
+            ON,
+            OFF
+        }
+
+
+        public delegate void DelegateSvCamSuperdynamicNtyEvent(SuperdynamicType type, SvCamSuperdynamicNtyData data);
+
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
+{
+    /// <summary>
+    /// Fisheye control for one camera on one piece of equipment.
+    /// </summary>
+    [DataContract]
+    public class SvFisheyeCtlNtyData 
+    {
+        /// <summary>
+        /// The inline comments give each member's ordinal; keep them in step if members move.
+        /// </summary>
+        public enum FisheyeCtlDataType
+        {
+            REGISTRY_READ,          // ⇒ 0
+            REGISTRY_WRITE,         // ⇒ 1
+            CONTROL_DISPLAY,        // ⇒ 2
+            RECEIVE_CHANGE,         // ⇒ 3
+            DELETE_PLAYCROPLIST,    // ⇒ 4
+            SMOOTH_MOVE_START,      // ⇒ 5
+            SMOOTH_MOVE_END         // ⇒ 6
+        }
+        /// <summary>
+        /// Both ids start at -1 only when built locally; absent on the wire they become 0.
+        /// </summary>
+        [DataMember]
+        public Int32 cameraID = -1;
+        [DataMember]
+        public Int32 equipmentID = -1;
+
+        /// <summary>
+        /// Handler receives the control kind and the ids.
+        /// </summary>
+        public delegate void DelegateSvFisheyeCtlNtyEvent(FisheyeCtlDataType type, SvFisheyeCtlNtyData data);
+    }
+}
