@@ -19,6 +19,22 @@ namespace Lorvolin.Bus.AdminConsole.CameraDbSearch
         public const int idModelRecUnknown = 29999;
         public const int idModelSwitchAll = 109999;
 
+        /// 共通パターンのモデルID（t_models の汎用行：機種ごとの版が合わないときの読み替え先）
+        public enum ModelId
+        {
+            eMdlId_Recorder         = 20000,    ///< レコーダー共通
+            eMdlId_Encoder          = 30000,    ///< エンコーダ共通
+            eMdlId_Camera           = 50000,    ///< カメラ共通
+            eMdlId_PoeSwitch_SS     = 100000    ///< PoEスイッチ
+        }
+
+        /// DB上の対応可否（t_models.supported）
+        public enum ModelSupported
+        {
+            eModelSupported_Non     = 0,        ///< 非対応
+            eModelSupported_Sup     = 1         ///< 対応
+        }
+
         /// 対象モデル
         public enum ModelCode
         {
@@ -97,6 +113,9 @@ namespace Lorvolin.Bus.AdminConsole.CameraDbSearch
             eDataKind_QUALITY   =   1,
 
             eDataKind_FRAMERATE =   2,
+
+            eDataKind_Quality   = eDataKind_QUALITY,
+            eDataKind_Framerate = eDataKind_FRAMERATE,
         }
 
 
@@ -194,6 +213,18 @@ namespace Lorvolin.Bus.AdminConsole.CameraDbSearch
             // Audio
             IAudioRec                   = 282,  ///< オーディオ記録
             IMicCameraIP                = 283   ///< マイク付カメラIPアドレス
+        }
+
+        /// アイテムID（t_item_kind.id_item）：ItemID の別名で呼ばれるもの
+        public enum ItemId
+        {
+            eItemID_COMPRESS_TYPE   = ItemID.ICompressType     ///< 圧縮モード
+        }
+
+        /// 選択項目属性（ItemData.Attrib と比べる値）
+        public static class Attribute
+        {
+            public const int eAttribute_SEL  = (int)ItemAttrib.eItemAttrib_Select;     ///< セレクタ項目
         }
 
         public enum ItemAttrib

@@ -1,0 +1,44 @@
+namespace Lorvolin.Bus.AdminConsole.AcCommon
+{
+    /// <summary>
+    /// 管理ツールの機種・仕向け・状態の列挙。機種の列挙はカメラ機種 DB の t_models.enum_name が名前で指す。
+    /// </summary>
+    public static class SystemAdmin
+    {
+        /// <summary>機種の大分類</summary>
+        public enum ModelEnumType
+        {
+            MODEL_BK_CAMERA = 0,
+            MODEL_BK_RECORDER,
+            MODEL_BK_ENCODER,
+            MODEL_BK_DECODER,
+            MODEL_MNO_SWITCH,
+            MODEL_ENUM_MAX,
+        }
+
+        /// <summary>カメラ（エンコーダ・マイクを含む）機種</summary>
+        public enum ModelCamera
+        {
+            MODEL_CAM_UNKNOWN = 0,
+            MODEL_CAM_BOX_HD,
+            MODEL_CAM_DOME_4K,
+            MODEL_CAM_FISHEYE,
+        }
+
+        /// <summary>レコーダー機種</summary>
+        public enum ModelRecorder
+        {
+            MODEL_REC_UNKNOWN = 0,
+            MODEL_REC_NX100,
+            MODEL_REC_NX200,
+            MODEL_REC_NX300,
+            MODEL_REC_NX400,
+        }
+
+        /// <summary>スイッチ機種</summary>
+        public enum ModelMNO
+        {
+            MODEL_MNO_UNKNOWN = 0,
+        }
+    }
+}
