@@ -1,0 +1,114 @@
+using System.Collections.Generic;
+
+using Lorvolin.Bus.AdminConsole.AcCommon;
+
+namespace Lorvolin.Bus.AdminConsole.AcFileIO
+{
+    /// <summary>
+    /// NX 系 V4.3x の設定ファイル：RecPropertiesNx?V43x のキーを世代の順に並べた項目表。
+    /// 機種ごとに登録カメラ数（と NX100 のパーティションのカメラ列数）だけが違う。
+    /// </summary>
+    public abstract class DataFileNx43x : DataFileCtrl
+    {
+        private const int CAM_GROUP = 8;
+        private const int USERS = 32;
+        private const int STATIC_ROUTES = 20;
+        private const int CAM_DETECT = 192;
+        private const int EXTRA_ALARMS = 8;
+
+        /// <summary>登録カメラ数</summary>
+        protected abstract int RegCamera { get; }
+
+        /// <summary>ユーザ別カメラパーティションのカメラ列数</summary>
+        protected virtual int PartitionCameras
+        {
+            get { return RegCamera; }
+        }
+
+        protected override List<DataItem> CreateItems()
+        {
+            return new List<DataItem>
+            {
+                // 第 1 世代
+                new DataItem(853, ItemType.Int, 0, 0, 4),       // カメラ台数
+                new DataItem(533, ItemType.Int, 0, 0, 4),       // イベント時メインモニタスポット
+                new DataItem(569, ItemType.Int, 0, 0, 4),       // ライブ表示モード
+                new DataItem(604, ItemType.Int, 0, 0, 4),       // DDNS
+                new DataItem(669, ItemType.Int, 1, 0, 4),       // 始動監視(管理ユーザ)
+                new DataItem(674, ItemType.Int, USERS, 0, 4),   // 始動監視(運用ユーザ)
+                new DataItem(944, ItemType.Int, 0, 0, 4),       // メインモニタシーケンス
+                // 第 3 世代：カメラ認証モード、スタティックルート
+                new DataItem(1003, ItemType.Int, CAM_GROUP * RegCamera, 0, 4),
+                new DataItem(1004, ItemType.Int, STATIC_ROUTES, 0, 4),
+                new DataItem(1005, ItemType.Bytes, STATIC_ROUTES, 0, 4),
+                new DataItem(1006, ItemType.Bytes, STATIC_ROUTES, 0, 4),
+                new DataItem(1007, ItemType.Bytes, STATIC_ROUTES, 0, 4),
+                // 第 4 世代：ユーザ別カメラパーティション
+                new DataItem(1008, ItemType.Int, USERS, 0, 4),
+                new DataItem(1009, ItemType.Int, USERS, PartitionCameras, 4),
+                new DataItem(1010, ItemType.Int, 1, 0, 4),
+                // 第 5 世代：緊急録画、縦横比維持、高画質再生
+                new DataItem(1012, ItemType.Int, 0, 0, 4),
+                new DataItem(1013, ItemType.Int, 0, 0, 4),
+                new DataItem(1014, ItemType.Int, 0, 0, 4),
+                // 第 6 世代：ストリーム 2 無効、代替カメラ
+                new DataItem(1016, ItemType.Int, 0, 0, 4),
+                new DataItem(1017, ItemType.Int, CAM_DETECT, 0, 4),
+                // 第 7 世代：SNMP 拡張
+                new DataItem(1018, ItemType.Int, 0, 0, 4),
+                new DataItem(1019, ItemType.Int, 0, 0, 4),
+                new DataItem(1020, ItemType.Int, 0, 0, 4),
+                new DataItem(1021, ItemType.String, 0, 0, 32),
+                new DataItem(1022, ItemType.String, 0, 0, 32),
+                // 第 8 世代：プライバシー、拡張アラーム
+                new DataItem(1023, ItemType.Int, CAM_DETECT, 0, 4),
+                new DataItem(1024, ItemType.Int, CAM_DETECT, 0, 4),
+                new DataItem(1025, ItemType.Int, 0, 0, 4),
+                new DataItem(1026, ItemType.String, EXTRA_ALARMS, 0, 64),
+                new DataItem(1027, ItemType.Int, EXTRA_ALARMS, 0, 4),
+                // 第 9～11 世代
+                new DataItem(1028, ItemType.Int, 8, 0, 4),      // P-CTLS Version
+                new DataItem(1029, ItemType.Int, 0, 0, 4),      // PoE エラー検知
+                new DataItem(1030, ItemType.Int, 0, 0, 4),      // SNMP サブネットのみ
+                new DataItem(1031, ItemType.Int, 0, 0, 4),      // ONVIF イベント録画延長
+            };
+        }
+
+        /// <summary>設定ファイルの項目を並べる（BinaryConvert のテキスト変換用）。</summary>
+        public int LoadBinNx4(string path, out List<RecStructData> list, string modelName)
+        {
+            list = new List<RecStructData>();
+            if (modelName != ModelName)
+            {
+                return (int)RetValErr.eErrDetails.ErrModel;
+            }
+            return (int)LoadDetail(1, path, null, list);
+        }
+    }
+
+    public class DataFileNx40v43x : DataFileNx43x
+    {
+        public override string ModelName { get { return "NX400"; } }
+        protected override int RegCamera { get { return 128; } }
+    }
+
+    public class DataFileNx30v43x : DataFileNx43x
+    {
+        public override string ModelName { get { return "NX300"; } }
+        protected override int RegCamera { get { return 32; } }
+    }
+
+    public class DataFileNx20v43x : DataFileNx43x
+    {
+        public override string ModelName { get { return "NX200"; } }
+        protected override int RegCamera { get { return 32; } }
+    }
+
+    public class DataFileNx10v43x : DataFileNx43x
+    {
+        public override string ModelName { get { return "NX100"; } }
+        protected override int RegCamera { get { return 32; } }
+        // NX100 のパーティションは 16 カメラ列
+        protected override int PartitionCameras { get { return 16; } }
+    }
+}
