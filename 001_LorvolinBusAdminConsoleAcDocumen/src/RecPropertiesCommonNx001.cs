@@ -81,7 +81,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 			Hashtable htStart = new Hashtable();
 			for (int cam = 1; cam <= 32; cam++)
 			{
-				htStart.Add(cam, m_wordCtrl.GetWord(4000951 + cam));
+				htStart.Add(cam, cam.ToString());
 			}
 			m_tblStrings.Add(669, htStart);
 			m_tblStrings.Add(674, htStart);

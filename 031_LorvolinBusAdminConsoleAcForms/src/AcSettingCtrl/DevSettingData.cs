@@ -5,14 +5,18 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
     /// </summary>
     public class DevSettingData
     {
-        /// <summary>CGI の種類（t_category.cgi_kind が名前で指す）</summary>
+        /// <summary>CGI の種類（t_category.cate_enum が名前で指す。値はカテゴリ ID）</summary>
         public enum eCGIKinds
         {
             eCGI_None = 0,
-            eCGI_SetProduct,
-            eCGI_SetImage,
-            eCGI_SetNetwork,
-            eCGI_SetTime,
+            eCGI_set_basic = 3,
+            eCGI_set_imgmode = 5,
+            eCGI_set_jpeg = 6,
+            eCGI_set_h264 = 7,
+            eCGI_set_h264_2 = 8,
+            eCGI_set_stream = 11,
+            eCGI_time = 17,
+            eCGI_set_audio = 27,
         }
 
         /// <summary>機器プロパティ（t_item_kind.dev_property が名前で指す）</summary>
