@@ -7,7 +7,6 @@ using System.Reflection;
 using System.IO;
 using System.Management;
 using Microsoft.VisualBasic.Devices;
-using Lorvolin.Bus.Asx.FW.Common.Models;
 
 namespace Lorvolin.Bus.Asx.FW.Common
 {

@@ -12,19 +12,11 @@ using System.Windows.Threading;
 using System.Windows.Markup;
 
 
-using Lorvolin.Bus.Asx.ProxyForm;
-using Lorvolin.Bus.Asx.FW.FormLib;
 
-using Lorvolin.Bus.Asx.LogonMenuTool.LogonTool;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.ASXCommonLib;
 
-using Lorvolin.Bus.Asx.Data;
 
-using Lorvolin.Comp.AsEK.Util;
-using Lorvolin.Comp.AsEK.Syr;
-using Asx.Logic.UserInfo.UserInfo.Common;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
 
 namespace Lorvolin.Bus.Asx.FW.Common

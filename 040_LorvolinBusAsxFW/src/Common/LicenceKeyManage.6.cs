@@ -10,20 +10,13 @@ using System.Net.NetworkInformation;
 
 using System.Globalization;
 
-using LicenceRemoteObject;          // ライセンス制御リモート用参照
+using Lorvolin.Bus.Asx.Logic.LicenceRemoteObject;         // ライセンス制御リモート用参照
 using Microsoft.Win32;
 
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 
-using Lorvolin.Bus.Asx.FW.NotifyLib;
-using Lorvolin.Bus.Asx.FW.XmlLib;
-using Lorvolin.Bus.Asx.FW.MessageLib;
-using Lorvolin.Bus.Asx.FW.CommonLib;
-using Lorvolin.Bus.Asx.FW.NetLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.CLSXmlCommonLib;
-using Lorvolin.Bus.Asx.FW.CLSXmlVersionLib;
 
 namespace Lorvolin.Bus.Asx.FW.Common
 {

@@ -1,5 +1,3 @@
-using Lorvolin.ASE.Common;
-using Lorvolin.ASE.Interface;
 using System;
 using System.IO;
 using System.Linq;
