@@ -478,7 +478,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             else
             {
                 //それ以外のプロセス名
-                RegistryPlugin.GetPluginInfo(out pathData);
+                RegistryPlugin.GetPluginInfo(ref pathData);
             }
 
             //アドオン名でソート

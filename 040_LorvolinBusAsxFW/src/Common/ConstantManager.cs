@@ -474,7 +474,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             // Load前の状態に
             XmlNodeList constantNodes =
-                this._reader.Clone().GetElementsByTagName("constant");
+                ((XmlDocument)this._reader.Clone()).GetElementsByTagName("constant");
 
             // 定数定義 取り出し
             for (int i = 0; i < constantNodes.Count; i++)
@@ -1331,7 +1331,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
             string path = Assembly.GetExecutingAssembly().Location;
 
             // ファイル名取り除く
-            int pos1 = path.LastIndexOf('\\');
+            int pos1 = path.LastIndexOfAny(new[] { '\\', '/' }); // Mono on Linux: the path's separator is '/'
             // Cuts the path at the last backslash, leaving the folder without a trailing
             // separator. That is why every caller adds its own leading backslash.
             path = path.Substring(0, pos1);
@@ -1421,6 +1421,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
         private void GetOSVersion()
         {
             int[] osInfomation = new int[3];
+            // Mono has no WMI (NotImplementedException): there the host's version stands for Win32_OperatingSystem.Version.
+            if (Type.GetType("Mono.Runtime") != null) { Version v = Environment.OSVersion.Version; _osVersion = new[] { v.Major, v.Minor, v.Build }; return; }
             ManagementClass managementClass = new ManagementClass("Win32_OperatingSystem");
             ManagementObjectCollection managementObjectCollection = managementClass.GetInstances();
             try

@@ -141,6 +141,7 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
                         AsEKManager asEKM = new AsEKManager();
                         command.CommandText = "ATTACH [" + Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Lorvolin\ASM300\db\asuserdb.db] AS db2 KEY @asEK;";
                         command.CommandText += "create temporary trigger TRG_DELETE_USER AFTER DELETE on T_MUSER begin   delete from T_MUSER2 where     USER_SEQ = old.USER_SEQ;end;";
+                        command.CommandText = command.CommandText.Replace('\\', System.IO.Path.DirectorySeparatorChar); // Mono on Linux: ATTACH opens the path as written
                         command.Parameters.AddWithValue("@asEK", asEKM.getAsEK());
                         command.ExecuteNonQuery();
                     }
@@ -154,6 +155,7 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
                     {
                         command.CommandText = "ATTACH [" + Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Lorvolin\ASM300\db\asloginfo.db] AS db3;
                                            ATTACH [" + Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Lorvolin\ASM300\db\asalarmlog.db] AS db4;";
+                        command.CommandText = command.CommandText.Replace('\\', System.IO.Path.DirectorySeparatorChar); // Mono on Linux: ATTACH opens the path as written
                         command.ExecuteNonQuery();
                     }
                 }
