@@ -87,6 +87,25 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         /// <summary>prop の値を設定ファイルに書く。</summary>
         public virtual bool Save(int fileKind, string path, RecProperties prop)
         {
+            byte[] data = Serialize(prop);
+            if (data == null)
+            {
+                return false;
+            }
+            try
+            {
+                File.WriteAllBytes(path, data);
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>prop の値をファイルの形式に並べる。読めない項目があれば null。</summary>
+        protected byte[] Serialize(RecProperties prop)
+        {
             using (MemoryStream ms = new MemoryStream())
             using (BinaryWriter writer = new BinaryWriter(ms))
             {
@@ -103,32 +122,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         {
                             if (!WriteValue(writer, item, i, j, prop))
                             {
-                                return false;
+                                return null;
                             }
                         }
                     }
                 }
                 writer.Flush();
-                try
-                {
-                    File.WriteAllBytes(path, ms.ToArray());
-                }
-                catch (IOException)
-                {
-                    return false;
-                }
-                catch (UnauthorizedAccessException)
-                {
-                    return false;
-                }
+                return ms.ToArray();
             }
-            return true;
         }
 
         /// <summary>
         /// 設定ファイルを読む。prop が null でなければ値を設定し、list が null でなければ項目を並べる。
         /// </summary>
-        protected RetValErr.eErrDetails LoadDetail(int fileKind, string path, RecProperties prop, List<RecStructData> list)
+        protected internal RetValErr.eErrDetails LoadDetail(int fileKind, string path, RecProperties prop, List<RecStructData> list)
         {
             byte[] data;
             try
