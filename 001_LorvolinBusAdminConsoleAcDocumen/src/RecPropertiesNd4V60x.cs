@@ -2,7 +2,6 @@
 using System.Collections ;
 using System.Data.SqlClient ;
 
-using Lorvolin.Bus.AdminConsole.AcCommon ;
 
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {

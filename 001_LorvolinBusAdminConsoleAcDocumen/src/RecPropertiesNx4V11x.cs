@@ -1,5 +1,3 @@
-using Lorvolin.Bus.AdminConsole.AcCommon;
-
 namespace Lorvolin.Bus.AdminConsole.AcDocument
 {
     /// <summary>
