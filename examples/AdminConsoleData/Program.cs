@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+using Lorvolin.Bus.AdminConsole.AcCommon;
+using Lorvolin.Bus.AdminConsole.AcDocument;
+using Lorvolin.Bus.AdminConsole.AcFileIO;
+using Lorvolin.Bus.AdminConsole.CameraDbSearch;
+using Lorvolin.Bus.AdminConsole.dbAccess;
+
+/// <summary>
+/// Drives the admin console's data parts as their tools do: the camera-model database
+/// (search a model, list its setting items, compute a zone's bitrate) and a recorder's
+/// settings file (set a value, save, load it back).
+/// Usage: mono AdminConsoleData.exe [model name] [version] [settings file]
+/// </summary>
+internal static class Program
+{
+    private static int Main(string[] args)
+    {
+        string modelName = args.Length > 0 ? args[0] : "LV-C400";
+        string version = args.Length > 1 ? args[1] : "1.10";
+        string binPath = args.Length > 2 ? args[2] : Path.Combine(Path.GetTempPath(), "nx400.bin");
+
+        SharedInstance.Wording = new WordingCtrl();
+        SharedInstance.Wording.LoadFile((int)SharedInstance.Language, new[] { Path.Combine(SharedInstance.DataPath, "words_Common.csv") });
+
+        DBMemAccess db = new DBMemAccess();
+        if (db.ExecFromFile(Path.Combine(SharedInstance.DataPath, "CameraModel.sql")) != 0)
+        {
+            Console.WriteLine("camera-model database script not found or broken");
+            return 1;
+        }
+        foreach (MdlSrchInfo info in dbUtility.getSTCamModelData(db))
+        {
+            Console.WriteLine("supported camera: {0} (id {1})", info.ModelName, info.ModelId);
+        }
+        MdlSrchInfo model = dbUtility.searchModelId(db, modelName, version);
+        Console.WriteLine("{0} {1}: model id {2}, version id {3}", modelName, version, model.ModelId, model.VersionId);
+        Dictionary<int, ItemData> items = dbUtility.getModelItemData(db, new List<int> { 265, 58, 60, 62, 272, 282 }, model.ModelId, model.VersionId);
+        foreach (KeyValuePair<int, ItemData> item in items)
+        {
+            List<string> choices = item.Value.Data.ConvertAll(d => d.cgiValue);
+            Console.WriteLine("  item {0}: {1} of [{2}]", item.Key, item.Value.cgiValue, string.Join(", ", choices));
+        }
+        Console.WriteLine("zone bitrate: {0} kbps", CapacityCalc.CalcZoneBitrate(model, items));
+
+        RecProperties prop = new RecPropertiesNx4V43x();
+        prop.SetValue(1003, 0, 1);
+        DataFileCtrl file = new DataFileNx40v43x();
+        Console.WriteLine("saved {0}: {1}", binPath, file.Save(1, binPath, prop));
+        RecProperties loaded = new RecPropertiesNx4V43x();
+        int authMode = -1;
+        Console.WriteLine("loaded: {0}", file.Load(1, binPath, loaded));
+        loaded.GetValue(1003, 0, ref authMode);
+        Console.WriteLine("camera 1 sign-in mode: {0} ({1})", authMode, loaded.GetString(1003, authMode));
+        return 0;
+    }
+}
