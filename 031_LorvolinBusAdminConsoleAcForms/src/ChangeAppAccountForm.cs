@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
+using static Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 namespace Lorvolin.Bus.AdminConsole.AcForms
 {

@@ -4,7 +4,7 @@ using System.Threading;
 using System.IO;
 
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
+using static Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 namespace Lorvolin.Bus.AdminConsole.AcForms
 {

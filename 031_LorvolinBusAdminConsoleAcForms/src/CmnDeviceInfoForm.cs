@@ -4,7 +4,7 @@ using System.Net;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
+using static Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 
 namespace Lorvolin.Bus.AdminConsole.AcForms

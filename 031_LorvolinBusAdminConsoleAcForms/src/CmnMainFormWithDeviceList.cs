@@ -1,5 +1,5 @@
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
+using static Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 using Lorvolin.Bus.AdminConsole.AcProtocol;
 using System;
 using System.Net;

@@ -1,5 +1,5 @@
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
+using static Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 
 namespace Lorvolin.Bus.AdminConsole.AcForms

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Threading;
-using CmnDefine;
+using static Lorvolin.Bus.AdminConsole.AcForms.CmnDefine;
 
 namespace Lorvolin.Bus.AdminConsole.AcForms
 {

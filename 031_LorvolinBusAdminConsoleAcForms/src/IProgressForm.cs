@@ -1,5 +1,5 @@
 using System;
-using CmnDefine;
+using static Lorvolin.Bus.AdminConsole.AcForms.CmnDefine;
 
 namespace Lorvolin.Bus.AdminConsole.AcForms
 {

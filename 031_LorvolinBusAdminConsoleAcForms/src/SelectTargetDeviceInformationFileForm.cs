@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using CmnDefine;
-using CmnLib;
-using Lorvolin.Bus.AdminConsole.CmnUtil;
+using static Lorvolin.Bus.AdminConsole.AcForms.CmnDefine;
 
 namespace Lorvolin.Bus.AdminConsole.AcForms
 {

@@ -1,5 +1,4 @@
 using AcForms;
-using Lorvolin.Bus.AdminConsole.AcControl;
 
 namespace Lorvolin.Bus.AdminConsole.AcForms
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Lorvolin.Bus.AdminConsole.AcControl;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using AcForms.Properties;
 using Lorvolin.Bus.AdminConsole.AcCommon;

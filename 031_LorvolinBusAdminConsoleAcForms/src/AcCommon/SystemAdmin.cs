@@ -40,5 +40,50 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         {
             MODEL_MNO_UNKNOWN = 0,
         }
+
+        /// <summary>機器の種類（DeviceInfoBasic.DevType の値）。呼び出し側の綴りは同じ値の別名。</summary>
+        public enum eSaDeviceKinds
+        {
+            None = -1,
+            Recorder = 0,
+            DEV_TYPE_RECORDER = Recorder,
+            Camera = 1,
+            Encoder = 2,
+            Decorder = 3,
+            PP20 = 4,
+        }
+
+        /// <summary>レコーダーの機種番号（eSaDeviceKinds.Recorder の ModelNo）</summary>
+        public enum eSaDevModelNo
+        {
+            REC_DMR_XE300 = 10,
+        }
+
+        /// <summary>進捗画面・Ping 結果の機器状態</summary>
+        public enum eProgressDeviceStates
+        {
+            Start = 0,
+            End,
+            STATE_ONLINE,
+            STATE_OFFLINE,
+        }
+
+        /// <summary>仕向け。呼び出し側の綴りは同じ値の別名。</summary>
+        public enum CountryDestinationTypes
+        {
+            None = 0,
+            Japan = 1,
+            Dest_Japan = Japan,
+            NorthAmerica = 2,
+            DEST_USA = NorthAmerica,
+            EU = 3,
+            Pal = EU,
+            China = 4,
+            Dest_China = China,
+            HotelChina = 5,
+            General = 6,
+            Generic = General,
+            DEBUG = 99,
+        }
     }
 }
