@@ -7,7 +7,6 @@ using System.IO;
 using System.Windows;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.CameraLib;
 
 namespace Lorvolin.Bus.Asx.FW.Common
 {

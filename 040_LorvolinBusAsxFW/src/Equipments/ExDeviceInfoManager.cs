@@ -211,8 +211,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         public static string GetAssemblyPath()
         {
             string assemblyPath = Assembly.GetExecutingAssembly().Location;
-            // Everything after the last backslash is dropped, e.g. C:\app\Fw.dll gives C:\app.
-            int lastSplit = assemblyPath.LastIndexOf('\\');
+            // Everything after the last separator is dropped, e.g. C:\app\Fw.dll gives C:\app (the host's separator: Mono on Linux uses '/').
+            int lastSplit = assemblyPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             return assemblyPath.Substring(0, lastSplit);
         }
         ///  -----------------------------------------------------------

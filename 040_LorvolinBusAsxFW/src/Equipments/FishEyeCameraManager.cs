@@ -460,7 +460,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         public static string GetAssemblyPath()
         {
             string assemblyPath = Assembly.GetExecutingAssembly().Location;
-            int lastSplit = assemblyPath.LastIndexOf('\\');
+            // Cut at the host's separator: under Mono on Linux the path holds no backslash.
+            int lastSplit = assemblyPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             return assemblyPath.Substring(0, lastSplit);
         }
         ///  -----------------------------------------------------------
