@@ -155,6 +155,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             ProductLiteDemo = 6,
             ProductLite = 7,
             ProductCAL = 8,
+            DEMO = Demo,
+            VPM = 9,
+            VPM_SF = 10,
+            VPMPLUS = 11,
         }
 
         public enum ReportingSubset

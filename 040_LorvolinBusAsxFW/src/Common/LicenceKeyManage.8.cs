@@ -99,6 +99,30 @@ namespace Lorvolin.Bus.Asx.FW.Common
 			GXD300Control, // #GXD300
 			ExternalConnection,
 			Plugin,
+			MIKAMI_COMPATIBLE = Mikami,
+			PCMOR = PcMor,
+			FaceDetect,
+			FaceDetection = FaceDetect,
+			FACEDETECTER = FaceDetect,
+			Swivel,
+			SwivelCamera = Swivel,
+			FMPanel,
+			FMP = FMPanel,
+			FaceMatching,
+			MOBI_HOTT_OPTION,
+			CMSwitcherMode,
+			IPREC,
+			VIEVENT,
+			FullFunction,
+			FUNC_KOBANACAPBACK,
+			SERVER_LICENSE,
+			PcMorMAX12Screen,
+			PARTICULAR_PERSON_SEARCH,
+			OptOneRingSystem,
+			ObjectView,
+			LandMarkFlash,
+			LandMarkFlash4B,
+			EZMonitor,
 		}
 
 		//各小売機の機能にあわせて追加する
@@ -110,6 +134,23 @@ namespace Lorvolin.Bus.Asx.FW.Common
 			DG_ASE203 = 801,
 			DG_ASE204 = 817,
 			DG_ASE250 = 1042,
+			WV_ASM200E = (int)RetailModelCodeEurope.WV_ASM200E,
+			WV_ASM200_CH = (int)RetailModelCodeChina.WV_ASM200CH,
+			WV_ASM200W = (int)RetailModelCodeAmericaWeb.WV_ASM200PW,
+			WV_ASM300R = (int)RetailModelCodeAmerica.WV_ASM300R,
+			WV_ASM300W = (int)RetailModelCodeAmericaWeb.WV_ASM300W,
+			WV_ASM30W = (int)RetailModelCodeAmericaWeb.WV_ASM30W,
+			WV_ASM300_CH = (int)RetailModelCodeChina.WV_ASM300CH,
+			WV_ASE202 = (int)RetailModelCodeAmerica.WV_ASE202P,
+			WV_ASE203 = (int)RetailModelCodeAmerica.WV_ASE203P,
+			WV_ASE204 = (int)RetailModelCodeAmerica.WV_ASE204P,
+			WV_ASE202E = (int)RetailModelCodeEurope.WV_ASE202E,
+			WV_ASE203E = (int)RetailModelCodeEurope.WV_ASE203E,
+			WV_ASE204E = (int)RetailModelCodeEurope.WV_ASE204E,
+			WV_ASE202_CH = (int)RetailModelCodeChina.WV_ASE202CH,
+			WV_ASE203_CH = (int)RetailModelCodeChina.WV_ASE203CH,
+			WV_ASE204_CH = (int)RetailModelCodeChina.WV_ASE204CH,
+			WV_ASE205_CH = (int)RetailModelCodeChina.WV_ASE205CH,
 		}
 
 		public enum RetailModelCodeAmerica
@@ -180,6 +221,16 @@ namespace Lorvolin.Bus.Asx.FW.Common
 			WV_ASE231 = 1057,
 			WV_ASE231W = 1058,
 			WV_ASE232W = 1059,		//ASM232W #NVR-00132
+			WV_ASE307W = 852,
+			Z_ASE250 = (int)RetailModelCodeJapan.DG_ASE250,
+			Z_ASE251W = WV_ASE251W,
+			WJ_NXC05W = WV_ASM300CAL,
+			// DG codes of the global table: region digit 0 (the Japan table holds the DG codes with digit 1)
+			DG_ASM200 = 0x200,
+			DG_ASM20 = 0x210,
+			DG_ASE202 = 0x310,
+			DG_ASE203 = 0x320,
+			DG_ASE204 = 0x330,
 
 		}
 
@@ -200,6 +251,18 @@ namespace Lorvolin.Bus.Asx.FW.Common
 			MIKAMI = 0x9001,
 			ASE333W = 0x0461, //ASE333W #NVR-00063
 			ASE231 = 0x9009,
+			DG_ASM200 = ASM200,
+			DG_ASM20 = ASM20,
+			DG_ASM300 = ASM300,
+			DG_ASM30 = ASM30,
+			DG_ASE202 = ASE202,
+			DG_ASE204 = ASE204,
+			WV_ASE205 = ASE205,
+			WV_ASE231 = ASE231,
+			WV_ASE232W = ASE232,
+			Z_ASE250 = ASE250,
+			Z_ASE251W = ASE251,
+			WV_ASE333W = ASE333W,
 		}
 
 		// 各レジストリ設定用
