@@ -1019,11 +1019,11 @@ namespace Lorvolin.Bus.Asx.FW.Common
 				/*** レジストリを開く ***/
 				if (selectKey)
 				{
-					// With selectKey set, paths containing "Marnosys" or "ClientsInfo" go through
+					// With selectKey set, paths containing "Dradelin" or "ClientsInfo" go through
 					// RegHide with "SOFTWARE\" and "Wow6432Node\" removed. Other paths are opened
 					// under LocalMachine as given. With selectKey false the value is read from
 					// CurrentUser.
-					if ((pass.Contains("Marnosys")) || (pass.Contains("ClientsInfo")))
+					if ((pass.Contains("Dradelin")) || (pass.Contains("ClientsInfo")))
 					{
 						pass = pass.Replace("SOFTWARE\\", "");
 						pass = pass.Replace("Wow6432Node\\", "");
@@ -1127,7 +1127,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 				{
 					// The same RegHide path selection as the read, so a value written here is read
 					// back through the same route.
-					if ((pass.Contains("Marnosys")) || (pass.Contains("ClientsInfo")))
+					if ((pass.Contains("Dradelin")) || (pass.Contains("ClientsInfo")))
 					{
 						pass = pass.Replace("SOFTWARE\\", "");
 						pass = pass.Replace("Wow6432Node\\", "");
@@ -1235,7 +1235,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 				/*** レジストリを開く ***/
 				if (selectKey)
 				{
-					if ((pass.Contains("Marnosys")) || (pass.Contains("ClientsInfo")))
+					if ((pass.Contains("Dradelin")) || (pass.Contains("ClientsInfo")))
 					{
 						pass = pass.Replace("SOFTWARE\\", "");
 						pass = pass.Replace("Wow6432Node\\", "");

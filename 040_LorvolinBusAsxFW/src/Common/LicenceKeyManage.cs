@@ -367,9 +367,11 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 // A channel may be registered only once per application domain, and a second
                 // RegisterChannel throws. The lookup uses the default name that IpcClientChannel
                 // registers under.
-                if (ChannelServices.GetChannel("ipc client") == null)
+                // Mono names this channel "unix", not "ipc client", and can't secure it.
+                IpcClientChannel clientChannel = new IpcClientChannel();
+                if (ChannelServices.GetChannel(clientChannel.ChannelName) == null)
                 {
-                    ChannelServices.RegisterChannel(new IpcClientChannel(), true);
+                    ChannelServices.RegisterChannel(clientChannel, Type.GetType("Mono.Runtime") == null);
                 }
                 // Activator.GetObject only builds a proxy and does not contact the service. An
                 // unreachable service surfaces on the first ReadKey or Call, which is why every
