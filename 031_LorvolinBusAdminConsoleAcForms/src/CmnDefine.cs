@@ -62,6 +62,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         public enum ProgressFormStyle
         {
             Standard = 0,
+            Normal = Standard,
             Extra1,
             Extra2,
             Extra3,

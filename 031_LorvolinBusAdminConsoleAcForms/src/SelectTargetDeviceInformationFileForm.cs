@@ -106,7 +106,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.cmbFileType = new CmnDefine.ComboBoxExt();
+			this.cmbFileType = new ComboBoxExt();
 			this.txtFolderOrFile = new System.Windows.Forms.TextBox();
 			this.btnBrowse = new System.Windows.Forms.Button();
 			this.btnLoad = new System.Windows.Forms.Button();

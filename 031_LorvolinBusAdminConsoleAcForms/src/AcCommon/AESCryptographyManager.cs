@@ -1,61 +1,28 @@
-using System;
-using System.Security.Cryptography;
-using System.Text;
-
 using Lorvolin.Bus.AdminConsole.AcForms;
 
 namespace Lorvolin.Bus.AdminConsole.AcCommon
 {
     /// <summary>
-    /// ツールのアカウント情報（.cif）の暗号化：AES-256-CBC、鍵は CmnDefine.ENC_SYSTEMADMIN_USERACCT_KEY と鍵番号の
-    /// SHA-256。暗号文は先頭 16 バイトの IV に続けて Base64 にする。
+    /// ツールのアカウント情報（.cif）の暗号化：鍵文字列は CmnDefine.ENC_SYSTEMADMIN_USERACCT_KEY に鍵番号を付けたもの
+    /// （CryptographyCtrl）。
     /// </summary>
     public class AESCryptographyManager
     {
-        private readonly byte[] m_key;
+        private readonly string m_key;
 
         public AESCryptographyManager(int keyNo)
         {
-            using (SHA256 sha = SHA256.Create())
-            {
-                m_key = sha.ComputeHash(Encoding.UTF8.GetBytes(CmnDefine.ENC_SYSTEMADMIN_USERACCT_KEY + keyNo));
-            }
+            m_key = CmnDefine.ENC_SYSTEMADMIN_USERACCT_KEY + keyNo;
         }
 
         public string Encode(string plain)
         {
-            using (Aes aes = Aes.Create())
-            {
-                aes.Key = m_key;
-                aes.GenerateIV();
-                byte[] data = Encoding.UTF8.GetBytes(plain);
-                byte[] cipher;
-                using (ICryptoTransform enc = aes.CreateEncryptor())
-                {
-                    cipher = enc.TransformFinalBlock(data, 0, data.Length);
-                }
-                byte[] all = new byte[aes.IV.Length + cipher.Length];
-                Buffer.BlockCopy(aes.IV, 0, all, 0, aes.IV.Length);
-                Buffer.BlockCopy(cipher, 0, all, aes.IV.Length, cipher.Length);
-                return Convert.ToBase64String(all);
-            }
+            return CryptographyCtrl.Encode(m_key, plain);
         }
 
         public string Decode(string encoded)
         {
-            byte[] all = Convert.FromBase64String(encoded);
-            using (Aes aes = Aes.Create())
-            {
-                aes.Key = m_key;
-                byte[] iv = new byte[16];
-                Buffer.BlockCopy(all, 0, iv, 0, iv.Length);
-                aes.IV = iv;
-                using (ICryptoTransform dec = aes.CreateDecryptor())
-                {
-                    byte[] plain = dec.TransformFinalBlock(all, iv.Length, all.Length - iv.Length);
-                    return Encoding.UTF8.GetString(plain);
-                }
-            }
+            return CryptographyCtrl.Decode(m_key, encoded);
         }
     }
 }

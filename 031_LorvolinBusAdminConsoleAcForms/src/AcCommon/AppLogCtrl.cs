@@ -20,6 +20,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
 
         public string FileName { get; set; } = "AppLog.txt";
 
+        /// <summary>1 行の文（エラー扱い）</summary>
+        public void Write(string message)
+        {
+            Write(LogLevel.Error, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, message, string.Empty);
+        }
+
         /// <summary>日時、レベル、ユーザー ID・名、操作、発生個所、目的、原因、対処を書く</summary>
         public void Write(LogLevel level, string userId, string userName, string operation, string place, string purpose, string cause, string remedy)
         {

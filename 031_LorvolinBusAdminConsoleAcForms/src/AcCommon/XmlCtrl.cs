@@ -47,6 +47,12 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
     public class XmlCtrl : XmlDoc
     {
         /// <summary>要素の文字列（GetText と同じ）</summary>
+        public bool GetXmlText(string path, ref string text)
+        {
+            return GetText(path, ref text);
+        }
+
+        /// <summary>要素の文字列（GetText と同じ）</summary>
         public bool GetXmlText2(string path, ref string text)
         {
             return GetText(path, ref text);

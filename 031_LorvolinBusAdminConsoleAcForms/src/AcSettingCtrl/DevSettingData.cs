@@ -5,6 +5,16 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
     /// </summary>
     public class DevSettingData
     {
+        /// <summary>機器アカウントの初期値（種類ごと。認証情報ファイルの初期値）</summary>
+        public const string USERID_DEFAULT_CAMERA = "admin";
+        public const string PASSWORD_DEFAULT_CAMERA = "12345";
+        public const string USERID_DEFAULT_HCM = "admin";
+        public const string PASSWORD_DEFAULT_HCM = "12345";
+        public const string USERID_DEFAULT_RECORDER = "ADMIN";
+        public const string PASSWORD_DEFAULT_RECORDER = "12345";
+        public const string USERID_DEFAULT_OTHER = "manager";
+        public const string PASSWORD_DEFAULT_OTHER = "manager";
+
         /// <summary>CGI の種類（t_category.cate_enum が名前で指す。値はカテゴリ ID）</summary>
         public enum eCGIKinds
         {
