@@ -1706,6 +1706,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             // The first column is the row number right-aligned to four characters; for example 7
             // becomes "   7".
             ListViewItem lvi = new ListViewItem(string.Format("{0,4:D}", nIdx));
+            // The row carries its device: the result, target and detection code read it back from Tag.
+            lvi.Tag = devInfo;
             // 有効なIPアドレスの機器のみチェック状態にする
             if (0 == CheckParam.IpValid(ConvertIp.ToInt(devInfo.IpAddress.GetAddressBytes()), 0, 0, 1))
             {

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcDocument;
@@ -9,21 +11,41 @@ using Lorvolin.Bus.AdminConsole.CameraDbSearch;
 using Lorvolin.Bus.AdminConsole.dbAccess;
 
 /// <summary>
-/// Drives the admin console's data parts as their tools do: the camera-model database
-/// (search a model, list its setting items, compute a zone's bitrate) and a recorder's
-/// settings file (set a value, save, load it back).
-/// Usage: mono AdminConsoleData.exe [model name] [version] [settings file]
+/// Drives the admin console's libraries as their tools do.
+/// Usage: mono AdminConsole.exe devicelist [device-info file]   (the device-list window)
+///        mono AdminConsole.exe data [model name] [version] [settings file]
+/// data: the camera-model database (search a model, list its setting items, compute a zone's
+/// bitrate) and a recorder's settings file (set a value, save, load it back).
 /// </summary>
 internal static class Program
 {
+    [STAThread]
     private static int Main(string[] args)
+    {
+        SharedInstance.Wording = new WordingCtrl();
+        SharedInstance.Wording.LoadFile((int)SharedInstance.Language, new[] { Path.Combine(SharedInstance.DataPath, "words_Common.csv") });
+        string command = args.Length > 0 ? args[0] : "devicelist";
+        string[] rest = args.Skip(1).ToArray();
+        if (command == "data")
+        {
+            return RunData(rest);
+        }
+        Application.EnableVisualStyles();
+        DeviceListForm form = new DeviceListForm();
+        if (rest.Length > 0)
+        {
+            form.DeviceInfoFile = rest[0];
+            form.Shown += (s, e) => form.LoadDeviceInfoFile(rest[0]);
+        }
+        Application.Run(form);
+        return 0;
+    }
+
+    private static int RunData(string[] args)
     {
         string modelName = args.Length > 0 ? args[0] : "LV-C400";
         string version = args.Length > 1 ? args[1] : "1.10";
         string binPath = args.Length > 2 ? args[2] : Path.Combine(Path.GetTempPath(), "nx400.bin");
-
-        SharedInstance.Wording = new WordingCtrl();
-        SharedInstance.Wording.LoadFile((int)SharedInstance.Language, new[] { Path.Combine(SharedInstance.DataPath, "words_Common.csv") });
 
         DBMemAccess db = new DBMemAccess();
         if (db.ExecFromFile(Path.Combine(SharedInstance.DataPath, "CameraModel.sql")) != 0)
