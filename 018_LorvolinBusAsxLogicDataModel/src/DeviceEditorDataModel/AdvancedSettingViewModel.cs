@@ -9,7 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection;
+using static Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection;
 
 namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
 {

@@ -1,5 +1,5 @@
 using System;
-using Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection;
+using static Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
 namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
