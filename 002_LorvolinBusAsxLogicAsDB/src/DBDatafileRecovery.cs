@@ -2,7 +2,6 @@ using System;
 using System.Data.SQLite;
 using System.Linq;
 using System.Data;
-using Lorvolin.Bus.Asx.ASDBRemoteObject;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
 

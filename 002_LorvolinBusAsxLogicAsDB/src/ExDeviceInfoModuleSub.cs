@@ -70,7 +70,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// </summary>
         /// <param name="exdeviceInfo">外部デバイス情報</param>
         /// <returns>取得結果</returns>
-        public int GetExDeviceSettingInfo(out ExDeviceSetting exdeviceInfo)
+        public int GetExDeviceSettingInfo(ref ExDeviceSetting exdeviceInfo)
         {
             APLog.Print("AsDB", APLog.LogLevel.TRACE, "ExDeviceInfoModule.GetExDeviceSettingInfo()");
 
@@ -93,7 +93,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// </summary>
         /// <param name="exdeviceLinkageInfo">外部デバイス連携情報</param>
         /// <returns>取得結果</returns>
-        public int GetExDeviceLinkageInfo(out List<ExDeviceLinkageModel> exdeviceLinkageInfo)
+        public int GetExDeviceLinkageInfo(ref List<ExDeviceLinkageModel> exdeviceLinkageInfo)
         {
             APLog.Print("AsDB", APLog.LogLevel.TRACE, "ExDeviceInfoModule.GetExDeviceLinkageInfo()");
             SQLiteDBConnection.ExecTransCommand(this._sqlExDeviceSetting.GetExDeviceLinkageExecTrans, 0, 1000, false);

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Assertion;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
@@ -199,7 +198,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// <param name="logAll">ログ参照数MAXフラグ</param>
         /// <param name="logData">ログ配列</param>
         /// <returns>取得結果</returns>
-        public int GetAlarmLog(bool logAll, out Collection<LogInfoModel> logData)
+        public int GetAlarmLog(bool logAll, ref Collection<LogInfoModel> logData)
         {
             APLog.Print(TargetTaskName.ASDB, APLog.LogLevel.DEBUG, $"{nameof(LogInfo)}.{nameof(GetAlarmLog)}()");
 
@@ -292,7 +291,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// <param name="logData">ログ配列</param>
         /// <returns>取得結果</returns>
         public int GetAlarmLog(bool logAll, DateTime startDate,
-                                DateTime endDate, out Collection<LogInfoModel> logData)
+                                DateTime endDate, ref Collection<LogInfoModel> logData)
         {
             APLog.Print(TargetTaskName.ASDB, APLog.LogLevel.DEBUG, $"{nameof(LogInfo)}.{nameof(GetAlarmLog)}()");
 
@@ -333,7 +332,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// <param name="logSequences">ログ配列</param>
         /// <param name="logData"></param>
         /// <returns></returns>
-        public int GetAlarmLog(int[] logSequences, out Collection<LogInfoModel> logData)
+        public int GetAlarmLog(int[] logSequences, ref Collection<LogInfoModel> logData)
         {
             APLog.Print(TargetTaskName.ASDB, APLog.LogLevel.DEBUG, $"{nameof(LogInfo)}.{nameof(GetAlarmLog)}()");
 
@@ -411,7 +410,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// <param name="logAll">ログ参照数MAXフラグ</param>
         /// <param name="logData">ログ配列</param>
         /// <returns>取得結果</returns>
-        public int GetHardwareErrorLog(bool logAll, out Collection<LogInfoModel> logData)
+        public int GetHardwareErrorLog(bool logAll, ref Collection<LogInfoModel> logData)
         {
             APLog.Print(TargetTaskName.ASDB, APLog.LogLevel.DEBUG, $"{nameof(LogInfo)}.{nameof(GetHardwareErrorLog)}()");
 
@@ -542,7 +541,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// <param name="logSequences">ログ配列</param>
         /// <param name="logData"></param>
         /// <returns></returns>
-        public int GetHardwareErrorLog(int[] logSequences, out Collection<LogInfoModel> logData)
+        public int GetHardwareErrorLog(int[] logSequences, ref Collection<LogInfoModel> logData)
         {
             APLog.Print(TargetTaskName.ASDB, APLog.LogLevel.DEBUG, $"{nameof(LogInfo)}.{nameof(GetHardwareErrorLog)}()");
 
@@ -621,7 +620,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// <param name="logAll">ログ参照数MAXフラグ</param>
         /// <param name="logData">ログ配列</param>
         /// <returns>取得結果</returns>
-        public int GetNetworkErrorLog(bool logAll, out Collection<LogInfoModel> logData)
+        public int GetNetworkErrorLog(bool logAll, ref Collection<LogInfoModel> logData)
         {
             APLog.Print(TargetTaskName.ASDB, APLog.LogLevel.DEBUG, $"{nameof(LogInfo)}.{nameof(GetNetworkErrorLog)}()");
 
@@ -711,7 +710,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// <param name="endDate">終了年月日</param>
         /// <param name="logData">ログ配列</param>
         /// <returns>取得結果</returns>
-        public int GetNetworkErrorLog(bool logAll, DateTime startDate, DateTime endDate, out Collection<LogInfoModel> logData)
+        public int GetNetworkErrorLog(bool logAll, DateTime startDate, DateTime endDate, ref Collection<LogInfoModel> logData)
         {
             APLog.Print(TargetTaskName.ASDB, APLog.LogLevel.DEBUG, $"{nameof(LogInfo)}.{nameof(GetNetworkErrorLog)}()");
 
@@ -1296,8 +1295,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// <param name="logCount">総取得件数</param>
         /// <returns>取得結果</returns>
         public int GetDatPeriodLog(bool logAll, int logStatus, DateTime startDate,
-                                DateTime endDate, out Collection<LogInfoModel> logData,
-                                out int logCount)
+                                DateTime endDate, ref Collection<LogInfoModel> logData,
+                                ref int logCount)
         {
             APLog.Print(TargetTaskName.ASDB, APLog.LogLevel.DEBUG, $"{nameof(LogInfo)}.{nameof(GetOperationLog)}()");
 
@@ -1368,7 +1367,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// <param name="logData">ログ配列</param>
         /// <param name="logCount">ログ表示件数</param>
         /// <returns>取得結果</returns>
-        public int GetDatePeriodLog(bool logAll, int logStatus, out Collection<LogInfoModel> logData, out int logCount)
+        public int GetDatePeriodLog(bool logAll, int logStatus, ref Collection<LogInfoModel> logData, ref int logCount)
         {
             APLog.Print(TargetTaskName.ASDB, APLog.LogLevel.DEBUG, $"{nameof(LogInfo)}.{nameof(GetOperationLog)}()");
 
@@ -2846,7 +2845,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                                             Collection<int> condColContentId, Collection<int> condColCountryId,
                                             Collection<int> condColAgeId, Collection<int> condColGroupId,
                                             Collection<int> condColResultId, Dictionary<int, Collection<int>> condIdList,
-                                            out Collection<LogInfoModel> logData)
+                                            ref Collection<LogInfoModel> logData)
         {
             APLog.Print(TargetTaskName.ASDB, APLog.LogLevel.DEBUG, $"{nameof(LogInfo)}.{nameof(GetAlarmLog2)}()");
             int maxLogCount = 0;
@@ -2882,7 +2881,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             return retrunCode;
         }
 
-        public int GetAlarmLog2(bool logAll, out Collection<LogInfoModel> logData)
+        public int GetAlarmLog2(bool logAll, ref Collection<LogInfoModel> logData)
         {
             APLog.Print(TargetTaskName.ASDB, APLog.LogLevel.DEBUG, $"{nameof(LogInfo)}.{nameof(GetAlarmLog2)}()");
 
@@ -2976,7 +2975,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             return iRet;
         }
 
-        public int GetAlarmLog(int logSeq, out Collection<LogInfoModel> logData)
+        public int GetAlarmLog(int logSeq, ref Collection<LogInfoModel> logData)
         {
             APLog.Print(TargetTaskName.ASDB, APLog.LogLevel.DEBUG, $"{nameof(LogInfo)}.{nameof(GetAlarmLog)}()");
 
@@ -3100,8 +3099,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                                         Collection<string> condAlarmTypes,
                                         DateTime startDate,
                                         DateTime endDate,
-                                        out Collection<LogInfoModel> logData,
-                                        out int logCount)
+                                        ref Collection<LogInfoModel> logData,
+                                        ref int logCount)
         {
             APLog.Print(TargetTaskName.ASDB, APLog.LogLevel.DEBUG, $"{nameof(LogInfo)}.{nameof(GetAlarmReportLog)}()");
             return this.GetAlarmReportLogInfo(condTargets, condAlarmTypes, startDate, endDate, out logData, out logCount);

@@ -55,7 +55,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 		/// </summary>
 		/// <param name="mapData">マップ情報</param>
 		/// <returns>取得判定</returns>
-		public int GetMapList(out Collection<MapMonitorInfoModel> mapData)
+		public int GetMapList(ref Collection<MapMonitorInfoModel> mapData)
 		{
 			APLog.Print("AsDB", APLog.LogLevel.TRACE, "MapMonitorInfo.GetMapList()");
 

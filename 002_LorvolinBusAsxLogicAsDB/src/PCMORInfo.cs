@@ -41,7 +41,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         /// </summary>
         /// <param name="pcMorList">PCモニタリング情報</param>
         /// <returns>取得結果</returns>
-        public int GetPCMORInfoList(out SortedList<int, List<PCMORSettingModel>> pcMorList)
+        public int GetPCMORInfoList(ref SortedList<int, List<PCMORSettingModel>> pcMorList)
         {
             APLog.Print("AsDB", APLog.LogLevel.TRACE, "PCMORInfo.GetPCMORInfoList()");
             // Reads straight from the local SQLite database; failures come back as exceptions, not

@@ -3,10 +3,11 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.FMServerCameraInfoModel;
+using static Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.FMServerCameraInfoModel;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
 using Lorvolin.Bus.Asx.Logic.Setting;
+using ExDeviceSettingModel = Lorvolin.Bus.Asx.Logic.Setting.ExDeviceSettingModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using System.Data;
@@ -1279,7 +1280,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBRemoteObject
         /// <returns>呼び出し結果(0:成功、それ以外:失敗)</returns>
         public int GetExDeviceSetting(ref ExDeviceSettingModel.ExDeviceSetting ExDeviceInfo)
         {
-            // ExDeviceSetting is a nested type of ExDeviceSettingModel. It is filled through ref.
+            // ExDeviceSetting is a class of the ExDeviceSettingModel namespace. It is filled through ref.
             return GetExDeviceSettingRemote(ref ExDeviceInfo);
         }
 

@@ -34,7 +34,12 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel
             /// <summary>
             /// グループ
             /// </summary>
-            Group = 4
+            Group = 4,
+            // Spellings used by ExDeviceInfoModule (AsDB) for the same actions
+            ScreenMode = ExDevice,
+            PtzPreset = PTZPreset,
+            BuzzerFile = Buzzer,
+            MailSend = Mail
         }
 
         /// <summary>

@@ -1,0 +1,32 @@
+-- Log table (LogInfo / SqlLogInfo, AutoDelete). Created in asloginfo.db (warning, system and
+-- operation logs), asalarmlog.db (alarm logs) and asdb.db.
+-- Dates are text 'yyyy-MM-dd HH:mm:ss'; SEARCH_DATETIME is the local time of the entry.
+-- LOG_STATUS: 0 alarm, 1 hardware error, 2 network error, 3 system, 4 operation (ConstAsDB.DataValue).
+CREATE TABLE IF NOT EXISTS T_TLOG_INFO (
+    LOG_SEQ             INTEGER PRIMARY KEY AUTOINCREMENT,
+    LOG_STATUS          INTEGER NOT NULL,
+    OUTBREAK_TIME       DATETIME,
+    SEARCH_DATETIME     DATETIME,
+    CAMERA_DATETIME     DATETIME,
+    SUMMER_TIMES_FLAG   INTEGER NOT NULL DEFAULT 0,
+    TIME_ZONE           INTEGER NOT NULL DEFAULT 0,
+    LOG_CONTENTS        TEXT,
+    LOG_EQUIPMENT_SEQ   INTEGER NOT NULL DEFAULT 0,
+    LOG_CAMERA_SEQ      INTEGER NOT NULL DEFAULT 0,
+    LOG_USER_SEQ        INTEGER NOT NULL DEFAULT 0,
+    LOG_USER_NAME       TEXT,
+    SCREEN_ID           TEXT,
+    MESSAGE_ID          INTEGER NOT NULL DEFAULT 0,
+    CATEGORY_DIV        INTEGER NOT NULL DEFAULT 0,
+    REPORT_ID           INTEGER NOT NULL DEFAULT 0,
+    SEX_ID              INTEGER NOT NULL DEFAULT 0,
+    AGE_ID              INTEGER NOT NULL DEFAULT 0,
+    GROUP_ID            INTEGER NOT NULL DEFAULT 0,
+    COUNTRY_ID          INTEGER NOT NULL DEFAULT 0,
+    RESULT_ID           INTEGER NOT NULL DEFAULT 0,
+    SEARCH_DAY_OF_WEEK  INTEGER NOT NULL DEFAULT 0,
+    NOTE                TEXT,
+    REP_FLAG            INTEGER NOT NULL DEFAULT 0,
+    DISP_EQUIPMENT_NAME TEXT
+);
+CREATE INDEX IF NOT EXISTS IX_TLOG_INFO_STATUS ON T_TLOG_INFO (LOG_STATUS, LOG_SEQ);
