@@ -17,7 +17,10 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         {
            ASDB = 0,
            ASTLDB,
-           ASHDDINFODB
+           ASHDDINFODB,
+           // Spellings of the ASDB service (033) and the HDD SMART service (003)
+           SNSYBOL = ASDB,
+           HDDInfo = ASHDDINFODB
         }
 
 

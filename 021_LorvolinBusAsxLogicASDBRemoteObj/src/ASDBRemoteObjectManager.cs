@@ -9,11 +9,13 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBRemoteObject
         #region ***** Constractor *****
         private ASDBRemoteObjectManager()
         {
-            // IpcClientChannel registers under the default name "ipc client"; registering it twice
+            // IpcClientChannel registers under its default name; registering it twice
             // throws, so the check must come first.
-            if (ChannelServices.GetChannel("ipc client") == null)
+            // Mono names this channel "unix", not "ipc client", and can't secure it.
+            IpcClientChannel clientChannel = new IpcClientChannel();
+            if (ChannelServices.GetChannel(clientChannel.ChannelName) == null)
             {
-                ChannelServices.RegisterChannel(new IpcClientChannel(), true);
+                ChannelServices.RegisterChannel(clientChannel, Type.GetType("Mono.Runtime") == null);
             }
 
             // Activator.GetObject only builds a proxy without contacting the server, so a missing

@@ -1261,13 +1261,14 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
         /// The red brush and the fixed type text are only initial display values until a caller
         /// sets them.
         /// </summary>
-        private System.Windows.Media.Brush _cameraTypeIcon = System.Windows.Media.Brushes.Red;
+        // Held as object and given its red default on first read: Mono has no PresentationCore, and a WPF-typed field stops the class from loading there.
+        private object _cameraTypeIcon;
         /// <summary>
         /// カメラタイプのアイコン
         /// </summary>
         public System.Windows.Media.Brush CameraTypeIcon
         {
-            get { return _cameraTypeIcon; }
+            get { return (System.Windows.Media.Brush)(_cameraTypeIcon ?? (_cameraTypeIcon = System.Windows.Media.Brushes.Red)); }
             set
             {
                 _cameraTypeIcon = value;
