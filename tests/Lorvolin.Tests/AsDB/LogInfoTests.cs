@@ -93,5 +93,16 @@ namespace Lorvolin.Tests.AsDB
                 Assert.Equal(1, Rows("AlarmLog"));
             }
         }
+
+        [Fact]
+        public void ANegativeIdIsRefusedAndNothingIsWritten()
+        {
+            using (var log = new LogInfo())
+            {
+                Assert.Throws<ArgumentException>(() => log.AddOperationLog("bad", -1, 0, 0, "SCR01"));
+                Assert.Throws<ArgumentException>(() => log.AddNetworkErrorLog("bad", 0, -2));
+            }
+            Assert.Equal(0, Rows("LogInfo"));
+        }
     }
 }
