@@ -2941,6 +2941,34 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBRemoteObject
         }
         #endregion
 
+        #region プライバシーガード
+        /// <summary>
+        /// カメラのAIプライバシーガードを有効にするメソッドのリモートオブジェクトへの参照
+        /// </summary>
+        public event PrivacyGuardHandler PrivacyGuardOnRemote;
+        /// <summary>
+        /// カメラのAIプライバシーガードを有効にする
+        /// </summary>
+        /// <param name="cameraId">カメラID</param>
+        public void PrivacyGuardOn(int cameraId)
+        {
+            PrivacyGuardOnRemote(cameraId);
+        }
+
+        /// <summary>
+        /// カメラのAIプライバシーガードを無効にするメソッドのリモートオブジェクトへの参照
+        /// </summary>
+        public event PrivacyGuardHandler PrivacyGuardOffRemote;
+        /// <summary>
+        /// カメラのAIプライバシーガードを無効にする
+        /// </summary>
+        /// <param name="cameraId">カメラID</param>
+        public void PrivacyGuardOff(int cameraId)
+        {
+            PrivacyGuardOffRemote(cameraId);
+        }
+        #endregion
+
         /// <summary>
         /// グループ情報を取得処理の要求をメッセージキューを介してASMへ発行する処理呼び出しのリモート処理オブジェクトへの参照
         /// </summary>
@@ -5010,6 +5038,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBRemoteObject
         /// match. Changing one breaks both the facade method and the host's binding.
         /// </summary>
         public delegate int ASMServiceManagerRebootHandler();
+        public delegate void PrivacyGuardHandler(int cameraId);
         public delegate int AddAlarmLinkageSettingHandler(AlarmLinkageModel groupData, ref int duplicationID);
         public delegate int AddCategoryLinkageHandler(string categoryName, int r, int g, int b);
         public delegate int AddEquipIdHandler(int equip);
