@@ -39,10 +39,12 @@ namespace Lorvolin.Bus.Asx.Logic.SMRemoteObject {
         /// </summary>
         private SMRemoteObjectManager() {
             // パイプチャンネルの登録
-            if (ChannelServices.GetChannel("ipc client") == null) {
+            // Mono names the IPC client channel "unix" instead of "ipc client".
+            if (ChannelServices.GetChannel("ipc client") == null && ChannelServices.GetChannel("unix") == null) {
                 // Registering a second channel under a name already in use throws, so the lookup
-                // by name comes first; true turns on security for the channel.
-                ChannelServices.RegisterChannel(new IpcClientChannel(), true);
+                // by name comes first.
+                // false: Mono throws "Channel unix is not securable" for true.
+                ChannelServices.RegisterChannel(new IpcClientChannel(), false);
             }
             // リモートオブジェクトのGetObject
             dbMaintenance = (SMRemoteObject)Activator.GetObject(typeof(SMRemoteObject), "ipc://ASMServiceManager/message");

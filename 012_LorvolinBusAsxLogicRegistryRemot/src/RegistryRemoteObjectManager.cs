@@ -53,9 +53,11 @@ namespace Lorvolin.Bus.Asx.Logic.RegistryRemoteObject
 
             // Registering a second IPC client channel under the same name throws, so the lookup
             // guards against repeated construction.
-            if (ChannelServices.GetChannel("ipc client") == null)
+            // Mono names the IPC client channel "unix" instead of "ipc client".
+            if (ChannelServices.GetChannel("ipc client") == null && ChannelServices.GetChannel("unix") == null)
             {
-                ChannelServices.RegisterChannel(new IpcClientChannel(), true);
+                // false: Mono throws "Channel unix is not securable" for true.
+                ChannelServices.RegisterChannel(new IpcClientChannel(), false);
             }
 
             // Activator.GetObject only builds a proxy; no connection is made here, so a missing
