@@ -39,12 +39,12 @@ namespace Lorvolin.Bus.Asx.Logic.SMRemoteObject {
         /// </summary>
         private SMRemoteObjectManager() {
             // パイプチャンネルの登録
-            // Mono names the IPC client channel "unix" instead of "ipc client".
-            if (ChannelServices.GetChannel("ipc client") == null && ChannelServices.GetChannel("unix") == null) {
+            // Mono names this channel "unix", not "ipc client", and can't secure it.
+            IpcClientChannel clientChannel = new IpcClientChannel();
+            if (ChannelServices.GetChannel(clientChannel.ChannelName) == null) {
                 // Registering a second channel under a name already in use throws, so the lookup
                 // by name comes first.
-                // false: Mono throws "Channel unix is not securable" for true.
-                ChannelServices.RegisterChannel(new IpcClientChannel(), false);
+                ChannelServices.RegisterChannel(clientChannel, Type.GetType("Mono.Runtime") == null);
             }
             // リモートオブジェクトのGetObject
             dbMaintenance = (SMRemoteObject)Activator.GetObject(typeof(SMRemoteObject), "ipc://ASMServiceManager/message");

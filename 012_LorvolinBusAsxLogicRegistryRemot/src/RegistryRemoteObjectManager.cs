@@ -53,11 +53,11 @@ namespace Lorvolin.Bus.Asx.Logic.RegistryRemoteObject
 
             // Registering a second IPC client channel under the same name throws, so the lookup
             // guards against repeated construction.
-            // Mono names the IPC client channel "unix" instead of "ipc client".
-            if (ChannelServices.GetChannel("ipc client") == null && ChannelServices.GetChannel("unix") == null)
+            // Mono names this channel "unix", not "ipc client", and can't secure it.
+            IpcClientChannel clientChannel = new IpcClientChannel();
+            if (ChannelServices.GetChannel(clientChannel.ChannelName) == null)
             {
-                // false: Mono throws "Channel unix is not securable" for true.
-                ChannelServices.RegisterChannel(new IpcClientChannel(), false);
+                ChannelServices.RegisterChannel(clientChannel, Type.GetType("Mono.Runtime") == null);
             }
 
             // Activator.GetObject only builds a proxy; no connection is made here, so a missing
