@@ -87,6 +87,44 @@ namespace Lorvolin.Tests.FW
             }
         }
 
+        [Fact]
+        public void SecondStartOnTheSamePortRaisesPortRepeatError()
+        {
+            ControllerSettingData setting = new ControllerSettingData(ControllerSettingData.Mode.CU980, IPAddress.Loopback,
+                string.Empty, new Dictionary<string, ControllerSettingData.CustomizeKey>());
+            using (Cu950Controller first = new Cu950Controller())
+            using (Cu950Controller second = new Cu950Controller())
+            {
+                ErrorType error = ErrorType.None;
+                second.Error += (s, e) => error = e.Error;
+                Assert.True(first.Start(setting));
+                try
+                {
+                    Assert.False(second.Start(setting));
+                    Assert.Equal(ErrorType.PortRepeatError, error);
+                }
+                finally
+                {
+                    first.Stop();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The CU980CH cipher: hex text, each byte chained to the one before.
+        /// </summary>
+        [Fact]
+        public void SimpleCipherDecodesWhatItEncodes()
+        {
+            byte[] key = new CU980KeyManager().MakeKey(IPAddress.Loopback, "1234");
+            byte[] plain = Encoding.ASCII.GetBytes("\x02Bb10203\x03");
+            SimpleCryptgraphy cipher = new SimpleCryptgraphy();
+            byte[] encoded = cipher.Encode(plain, key);
+            Assert.Equal(plain.Length * 2, encoded.Length);
+            Assert.All(encoded, b => Assert.Contains((char)b, "0123456789abcdef"));
+            Assert.Equal(plain, cipher.Decode(encoded, key));
+        }
+
         private static EventArgs Next(BlockingCollection<EventArgs> events)
         {
             EventArgs e;
