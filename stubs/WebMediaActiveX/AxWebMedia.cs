@@ -1,0 +1,287 @@
+// Stand-in for the vendor WebMedia ActiveX video control (AxWEBMEDIALib.AxWebMedia) that the camera and
+// microphone drivers wrap behind IVideoActiveX. It is not the vendor control: a plain UserControl that, once
+// StartLive is called, fetches JPEG frames from the URL it was given (JPEGPushUrl, else H264StartUrl) and shows
+// them, polls HealthCheckUrl, and raises Err with the codes the drivers handle (2013 start failed, 2011
+// keep-alive lost). Settings it does not use are kept as plain properties. Members: those the drivers call.
+using System;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace AxWEBMEDIALib
+{
+    /// <summary>Err イベントの引数</summary>
+    public class _DWebMediaEvents_ErrEvent
+    {
+        public _DWebMediaEvents_ErrEvent(int errCode)
+        {
+            this.errCode = errCode;
+        }
+
+        public int errCode;
+    }
+
+    /// <summary>Err イベント</summary>
+    public delegate void _DWebMediaEvents_ErrEventHandler(object sender, _DWebMediaEvents_ErrEvent e);
+
+    /// <summary>
+    /// WebMedia 映像コントロールの代わり
+    /// </summary>
+    public class AxWebMedia : UserControl
+    {
+        /// <summary>開始URLに接続できない</summary>
+        public const int ERR_HTTP_START = 2013;
+        /// <summary>キープアライブ失敗</summary>
+        public const int ERR_KEEPALIVE_LOST = 2011;
+
+        private System.Threading.Timer _frameTimer;
+        private System.Threading.Timer _healthTimer;
+        private string _user;
+        private string _password;
+        private Image _image;
+
+        /// <summary>エラー通知</summary>
+        public event _DWebMediaEvents_ErrEventHandler Err;
+
+        public int AVSyncMode { get; set; }
+        public int AccessType { get; set; }
+        public string AudioHealthCheckUrl { get; set; }
+        public int AudioHttpPort { get; set; }
+        public int AudioMode { get; set; }
+        public string AudioMultiCastAddr { get; set; }
+        public int AudioMultiCastMode { get; set; }
+        public string AudioMyPortString { get; set; }
+        public int AudioRcvAccessType { get; set; }
+        public string AudioRcvProxyName { get; set; }
+        public int AudioRcvProxyPort { get; set; }
+        public int AudioTransMethod { get; set; }
+        public int AudioTransSendMethod { get; set; }
+        public int AudioUDPPort { get; set; }
+        public int DecodeBufferCount { get; set; }
+        public string DstHost { get; set; }
+        public int DstUDPPort { get; set; }
+        public int EleZoom { get; set; }
+        public int ErrorConcealment { get; set; }
+        public int FastPlay { get; set; }
+        public int FastPlayMode { get; set; }
+        public int FixUDPPort { get; set; }
+        public int H264DecoderType { get; set; }
+        public string H264StartUrl { get; set; }
+        public string H264StopUrl { get; set; }
+        public int HEVCDecoderType { get; set; }
+        public string HTTPPushStopUrl { get; set; }
+        public string HTTPPushUrl { get; set; }
+        public string HTTPSpkrUrl { get; set; }
+        public string HTTPStartSendUrl { get; set; }
+        public string HTTPStopSendUrl { get; set; }
+        public int HealthCheckTime { get; set; }
+        public string HealthCheckUrl { get; set; }
+        public int HttpPort { get; set; }
+        public int HttpTimeout { get; set; }
+        public int IgnoreSSLError { get; set; }
+        public int ImageFormat { get; set; }
+        public int InterpolationMode { get; set; }
+        public string JPEGPushStopUrl { get; set; }
+        public string JPEGPushUrl { get; set; }
+        public int MPEG4DecHeight { get; set; }
+        public int MPEG4DecMode { get; set; }
+        public int MPEG4DecWidth { get; set; }
+        public int MPEG4FluctionCtrl { get; set; }
+        public int MPEG4ViewMode { get; set; }
+        public int MaxViewRate { get; set; }
+        public int MicrophoneVolume { get; set; }
+        public string MultiCastAddr { get; set; }
+        public int MultiCastMode { get; set; }
+        public int Mute { get; set; }
+        public string MyPortString { get; set; }
+        public string ProxyName { get; set; }
+        public int ProxyPort { get; set; }
+        public string RTPStartSendUrl { get; set; }
+        public string RTPStopSendUrl { get; set; }
+        public string RTPStopUrl { get; set; }
+        public string RTPUrl { get; set; }
+        public string RTSPDstHost { get; set; }
+        public string RTSPDstHostAudio { get; set; }
+        public string RTSPPathName { get; set; }
+        public string RTSPPathNameAudio { get; set; }
+        public string RTSPPlayStartDate { get; set; }
+        public int RTSPPort { get; set; }
+        public int RTSPScheme { get; set; }
+        public int RTSPSchemeAudio { get; set; }
+        public int RateEstimateMode { get; set; }
+        public int ReceiveWaitTime { get; set; }
+        public int RecorderType { get; set; }
+        public int RetryCount { get; set; }
+        public int RetryTime { get; set; }
+        public int SDRecorderMode { get; set; }
+        public int SendHealthCheckTime { get; set; }
+        public string SendHealthCheckUrl { get; set; }
+        public int SendHttpPort { get; set; }
+        public int SendRetryCount { get; set; }
+        public int SendRetryTime { get; set; }
+        public int ShowMode { get; set; }
+        public int TransMethod { get; set; }
+        public int UDPPort { get; set; }
+        public int VmdEnable { get; set; }
+        public int VoiceBitRate { get; set; }
+        public int VoiceBuffer { get; set; }
+        public int VoiceFormat { get; set; }
+        public int VoiceInterval { get; set; }
+        public int VoiceSendBitRate { get; set; }
+        public int VoiceSendFormat { get; set; }
+        public int VoiceSendInterval { get; set; }
+        public int Volume { get; set; }
+
+        public void SetUserAuth(string user, string password, int mode)
+        {
+            _user = user;
+            _password = password;
+        }
+
+        public void SetUserAuthAudio(string user, string password, int mode)
+        {
+        }
+
+        public void SetAESPassword(string password)
+        {
+        }
+
+        public void CancelAESPassword()
+        {
+        }
+
+        public void DotByDotView(int mode)
+        {
+        }
+
+        public void SetVMDAreaPattern(int area, int pattern, int x, int y)
+        {
+        }
+
+        /// <summary>映像の取得を始める</summary>
+        public void StartLive()
+        {
+            StopTimers();
+            int interval = 1000 / (MaxViewRate > 0 ? MaxViewRate : 5);
+            _frameTimer = new System.Threading.Timer(_ => FetchFrame(), null, 0, interval);
+            if (!string.IsNullOrEmpty(HealthCheckUrl) && HealthCheckTime > 0)
+            {
+                _healthTimer = new System.Threading.Timer(_ => CheckHealth(), null, HealthCheckTime * 1000, HealthCheckTime * 1000);
+            }
+        }
+
+        /// <summary>映像の取得を止める</summary>
+        public void StopLive()
+        {
+            StopTimers();
+            if (!string.IsNullOrEmpty(JPEGPushStopUrl) || !string.IsNullOrEmpty(H264StopUrl))
+            {
+                try
+                {
+                    Get(string.IsNullOrEmpty(JPEGPushStopUrl) ? H264StopUrl : JPEGPushStopUrl);
+                }
+                catch (WebException)
+                {
+                }
+            }
+        }
+
+        public void StopSend()
+        {
+        }
+
+        /// <summary>表示中の画像を消す</summary>
+        public void ClearImage()
+        {
+            SetImage(null);
+        }
+
+        /// <summary>表示中の画像（なければnull）</summary>
+        public Image CurrentImage
+        {
+            get { return _image; }
+        }
+
+        private void FetchFrame()
+        {
+            string url = string.IsNullOrEmpty(JPEGPushUrl) ? H264StartUrl : JPEGPushUrl;
+            try
+            {
+                using (var ms = new MemoryStream(Get(url)))
+                {
+                    SetImage(new Bitmap(ms));
+                }
+            }
+            catch (Exception ex) when (ex is WebException || ex is ArgumentException)
+            {
+                StopTimers();
+                RaiseErr(ERR_HTTP_START);
+            }
+        }
+
+        private void CheckHealth()
+        {
+            try
+            {
+                Get(HealthCheckUrl);
+            }
+            catch (WebException)
+            {
+                StopTimers();
+                RaiseErr(ERR_KEEPALIVE_LOST);
+            }
+        }
+
+        private byte[] Get(string url)
+        {
+            using (var client = new WebClient())
+            {
+                if (!string.IsNullOrEmpty(_user))
+                {
+                    client.Credentials = new NetworkCredential(_user, _password);
+                }
+                return client.DownloadData(url);
+            }
+        }
+
+        private void SetImage(Image image)
+        {
+            Image old = Interlocked.Exchange(ref _image, image);
+            if (old != null) old.Dispose();
+            if (IsHandleCreated) BeginInvoke((Action)Invalidate);
+        }
+
+        private void RaiseErr(int errCode)
+        {
+            var handler = Err;
+            if (handler == null) return;
+            if (IsHandleCreated) BeginInvoke(handler, this, new _DWebMediaEvents_ErrEvent(errCode));
+            else handler(this, new _DWebMediaEvents_ErrEvent(errCode));
+        }
+
+        private void StopTimers()
+        {
+            if (_frameTimer != null) { _frameTimer.Dispose(); _frameTimer = null; }
+            if (_healthTimer != null) { _healthTimer.Dispose(); _healthTimer = null; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            var image = _image;
+            if (image != null) e.Graphics.DrawImage(image, ClientRectangle);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                StopTimers();
+                SetImage(null);
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
