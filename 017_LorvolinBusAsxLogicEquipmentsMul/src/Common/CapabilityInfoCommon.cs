@@ -89,7 +89,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         }
 
         public static bool Check4StreamFunction(string dispCatalogName, string version) { return HasFunction(dispCatalogName, version, "4Stream"); }
-        public static bool CheckAudioFunction(string dispCatalogName, string version) { return HasFunction(dispCatalogName, version, "Audio"); }
         public static bool CheckAutoBackFocus(string dispCatalogName, string version) { return HasFunction(dispCatalogName, version, "AutoBackFocus"); }
         public static bool CheckAutoFocusFunction(string dispCatalogName, string version) { return HasFunction(dispCatalogName, version, "AutoFocus"); }
         public static bool CheckAutoModeFunction(string dispCatalogName, string version) { return HasFunction(dispCatalogName, version, "AutoMode"); }
@@ -120,6 +119,21 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public static bool CheckWiperFunction(string dispCatalogName, string version) { return HasFunction(dispCatalogName, version, "Wiper"); }
         public static bool CheckZoomFunction(string dispCatalogName, string version) { return HasFunction(dispCatalogName, version, "Zoom"); }
         public static bool CheckZoomResetFunction(string dispCatalogName, string version) { return HasFunction(dispCatalogName, version, "ZoomReset"); }
+
+        /// <summary>音声機能の種別（Function Name="Audio" の Value、Value なしは1、非対応は0）</summary>
+        public static int CheckAudioFunction(string dispCatalogName, string version)
+        {
+            var element = Find(dispCatalogName, version);
+            if (element == null) return 0;
+            foreach (XmlElement function in element.GetElementsByTagName("Function"))
+            {
+                if (function.GetAttribute("Name") == "Audio")
+                {
+                    return function.HasAttribute("Value") ? int.Parse(function.GetAttribute("Value"), CultureInfo.InvariantCulture) : 1;
+                }
+            }
+            return 0;
+        }
 
         /// <summary>プリセット番号が機種の上限（PresetMax）以内か</summary>
         public static bool CheckPresetNumberFunction(string dispCatalogName, string version, int presetNo)

@@ -44,6 +44,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         }
 
         /// <summary>
+        /// パラメータなしの制御CGIを送信し、応答を解析エンジンで解析した結果を返す（送信できない場合null）
+        /// </summary>
+        public static object PostEquipmentCgiRet(string hostName, int httpPort, string userName, SecureString password,
+            bool proxySetting, string proxyName, int proxyPort, HealthCheckStatus healthCheckResult,
+            string cgiName, bool ssl, HttpConnection.AuthenticationType authentication, ref int errorCode)
+        {
+            return PostEquipmentCgiRet(hostName, httpPort, userName, password, proxySetting, proxyName, proxyPort,
+                healthCheckResult, cgiName, new string[0], ssl, authentication, ref errorCode);
+        }
+
+        /// <summary>
         /// 制御CGIを送信し、応答を解析エンジンで解析した結果を返す（送信できない場合null）
         /// </summary>
         public static object PostEquipmentCgiRet(string hostName, int httpPort, string userName, SecureString password,

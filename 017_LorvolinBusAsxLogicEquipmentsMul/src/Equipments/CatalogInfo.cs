@@ -115,7 +115,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
             MacAddress = macAddress;
             Status = status;
             Key = key;
-            Port = port;
+            int portNo;
+            Port = int.TryParse(port, out portNo) ? portNo : -1;
             Version = version;
             SerialNo = serialNo;
             IPAddress = ipAddress;
@@ -133,7 +134,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         public string MacAddress { get; set; }
         public string Status { get; set; }
         public string Key { get; set; }
-        public string Port { get; set; }
+        /// <summary>ポート（端末ID、チャンネル番号。数値でなければ -1）</summary>
+        public int Port { get; set; }
         public string Version { get; set; }
         public string SerialNo { get; set; }
         public string IPAddress { get; set; }

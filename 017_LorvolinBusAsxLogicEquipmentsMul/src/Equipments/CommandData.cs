@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using Lorvolin.Bus.Asx.FW.DateLib;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments
 {
@@ -67,6 +68,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     {
         /// <summary>画像</summary>
         public Image Image { get; set; }
+        /// <summary>画像の日時</summary>
+        public AsDateTime PrintDateTime { get; set; }
     }
 
     /// <summary>
@@ -77,6 +80,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     {
         /// <summary>ログ番号</summary>
         public int LogNo { get; set; }
+        /// <summary>日時</summary>
+        public AsDateTime LogDate { get; set; }
         /// <summary>プロトコル</summary>
         public string LogProtocol { get; set; }
         /// <summary>内容</summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading;
 using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments
@@ -21,7 +22,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         void setCipherKey(IVideoActiveX[] activeX, int cameraId, string cipherKey);
     }
 
-    /// <summary>再生（GoToDate は日時型 AsDateTime を待つ）</summary>
+    /// <summary>再生</summary>
     public interface IPlay
     {
         bool StartPlay(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemName, int areaNo, Mutex memMutex, int sdStream, int sdDstType, bool st2 = false);
@@ -48,6 +49,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         bool Jump(IVideoActiveX[] activeX, TimeSpan interval, SdSearchStatus sdSearch, int screenNumber, int sdStream, int sdDstType);
         bool BackJump(IVideoActiveX[] activeX, TimeSpan interval, SdSearchStatus sdSearch, SharedMemoryName shareMemName, int areaNo, Mutex memMutex, int screenNumber, int sdStream, int sdDstType, bool st2 = false);
         bool BackJump(IVideoActiveX[] activeX, TimeSpan interval, SdSearchStatus sdSearch, int screenNumber, int sdStream, int sdDstType);
+        bool GoToDate(IVideoActiveX[] activeX, AsDateTime asDateTime, SdSearchStatus sdSearch, int screenNumber, SharedMemoryName shareMemName, int areaNo, Mutex memMutex, int sdStream, int sdDstType, bool st2 = false);
+        bool GoToDate(IVideoActiveX[] activeX, AsDateTime asDateTime, SdSearchStatus sdSearch, int screenNumber, int sdStream, int sdDstType);
+        bool GoToDate(IVideoActiveX[] activeX, AsDateTime asDateTime, SdSearchStatus sdSearch, int screenNumber, int sdStream, int sdDstType, bool isUTC);
         bool GoToLast(IVideoActiveX[] activeX, int screenNumber, SharedMemoryName shareMemName, int areaNo, Mutex memMutex);
         bool GoToLast(IVideoActiveX[] activeX, int screenNumber);
         void SkipBlackImage(IVideoActiveX[] activeX);

@@ -5,6 +5,7 @@ using System.IO;
 using System.Xml;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.FW.DateLib;
 
 namespace Lorvolin.Bus.Asx.FW.Equipments
 {
@@ -138,6 +139,30 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         {
             var key = GetEquipmentKey(equipmentId);
             return key != null && key.ParentEquipmentId != 0 ? key.ParentEquipmentId : equipmentId;
+        }
+
+        /// <summary>
+        /// 機器のローカル時刻を、機器のタイムゾーンとサマータイム期間で日時にする
+        /// （未登録の機器はこのPCのタイムゾーン）
+        /// </summary>
+        public static AsDateTime ToAsDateTime(int equipmentId, DateTime localTime)
+        {
+            var key = GetEquipmentKey(equipmentId);
+            if (key == null || key.TimeInfo == null)
+            {
+                return new AsDateTime(DateTime.SpecifyKind(localTime, DateTimeKind.Local));
+            }
+            TimeInfo info = key.TimeInfo;
+            bool summertime = false;
+            for (int i = 0; info.SummerOnDateTime != null && info.SummerOffDateTime != null
+                && i < Math.Min(info.SummerOnDateTime.Length, info.SummerOffDateTime.Length); i++)
+            {
+                if (info.SummerOnDateTime[i] <= localTime && localTime < info.SummerOffDateTime[i])
+                {
+                    summertime = true;
+                }
+            }
+            return AsDateTime.FromLocalTime(localTime, info.TimeZone, summertime);
         }
 
         #endregion
