@@ -2,7 +2,6 @@ using System;
 using System.Data.SQLite;
 using System.Linq;
 using System.Data;
-using Lorvolin.Bus.Asx.ASDBRemoteObject;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
@@ -18,7 +17,10 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         {
            ASDB = 0,
            ASTLDB,
-           ASHDDINFODB
+           ASHDDINFODB,
+           // Spellings of the ASDB service (033) and the HDD SMART service (003)
+           SNSYBOL = ASDB,
+           HDDInfo = ASHDDINFODB
         }
 
 

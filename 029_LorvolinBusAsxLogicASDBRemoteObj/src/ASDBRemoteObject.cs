@@ -3,10 +3,11 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.FMServerCameraInfoModel;
+using static Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.FMServerCameraInfoModel;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
 using Lorvolin.Bus.Asx.Logic.Setting;
+using ExDeviceSettingModel = Lorvolin.Bus.Asx.Logic.Setting.ExDeviceSettingModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using System.Data;
@@ -1279,7 +1280,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBRemoteObject
         /// <returns>呼び出し結果(0:成功、それ以外:失敗)</returns>
         public int GetExDeviceSetting(ref ExDeviceSettingModel.ExDeviceSetting ExDeviceInfo)
         {
-            // ExDeviceSetting is a nested type of ExDeviceSettingModel. It is filled through ref.
+            // ExDeviceSetting is a class of the ExDeviceSettingModel namespace. It is filled through ref.
             return GetExDeviceSettingRemote(ref ExDeviceInfo);
         }
 
@@ -2937,6 +2938,34 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBRemoteObject
         {
             // The handler's return value is passed through unchanged.
             return GetCameraInfoRemote(cameraId, ref cameraModel);
+        }
+        #endregion
+
+        #region プライバシーガード
+        /// <summary>
+        /// カメラのAIプライバシーガードを有効にするメソッドのリモートオブジェクトへの参照
+        /// </summary>
+        public event PrivacyGuardHandler PrivacyGuardOnRemote;
+        /// <summary>
+        /// カメラのAIプライバシーガードを有効にする
+        /// </summary>
+        /// <param name="cameraId">カメラID</param>
+        public void PrivacyGuardOn(int cameraId)
+        {
+            PrivacyGuardOnRemote(cameraId);
+        }
+
+        /// <summary>
+        /// カメラのAIプライバシーガードを無効にするメソッドのリモートオブジェクトへの参照
+        /// </summary>
+        public event PrivacyGuardHandler PrivacyGuardOffRemote;
+        /// <summary>
+        /// カメラのAIプライバシーガードを無効にする
+        /// </summary>
+        /// <param name="cameraId">カメラID</param>
+        public void PrivacyGuardOff(int cameraId)
+        {
+            PrivacyGuardOffRemote(cameraId);
         }
         #endregion
 
@@ -5009,6 +5038,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBRemoteObject
         /// match. Changing one breaks both the facade method and the host's binding.
         /// </summary>
         public delegate int ASMServiceManagerRebootHandler();
+        public delegate void PrivacyGuardHandler(int cameraId);
         public delegate int AddAlarmLinkageSettingHandler(AlarmLinkageModel groupData, ref int duplicationID);
         public delegate int AddCategoryLinkageHandler(string categoryName, int r, int g, int b);
         public delegate int AddEquipIdHandler(int equip);
