@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using static Lorvolin.Bus.AdminConsole.AcForms.CmnDefine;
 
 namespace Lorvolin.Bus.AdminConsole.AcForms
 {

@@ -1,4 +1,3 @@
-using AcForms;
 
 namespace Lorvolin.Bus.AdminConsole.AcForms
 {

@@ -228,21 +228,30 @@ public class DeviceListForm : CmnMainFormWithDeviceList
         SaveDeviceInfoFile(path);
     }
 
-    /// <summary>Start: pings the chosen devices on a worker thread and shows each result.</summary>
+    /// <summary>Start (popup choice): pings the chosen devices on a worker thread.</summary>
     private void StartOn(TargetDevice typ)
     {
-        TargetDeviceInfo[] targets = GetTargetDeviceInfoCollection(typ);
+        new Thread(() => Start(TargetDevice.Error == typ)) { IsBackground = true }.Start();
+    }
+
+    /// <summary>Pings the checked devices (or those that ended with an error) and shows each result.</summary>
+    public void Start(bool errorsOnly)
+    {
+        TargetDeviceInfo[] targets = GetTargetDeviceInfoCollection(errorsOnly ? TargetDevice.Error : TargetDevice.CheckedCheckBox);
         if (null == targets)
         {
             return;
         }
-        new Thread(() =>
+        new PingControl().PingDevices(targets);
+        foreach (TargetDeviceInfo d in targets)
         {
-            new PingControl().PingDevices(targets);
-            foreach (TargetDeviceInfo d in targets)
-            {
-                ApplyResultToDeviceList(d, (int)DeviceListColumn.Result, PingControl.IsSuccess);
-            }
-        }) { IsBackground = true }.Start();
+            ApplyResultToDeviceList(d, (int)DeviceListColumn.Result, PingControl.IsSuccess);
+        }
+        ExistErrorTerminatedDevices = CheckErrorTerminatedDevices();
+    }
+
+    public override string ChangeErrorText(int errorCode)
+    {
+        return PingControl.IsSuccess(errorCode) ? "OK" : string.Format("NG ({0})", errorCode & 0xFFFF);
     }
 }

@@ -91,5 +91,29 @@ namespace Lorvolin.Tests.AdminConsole
                 Assert.Equal("4.31", form.DeviceList.Items[0].SubItems[4].Text);
             }
         }
+
+        [Fact]
+        public void StartPingsTheCheckedDevicesAndOffersTheFailedOnes()
+        {
+            AdminConsoleTestData.LoadWords();
+            using (DeviceListForm form = new DeviceListForm())
+            {
+                form.Show();
+                form.AddTypedDevices(new[] { "127.0.0.1", "0.0.0.1", "127.0.0.2" }.Select(ip => new TargetDeviceInfo { IpAddress = System.Net.IPAddress.Parse(ip) }));
+                ListView list = form.DeviceList;
+                // a row with an invalid address starts unchecked; check it by hand, leave the third out
+                Assert.False(list.Items[1].Checked);
+                list.Items[1].Checked = true;
+                list.Items[2].Checked = false;
+
+                form.Start(false);
+                Assert.Equal("OK", list.Items[0].SubItems[10].Text);
+                Assert.Equal(1, list.Items[0].ImageIndex);
+                Assert.StartsWith("NG", list.Items[1].SubItems[10].Text);
+                Assert.Equal(2, list.Items[1].ImageIndex);
+                Assert.Equal(string.Empty, list.Items[2].SubItems[10].Text);
+                Assert.Equal(new[] { "0.0.0.1" }, form.Targets(true).Select(d => d.IpAddress.ToString()).ToArray());
+            }
+        }
     }
 }
