@@ -192,6 +192,12 @@ namespace AxWEBMEDIALib
         {
         }
 
+        /// <summary>一時停止（フレームの取得を止め、表示中の画像を残す）</summary>
+        public void Pause()
+        {
+            StopTimers();
+        }
+
         /// <summary>表示中の画像を消す</summary>
         public void ClearImage()
         {

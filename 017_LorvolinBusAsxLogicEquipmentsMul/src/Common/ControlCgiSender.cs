@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Security;
 using Lorvolin.Bus.Asx.FW.APLogLib;
@@ -46,7 +47,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         /// <summary>
         /// パラメータなしの制御CGIを送信し、応答を解析エンジンで解析した結果を返す（送信できない場合null）
         /// </summary>
-        public static object PostEquipmentCgiRet(string hostName, int httpPort, string userName, SecureString password,
+        public static dynamic PostEquipmentCgiRet(string hostName, int httpPort, string userName, SecureString password,
             bool proxySetting, string proxyName, int proxyPort, HealthCheckStatus healthCheckResult,
             string cgiName, bool ssl, HttpConnection.AuthenticationType authentication, ref int errorCode)
         {
@@ -55,9 +56,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         }
 
         /// <summary>
-        /// 制御CGIを送信し、応答を解析エンジンで解析した結果を返す（送信できない場合null）
+        /// 制御CGIを送信し、応答を解析エンジンで解析した結果を返す（送信できない場合null）。
+        /// 解析エンジンのないCGIは、応答の「キー=値」の行を辞書にして返す。
         /// </summary>
-        public static object PostEquipmentCgiRet(string hostName, int httpPort, string userName, SecureString password,
+        public static dynamic PostEquipmentCgiRet(string hostName, int httpPort, string userName, SecureString password,
             bool proxySetting, string proxyName, int proxyPort, HealthCheckStatus healthCheckResult,
             string cgiName, string[] args, bool ssl, HttpConnection.AuthenticationType authentication, ref int errorCode)
         {
@@ -74,7 +76,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
                 object result = CgiSender.Instance.CallCgi(conn, cgiName, out statusCode, args);
                 errorCode = statusCode == HttpStatusCode.OK ? ERROR_NONE
                     : statusCode == HttpStatusCode.Unauthorized ? ERROR_AUTHENTICATION : ERROR_HTTP_STATUS;
-                return result;
+                string text = result as string;
+                return text == null ? result : ToDictionary(text);
             }
             catch (WebException ex)
             {
@@ -82,6 +85,20 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
                 errorCode = ToErrorCode(ex);
                 return null;
             }
+        }
+
+        private static Dictionary<string, string> ToDictionary(string text)
+        {
+            var values = new Dictionary<string, string>();
+            foreach (string line in text.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int separator = line.IndexOf('=');
+                if (separator > 0)
+                {
+                    values[line.Substring(0, separator).Trim()] = line.Substring(separator + 1).Trim();
+                }
+            }
+            return values;
         }
 
         /// <summary>

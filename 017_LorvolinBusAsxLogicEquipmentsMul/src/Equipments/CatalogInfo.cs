@@ -242,6 +242,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         public string Reserve { get; set; }
         public int Authentication { get; set; }
         public string License { get; set; }
+        /// <summary>インタフェースのバージョン</summary>
+        public int IFVersion { get; set; }
     }
 
     /// <summary>

@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Xml;
+using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Common;
@@ -155,6 +156,34 @@ namespace Lorvolin.Tests.Equipments
             ControlCgiSender.PostEquipmentCgi("127.0.0.1", _port, "admin", SecureStringConverter.Encode("pw"), false, null, 0,
                 HealthCheckStatus.Normal, "Pt_Up_Cgi_Camera4K2K", new[] { "0", "-4" }, false, HttpConnection.AuthenticationType.Basic, ref error);
             Assert.Equal(ControlCgiSender.ERROR_NONE, error);
+        }
+
+        [Fact]
+        public void PermissionController_HandsOnTheCommandOnlyWithTheUsersCategory()
+        {
+            AddRecord(5004, "pw");
+            EquipmentManager.Instance.Load();
+            var param = new QueryCommandParameter { EquipmentId = 5004 };
+            CommandInfo info;
+            try
+            {
+                PermissionController.Instance.LogOnUserInfo = null;
+                Assert.False(PermissionController.Instance.QueryCommand("Status", param, out info));
+                Assert.Equal(CommandStatus.NoPermission, info.CommandStatus);
+
+                var user = new LogOnUserInfo(1);
+                user.EnableCategories.Add("default");
+                PermissionController.Instance.LogOnUserInfo = user;
+                Assert.True(PermissionController.Instance.QueryCommand("Status", param, out info));
+                Assert.IsType<StandInStatus>(info.Command);
+                Assert.True(PermissionController.Instance.QueryCommand("EquipmentInfo", null, out info));
+                Assert.False(PermissionController.Instance.QueryCommand("CameraPanTilt", param, out info));
+                Assert.False(PermissionController.Instance.QueryCommandCategory("control"));
+            }
+            finally
+            {
+                PermissionController.Instance.LogOnUserInfo = null;
+            }
         }
 
         [Fact]
