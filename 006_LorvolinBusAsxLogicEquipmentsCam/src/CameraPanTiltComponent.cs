@@ -2,12 +2,9 @@ using System;
 using System.Timers;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Repository;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Camera;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.DataModel;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
 {

@@ -12,7 +12,7 @@ using System.Text;
 
 namespace DeviceStandIn
 {
-    public class Device
+    public partial class Device
     {
         private readonly HttpListener _listener = new HttpListener();
         private readonly Dictionary<string, DateTime> _sessions = new Dictionary<string, DateTime>();
@@ -142,6 +142,10 @@ namespace DeviceStandIn
         /// </summary>
         private KeyValuePair<int, string> Answer(string name, System.Collections.Specialized.NameValueCollection query, string uid)
         {
+            if (name.Contains("Camera4K2K"))
+            {
+                return AnswerCamera4K2K(name, query);
+            }
             if (name.Contains("_Getuid_Cgi") || name.EndsWith("_Start_Cgi", StringComparison.Ordinal) || name.EndsWith("_Login_Cgi", StringComparison.Ordinal))
             {
                 string newUid = (_nextUid++).ToString("D10");
