@@ -6,7 +6,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     /// Holds only static fields, nested enums and string constants, so nothing here needs an
     /// instance and all values are reached through the type name.
     /// </summary>
-    public class Define
+    public partial class Define
     {
         /* このクラスはインスタンス生成しない */
         private Define() {}
@@ -133,6 +133,26 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             Nx1V420 = 8,
             Nx1V430 = 9,
             Nx1VLatest = 10004,
+
+            /// <summary>
+            /// Model-neutral version numbers for the capability checks, which compare RecVersion
+            /// per model: VerNN is the NN-th release of whichever model RecType names.
+            /// </summary>
+            Ver01 = 1,
+            Ver02 = 2,
+            Ver03 = 3,
+            Ver04 = 4,
+            Ver05 = 5,
+            Ver06 = 6,
+            Ver07 = 7,
+            Ver08 = 8,
+            Ver09 = 9,
+            Ver10 = 10,
+            Ver11 = 11,
+            Ver12 = 12,
+            Ver13 = 13,
+            Ver14 = 14,
+            Ver15 = 15,
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using PropEditorNV;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditorNX
 {
@@ -8,7 +7,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     /// list, but the checks that only exclude NX100, and the panel 24 and 32 checks, return true
     /// for it.
     /// </summary>
-    public class PropEditorNXMainModel
+    public partial class PropEditorNXMainModel
     {
         /// <summary>
         /// Every check reads these fields on each call and keeps no state of its own, so assign

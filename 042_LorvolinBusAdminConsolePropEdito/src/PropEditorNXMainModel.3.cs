@@ -3,7 +3,7 @@ using Lorvolin.Bus.AdminConsole.AcCommon;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using Lorvolin.Bus.AdminConsole.DBAccess;
+using Lorvolin.Bus.AdminConsole.dbAccess;
 using System.Data;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditorNX

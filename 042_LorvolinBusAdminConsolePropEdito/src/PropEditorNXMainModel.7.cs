@@ -50,7 +50,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                 // A model code found in the camera table shows its model name; a non-zero code not
                 // in the table shows the fixed word 4000884; zero shows an empty string, so an
                 // unset slot stays blank rather than being reported as unknown.
-                PropEditorCameraData.CameraData camInfo = CamData.SearchCameraData(propInt);
+                CameraData camInfo = CamData.SearchCameraData(propInt);
                 if (camInfo != null)
                 {
                     lstString.Add(camInfo.ModelName);

@@ -10,11 +10,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     /// </summary>
     public partial class PropEditorNXMainModel
     {
-        /// <summary>
-        /// 記録機種IDの取得
-        /// </summary>
-        public Define.NvRecType RecType;
-
         #region ■ [スタティックルート] 画面の設定結果修正 ■
         /// <summary>
         /// [スタティックルート] 画面の設定結果修正

@@ -6,7 +6,6 @@ using System.Text;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcDocument;
-using Lorvolin.Bus.AdminConsole.PropEditorNV;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditorNX
 {

@@ -20,15 +20,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
 
         private PropEditorCameraData _camData = null;
 
-        /// <summary>Recorded file type information.:NVR/NVX</summary>
-        public Define.NvRecType RecType;
-
-        /// <summary>NVR version information.:v4.0/v5.0</summary>
-        public Define.NvRecVersion RecVersion;
-
-        /// <summary>Operation mode</summary>
-        public Define.ActionMode ActMode;
-
         private bool _subStreamSetPropriety = true;
         #endregion
 
