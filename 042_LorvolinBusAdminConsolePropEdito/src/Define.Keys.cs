@@ -6,6 +6,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     /// </summary>
     public partial class Define
     {
+        /// <summary>機種不明のカメラ（CameraID.Unknown）</summary>
+        public const int CAMERA_TYPE_UNKNOWN_CAMERA = (int)CameraID.Unknown;
+
         /// <summary>録画スケジュール（スケジュール番号、時間帯の添字つき）</summary>
         public static class NvPage300_Schedule_Title_Param
         {
