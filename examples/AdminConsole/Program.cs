@@ -14,6 +14,7 @@ using Lorvolin.Bus.AdminConsole.dbAccess;
 /// Drives the admin console's libraries as their tools do.
 /// Usage: mono AdminConsole.exe devicelist [device-info file]   (the device-list window)
 ///        mono AdminConsole.exe data [model name] [version] [settings file]
+///        mono AdminConsole.exe nx [settings file]   (the NX property editor's four pages, NxEditor.cs)
 /// data: the camera-model database (search a model, list its setting items, compute a zone's
 /// bitrate) and a recorder's settings file (set a value, save, load it back).
 /// </summary>
@@ -29,6 +30,10 @@ internal static class Program
         if (command == "data")
         {
             return RunData(rest);
+        }
+        if (command == "nx")
+        {
+            return NxEditor.Run(rest);
         }
         Application.EnableVisualStyles();
         DeviceListForm form = new DeviceListForm();
