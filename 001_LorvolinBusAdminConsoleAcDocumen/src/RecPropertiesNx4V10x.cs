@@ -3,7 +3,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
     /// <summary>
     /// NX400 V1.0x のプロパティ（NX 系第 1 世代のキー）。
     /// </summary>
-    public class RecPropertiesNx4V10x : RecPropertiesCommonNx001
+    public partial class RecPropertiesNx4V10x : RecPropertiesCommonNx001
     {
         public RecPropertiesNx4V10x()
         {

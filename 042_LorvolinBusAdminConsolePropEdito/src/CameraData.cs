@@ -35,6 +35,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         /// <summary>AI カメラのペア（表示用の仮データ）</summary>
         public bool IsAIPair;
 
+        /// <summary>AI 解析に対応した機種（t_models の face_bestshot が 0 でない）か</summary>
+        public bool IsAICamera()
+        {
+            return Bestshot != 0;
+        }
+
         /// <summary>機種不明のカメラ（表示名だけを持つ）</summary>
         public static CameraData GetUnknownData(string dispName)
         {

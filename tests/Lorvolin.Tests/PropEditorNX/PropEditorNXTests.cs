@@ -2,12 +2,12 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
-using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.PropEditorNX;
 using Xunit;
+using MailItem = Lorvolin.Bus.AdminConsole.AcCommon.ItemID.ItemIDs;
 
 namespace Lorvolin.Tests.PropEditorNX
 {
@@ -91,7 +91,7 @@ namespace Lorvolin.Tests.PropEditorNX
         public void MailPageRefusesInvalidPortAndSubStreamPageRaisesChange()
         {
             PageNetworkMailView mailPage = new PageNetworkMailView();
-            mailPage.PageDataDS = Rows((int)ItemID.ItemIDs.SMTP_PORTNUMBER_D, 25);
+            mailPage.PageDataDS = Rows((int)MailItem.SMTP_PORTNUMBER_D, 25);
             TextBoxExt port = Field<TextBoxExt>(mailPage, "txt_SMTPPort");
             PageDataDS data = null;
             port.Text = "abc";
