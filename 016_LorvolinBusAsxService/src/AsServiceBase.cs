@@ -31,6 +31,11 @@ namespace Lorvolin.Bus.Asx.Service
 		private IServiceExecutor _executor;
 
 		/// <summary>
+		/// まとめて起動・停止するサービス (mono-service 用)
+		/// </summary>
+		private AsServiceBase[] _services;
+
+		/// <summary>
 		/// サービスベースクラスのコンストラクタ
 		/// </summary>
 		/// <param name="serviceName">サービス名</param>
@@ -40,6 +45,16 @@ namespace Lorvolin.Bus.Asx.Service
 			// assigned after it or every instance would report "AsServiceBase".
 			InitializeComponent();
 			this.ServiceName = serviceName;
+		}
+
+		/// <summary>
+		/// 複数のサービスをまとめて起動・停止するサービスのコンストラクタ
+		/// </summary>
+		/// <param name="serviceName">サービス名</param>
+		/// <param name="services">まとめるサービス</param>
+		public AsServiceBase(string serviceName, AsServiceBase[] services) : this(serviceName)
+		{
+			_services = services;
 		}
 
 		/// <summary>
@@ -86,6 +101,14 @@ namespace Lorvolin.Bus.Asx.Service
 			// Trace entry is logged before anything can throw, so a failed start still leaves a
 			// record.
 			APLog.Print("TRACE", APLog.LogLevel.DEBUG3, "AsServiceBase.OnStart()");
+			if (_services != null)
+			{
+				foreach (AsServiceBase service in _services)
+				{
+					service.OnStart(args);
+				}
+				return;
+			}
 
 			try
 			{
@@ -149,6 +172,14 @@ namespace Lorvolin.Bus.Asx.Service
 		protected override void OnStop()
 		{
 			APLog.Print("TRACE", APLog.LogLevel.DEBUG3, "AsServiceBase.OnStop()");
+			if (_services != null)
+			{
+				foreach (AsServiceBase service in _services)
+				{
+					service.OnStop();
+				}
+				return;
+			}
 
 			try
 			{

@@ -72,7 +72,15 @@ namespace Lorvolin.Bus.Asx.Service
 				RemoteObjectManager.Instance.RegisterRemoteObject("ServiceRemoteObject");
 				// Instance loads services.xml here; a missing or malformed file surfaces as an
 				// exception caught below.
-				ServiceBase.Run(Instance.GetServicesToRun());
+				ServiceBase[] services = Instance.GetServicesToRun();
+				if (Type.GetType("Mono.Runtime") != null)
+				{
+					// mono-service starts only the first service of the array (or the one named by -n:): one that runs them all goes first.
+					List<ServiceBase> list = new List<ServiceBase>(services);
+					list.Insert(0, new AsServiceBase("AsService", Array.ConvertAll(services, service => (AsServiceBase)service)));
+					services = list.ToArray();
+				}
+				ServiceBase.Run(services);
 			}
 			catch ( Exception ex )
 			{
