@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 
 namespace Lorvolin.Tests.AsService
 {
@@ -17,6 +18,18 @@ namespace Lorvolin.Tests.AsService
         public string LogFile => Path.Combine(_dir, "aplog.log");
 
         public string Log => File.Exists(LogFile) ? File.ReadAllText(LogFile) : "";
+
+        /// <summary>Creates the log tables and the system settings from the shipped schema.</summary>
+        public static void CreateDatabases()
+        {
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lorvolin", "ASM300", "db"));
+            string db = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "aplxml", "db");
+            foreach (string name in new[] { "LogInfo", "AlarmLog" })
+            {
+                SQLiteDBConnection.ExecTransCommand(name, conn => conn.ExecCommand(File.ReadAllText(Path.Combine(db, "aslog.sql"))));
+            }
+            SQLiteDBConnection.ExecTransCommand("Default", conn => conn.ExecCommand(File.ReadAllText(Path.Combine(db, "asdb.sql"))));
+        }
 
         public static AsServiceHost Start()
         {
