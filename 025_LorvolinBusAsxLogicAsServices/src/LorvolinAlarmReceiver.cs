@@ -158,7 +158,7 @@ namespace Lorvolin.Bus.Asx.Service.ASServices
         /// </summary>
         /// <param name="line">受信した行</param>
         /// <param name="receivedTime">受信時刻 (GMT)</param>
-        public static ReceivedDataInfo Parse(string line, DateTime receivedTime)
+        private static ReceivedDataInfo Parse(string line, DateTime receivedTime)
         {
             Dictionary<string, string> fields = new Dictionary<string, string>();
             string rest = line;

@@ -7,8 +7,5 @@ namespace Lorvolin.Bus.Asx.FW.RemoteObjects
     {
         /// <summary>メインアプリケーションの通知オブジェクト</summary>
         public const string MainAPRemoteObject = "MainAPRemoteObject";
-
-        /// <summary>AsService のサービス監視オブジェクト</summary>
-        public const string ServiceRemoteObject = "ServiceRemoteObject";
     }
 }

@@ -46,7 +46,7 @@ namespace Lorvolin.Tests.AsService
         [Fact]
         public void HealthCheckOverIpcIsTrueWhileBothRunAndFalseOnceOneHasEnded()
         {
-            var client = (ServiceRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient(RemotePort.ServiceRemoteObject);
+            var client = (ServiceRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient("ServiceRemoteObject");
             using (AsServiceHost.Start())
             {
                 Assert.True(client.HealthCheck());
