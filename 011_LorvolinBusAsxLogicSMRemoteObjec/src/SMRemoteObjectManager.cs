@@ -39,10 +39,12 @@ namespace Lorvolin.Bus.Asx.Logic.SMRemoteObject {
         /// </summary>
         private SMRemoteObjectManager() {
             // パイプチャンネルの登録
-            if (ChannelServices.GetChannel("ipc client") == null) {
+            // Mono names this channel "unix", not "ipc client", and can't secure it.
+            IpcClientChannel clientChannel = new IpcClientChannel();
+            if (ChannelServices.GetChannel(clientChannel.ChannelName) == null) {
                 // Registering a second channel under a name already in use throws, so the lookup
-                // by name comes first; true turns on security for the channel.
-                ChannelServices.RegisterChannel(new IpcClientChannel(), true);
+                // by name comes first.
+                ChannelServices.RegisterChannel(clientChannel, Type.GetType("Mono.Runtime") == null);
             }
             // リモートオブジェクトのGetObject
             dbMaintenance = (SMRemoteObject)Activator.GetObject(typeof(SMRemoteObject), "ipc://ASMServiceManager/message");
