@@ -46,9 +46,9 @@ namespace Lorvolin.Tests.AsService
             using (var host = AsServiceHost.Start())
             {
                 // Every configured time (constants.xml) falls on :30, so the first check finds a new one.
-                Assert.True(host.WaitFor(() => !Exists("auto-delete old operation"), 30));
-                Assert.True(Exists("auto-delete recent operation"));
-                Assert.True(Exists("auto-delete old system error"));
+                Assert.True(host.WaitFor(() => !Exists("auto-delete old operation"), 30), "old operation log stays");
+                Assert.True(Exists("auto-delete recent operation"), "recent operation log deleted");
+                Assert.True(Exists("auto-delete old system error"), "system error log deleted");
             }
         }
     }
