@@ -73,6 +73,7 @@ namespace Lorvolin.Tests.AsService
         public void Dispose()
         {
             Stop();
+            try { Directory.Delete(_dir, true); } catch (IOException) { }
         }
 
         private static void Assert(bool condition, string message)
