@@ -23,7 +23,7 @@ using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 {
-    public class SearchComponent : Lorvolin.Bus.Asx.Logic.Equipments.Asr500.ISearch, Lorvolin.Bus.Asx.FW.Common.ICommand
+    public class SearchComponent : Lorvolin.Bus.Asx.Logic.Equipments.ISearch, Lorvolin.Bus.Asx.FW.Common.ICommand
     {
         // --- Public Members ---------------------------------------------------------------------
         public event EventHandler<SearchProgressEventArgs> SearchProgress;

@@ -6,6 +6,7 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Exceptions;
+using ASM970.Lib.EvApi;
 
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500

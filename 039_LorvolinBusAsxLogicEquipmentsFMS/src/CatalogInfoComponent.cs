@@ -5,7 +5,6 @@ using System.Net;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.NetworkMicManager;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using ASM970.control.GUI.FMPanel.FaceMatching.Utilitys;
 

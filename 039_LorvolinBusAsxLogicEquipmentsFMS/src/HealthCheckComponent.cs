@@ -4,8 +4,6 @@ using System.Threading;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using Lorvolin.Bus.Asx.FW.Extension.HealthCheckComponent;
-using Lorvolin.Bus.Asx.FW.Common.ConstantManagerCommon;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;

@@ -126,6 +126,11 @@ namespace DeviceStandIn
                     }
                     return;
                 }
+                if (path.StartsWith("/fmserver/", StringComparison.Ordinal))
+                {
+                    ReplyFMServer(context, path.Substring("/fmserver/".Length));
+                    return;
+                }
                 if (!path.EndsWith(".cgi", StringComparison.Ordinal))
                 {
                     Reply(context, 404, "NG");
@@ -145,6 +150,10 @@ namespace DeviceStandIn
             if (name.Contains("Camera4K2K"))
             {
                 return AnswerCamera4K2K(name, query);
+            }
+            if (name.StartsWith("EvApi_", StringComparison.Ordinal) || name.StartsWith("Asr500_", StringComparison.Ordinal))
+            {
+                return AnswerAsr500(name, query);
             }
             if (name.Contains("_Getuid_Cgi") || name.EndsWith("_Start_Cgi", StringComparison.Ordinal) || name.EndsWith("_Login_Cgi", StringComparison.Ordinal))
             {

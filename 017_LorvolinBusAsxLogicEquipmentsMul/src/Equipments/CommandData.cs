@@ -188,11 +188,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// <summary>全チャンネル録画</summary>
         public int RecordChannelAll { get; set; }
         /// <summary>チャンネル毎の録画種別（RecordMode）</summary>
-        public int[] RecordChannel { get; set; }
+        public Dictionary<int, int> RecordChannel { get; set; } = new Dictionary<int, int>();
         /// <summary>チャンネル毎のライブ音声（1）</summary>
-        public int[] LiveAudioChannel { get; set; }
+        public Dictionary<int, int> LiveAudioChannel { get; set; } = new Dictionary<int, int>();
         /// <summary>チャンネル毎の音声カメラ（1）</summary>
-        public int[] AudioCameraChannel { get; set; }
+        public Dictionary<int, int> AudioCameraChannel { get; set; } = new Dictionary<int, int>();
     }
 
     /// <summary>
