@@ -840,9 +840,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                     {
                         if (item1.RegistIdx == eqInfo.TimeZone)
                         {
-                            // The IDs are Windows time zone IDs. FindSystemTimeZoneById throws if
-                            // the ID is not installed on this machine.
-                            tzi = TimeZoneInfo.FindSystemTimeZoneById(item1.TimeZoneID);
+                            // The IDs are Windows time zone IDs (Mono on Linux knows only IANA ids:
+                            // TimeZoneConverter finds them there too). An unknown zone throws.
+                            tzi = TimeZoneConverter.TZConvert.GetTimeZoneInfo(item1.TimeZoneID);
                             break;
                         }
                     }
