@@ -6,7 +6,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
     using Lorvolin.Bus.Asx.FW.DateLib;
     using Lorvolin.Bus.Asx.FW.Equipments;
     using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-    using Lorvolin.Bus.Asx.Logic.Equipments.QueryKey;
     using AxHDVIDEOLib;
     using System.Web;
     using System.Net;

@@ -105,14 +105,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
             EquipmentModel equipmentModel = null;
             // If the lookup leaves equipmentModel null, the property access below throws
             // NullReferenceException.
-            ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(equipmentId, out equipmentModel);
+            ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(equipmentId, ref equipmentModel);
 
             //プロキシ設定フラグ
             this._proxySetting = equipmentModel.UseHttpFlag;
 
             //DBよりシステム設定を取得
-            SystemSettingModel systemSetting;
-            ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(out systemSetting);
+            SystemSettingModel systemSetting = null;
+            ASDBRemoteObjectManager.Instance.ASDB.GetSystemSetting(ref systemSetting);
 
             //プロキシ設定が有効の場合
             if (this._proxySetting == true)
@@ -144,7 +144,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
             Collection<CameraModel> cameraModelList = new Collection<CameraModel>();
             // Only a return value of 0 is treated as success. On any other result the host, port,
             // credentials and camera ID keep their previous values.
-            if (0 == ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(equipmentId, out cameraModelList))
+            if (0 == ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(equipmentId, ref cameraModelList))
             {
                 // Each camera overwrites the same fields, so the last camera in the list sets the
                 // connection address. The login ID and password come from the equipment record

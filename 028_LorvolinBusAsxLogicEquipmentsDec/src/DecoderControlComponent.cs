@@ -51,7 +51,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
             // CGI_RESULT_OK. The error detail is left in _error.
             DecoderControlData retValue = (DecoderControlData)ControlCgiSender.PostEquipmentCgiRet(_equipment.HostName, _equipment.HttpPort,
                 _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, "Decoder_Disp_Title_Cgi", 
-                param, _equipment.SslFlag, _equipment.Authentication, out _error);
+                param, _equipment.SslFlag, _equipment.Authentication, ref _error);
 
             if (null != retValue && DecoderControlResult.CGI_RESULT_OK == (DecoderControlResult)retValue.Result)
             {
@@ -102,7 +102,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
             string[] param = { ipAddress, port.ToString(), codec, user, pass, cameraTitle };
 
             DecoderControlData retValue = (DecoderControlData)ControlCgiSender.PostEquipmentCgiRet(_equipment.HostName, _equipment.HttpPort,
-                _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, cgiName, param, _equipment.SslFlag, _equipment.Authentication, out _error);
+                _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, cgiName, param, _equipment.SslFlag, _equipment.Authentication, ref _error);
             if (null != retValue && DecoderControlResult.CGI_RESULT_OK == (DecoderControlResult)retValue.Result)
             {
                 return true;
@@ -149,7 +149,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
             }
 
             DecoderControlData retValue = (DecoderControlData)ControlCgiSender.PostEquipmentCgiRet(_equipment.HostName, _equipment.HttpPort,
-                _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, cgiName, param, _equipment.SslFlag, _equipment.Authentication, out _error);
+                _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, cgiName, param, _equipment.SslFlag, _equipment.Authentication, ref _error);
             if (null != retValue && DecoderControlResult.CGI_RESULT_OK == (DecoderControlResult)retValue.Result)
             {
                 return true;
@@ -243,7 +243,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
             string[] paramPlay = { ipAddress, port.ToString(), param_playCmd, user, pass };
 
             DecoderControlData retValuePlay = (DecoderControlData)ControlCgiSender.PostEquipmentCgiRet(_equipment.HostName, _equipment.HttpPort,
-                _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, playCgiName, paramPlay, _equipment.SslFlag, _equipment.Authentication, out _error);
+                _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, playCgiName, paramPlay, _equipment.SslFlag, _equipment.Authentication, ref _error);
             // The title CGI is sent only after the play command succeeds. A title failure makes
             // the whole call return false, even though playback was already changed.
             if (null != retValuePlay && DecoderControlResult.CGI_RESULT_OK == (DecoderControlResult)retValuePlay.Result)
@@ -253,7 +253,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
 
                 // 再生タイトルCGIを送信する
                 DecoderControlData retValuePlayTitle = (DecoderControlData)ControlCgiSender.PostEquipmentCgiRet(_equipment.HostName, _equipment.HttpPort,
-                    _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, playTitleCgiName, paramPlayTitle, _equipment.SslFlag, _equipment.Authentication, out _error);
+                    _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, playTitleCgiName, paramPlayTitle, _equipment.SslFlag, _equipment.Authentication, ref _error);
                 if (null != retValuePlayTitle && DecoderControlResult.CGI_RESULT_OK == (DecoderControlResult)retValuePlayTitle.Result)
                 {
                     return true;
@@ -288,7 +288,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
 
             // This overload sends no parameter array.
             DecoderControlData retValue = (DecoderControlData)ControlCgiSender.PostEquipmentCgiRet(_equipment.HostName, _equipment.HttpPort,
-                _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, cgiName, _equipment.SslFlag, _equipment.Authentication, out _error);
+                _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, cgiName, _equipment.SslFlag, _equipment.Authentication, ref _error);
             if (null != retValue && DecoderControlResult.CGI_RESULT_OK == (DecoderControlResult)retValue.Result)
             {
                 return true;
@@ -321,7 +321,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
             string[] cgiParams = { screen.ToString() + param };
 
             DecoderControlData retValue = (DecoderControlData)ControlCgiSender.PostEquipmentCgiRet(_equipment.HostName, _equipment.HttpPort,
-                _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, cgiName, cgiParams, _equipment.SslFlag, _equipment.Authentication, out _error);
+                _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, cgiName, cgiParams, _equipment.SslFlag, _equipment.Authentication, ref _error);
             // Unlike the bool commands, callers get an object back. A null reply becomes
             // CGI_RESULT_CAM_ERROR so that it can be told apart from a decoder-reported error.
             if (null == retValue)
@@ -342,7 +342,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
             APLog.Print("Decoder", APLog.LogLevel.DEBUG, "DecoderControlComponent.GetStatus() ip=" + _equipment.HostName);
 
             DecoderControlData retValue = (DecoderControlData)ControlCgiSender.PostEquipmentCgiRet(_equipment.HostName, _equipment.HttpPort,
-                _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, "Decoder_Status_Cgi", _equipment.SslFlag, _equipment.Authentication, out _error);
+                _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, "Decoder_Status_Cgi", _equipment.SslFlag, _equipment.Authentication, ref _error);
             if (null == retValue)
             {
                 retValue = new DecoderControlData();

@@ -45,6 +45,20 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         }
 
         /// <summary>
+        /// セッションUIDを付けて制御CGIを送信する（UIDは引数の先頭：CGI対応表の Query の {0}）
+        /// </summary>
+        public static void PostEquipmentCgi(string hostName, int httpPort, string userName, SecureString password,
+            bool proxySetting, string proxyName, int proxyPort, HealthCheckStatus healthCheckResult,
+            string cgiName, string uid, string[] args, bool ssl, HttpConnection.AuthenticationType authentication, ref int errorCode)
+        {
+            var uidArgs = new string[args.Length + 1];
+            uidArgs[0] = uid;
+            args.CopyTo(uidArgs, 1);
+            PostEquipmentCgiRet(hostName, httpPort, userName, password, proxySetting, proxyName, proxyPort,
+                healthCheckResult, cgiName, uidArgs, ssl, authentication, ref errorCode);
+        }
+
+        /// <summary>
         /// パラメータなしの制御CGIを送信し、応答を解析エンジンで解析した結果を返す（送信できない場合null）
         /// </summary>
         public static dynamic PostEquipmentCgiRet(string hostName, int httpPort, string userName, SecureString password,

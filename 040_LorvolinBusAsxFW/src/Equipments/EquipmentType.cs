@@ -57,7 +57,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         }
 
         /// <summary>
-        /// コマンド名のコマンドコンポーネントを装置に対して作成する（未定義、作成できない場合null）
+        /// コマンド名のコマンドコンポーネントを装置に対して作成する（コンストラクタ (IEquipment)、なければ引数なし。未定義、作成できない場合null）
         /// </summary>
         public object NewCommand(string commandName, IEquipment equipment)
         {
@@ -67,7 +67,12 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
                 return null;
             }
             Type type = FindType(className);
-            return type == null ? null : Activator.CreateInstance(type, equipment);
+            if (type == null)
+            {
+                return null;
+            }
+            // Commands that need no equipment (CatalogInfo…) have only a parameterless constructor.
+            return type.GetConstructor(new[] { typeof(IEquipment) }) != null ? Activator.CreateInstance(type, equipment) : Activator.CreateInstance(type);
         }
 
         /// <summary>
