@@ -12,7 +12,7 @@ using System.Text;
 
 namespace DeviceStandIn
 {
-    public class Device
+    public partial class Device
     {
         private readonly HttpListener _listener = new HttpListener();
         private readonly Dictionary<string, DateTime> _sessions = new Dictionary<string, DateTime>();
@@ -20,7 +20,6 @@ namespace DeviceStandIn
         private readonly object _state = new object();
         private int _nextUid = 1;
         private int _frame;
-        private int _screen = 1;
 
         public string User { get; set; }
         public string Password { get; set; }
@@ -48,7 +47,8 @@ namespace DeviceStandIn
         public void Start(int port)
         {
             _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            if (User != null)
+            // The HD300 checks its user at HD300_Login_Cgi, not by HTTP authentication.
+            if (User != null && !IsHd300)
             {
                 _listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
                 _listener.Realm = "DeviceStandIn";
@@ -93,7 +93,7 @@ namespace DeviceStandIn
         private void Handle(HttpListenerContext context)
         {
             var request = context.Request;
-            if (User != null)
+            if (User != null && !IsHd300)
             {
                 var identity = context.User == null ? null : context.User.Identity as HttpListenerBasicIdentity;
                 if (identity == null || identity.Name != User || identity.Password != Password)
@@ -142,6 +142,14 @@ namespace DeviceStandIn
         /// </summary>
         private KeyValuePair<int, string> Answer(string name, System.Collections.Specialized.NameValueCollection query, string uid)
         {
+            if (IsHd300)
+            {
+                return AnswerHd300(name, query, uid);
+            }
+            if (name.StartsWith("Decoder_", StringComparison.Ordinal))
+            {
+                return AnswerDecoder(name, query);
+            }
             if (name.Contains("_Getuid_Cgi") || name.EndsWith("_Start_Cgi", StringComparison.Ordinal) || name.EndsWith("_Login_Cgi", StringComparison.Ordinal))
             {
                 string newUid = (_nextUid++).ToString("D10");
@@ -157,33 +165,10 @@ namespace DeviceStandIn
             {
                 return Error(403);
             }
-            if (name == "Decoder_Status_Cgi")
-            {
-                var sb = new StringBuilder("dScreen=" + _screen + "\r\n");
-                for (int area = 1; area <= 6; area++)
-                {
-                    string live;
-                    _lastCommands.TryGetValue("Decoder_Live" + area + "_Cgi", out live);
-                    sb.Append("dTitle" + area + "=" + (live == null ? "" : "Area" + area) + "\r\n");
-                    sb.Append("dSequence" + area + "=0\r\ndModeltype" + area + "=" + Model + "\r\n");
-                    for (int i = 1; i <= 4; i++) sb.Append("dIPaddress" + area + i + "=" + (live == null ? "0" : "127") + "\r\n");
-                    sb.Append("dStatus" + area + "=" + (live == null ? "0" : "1") + "\r\n");
-                }
-                return Ok(sb.ToString());
-            }
             if (name.EndsWith("_Status_Cgi", StringComparison.Ordinal))
             {
                 return Ok("Model=" + Model + "\r\nChannels=" + Channels + "\r\naEnable=inout\r\nSessions=" + _sessions.Count
                     + "\r\nCommands=" + _lastCommands.Count + "\r\n");
-            }
-            if (name.StartsWith("Decoder_ChangeScreen", StringComparison.Ordinal))
-            {
-                int screen;
-                if (!int.TryParse(query["p2"], out screen) || screen < 1 || screen > 6)
-                {
-                    return Error(400);
-                }
-                _screen = screen;
             }
             _lastCommands[name] = query.ToString();
             return Ok("Result=OK\r\n");

@@ -150,7 +150,7 @@ namespace Lorvolin.Tests.Equipments
             Assert.Equal(ControlCgiSender.ERROR_AUTHENTICATION, error);
 
             ControlCgiSender.PostEquipmentCgi("127.0.0.1", _port, "admin", SecureStringConverter.Encode("pw"), false, null, 0,
-                HealthCheckStatus.Normal, "Decoder_ChangeScreen_Live_Cgi", new[] { "1", "9" }, false, HttpConnection.AuthenticationType.Basic, ref error);
+                HealthCheckStatus.Normal, "Decoder_ChangeScreen_Live_Cgi", new[] { "9" }, false, HttpConnection.AuthenticationType.Basic, ref error);
             Assert.Equal(ControlCgiSender.ERROR_HTTP_STATUS, error);
 
             ControlCgiSender.PostEquipmentCgi("127.0.0.1", _port, "admin", SecureStringConverter.Encode("pw"), false, null, 0,
