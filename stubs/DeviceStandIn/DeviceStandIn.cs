@@ -150,6 +150,10 @@ namespace DeviceStandIn
             {
                 return AnswerDecoder(name, query);
             }
+            if (name.Contains("Camera4K2K"))
+            {
+                return AnswerCamera4K2K(name, query);
+            }
             if (name.Contains("_Getuid_Cgi") || name.EndsWith("_Start_Cgi", StringComparison.Ordinal) || name.EndsWith("_Login_Cgi", StringComparison.Ordinal))
             {
                 string newUid = (_nextUid++).ToString("D10");
