@@ -1,4 +1,3 @@
-using System;
 using System.Globalization;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
