@@ -164,7 +164,7 @@ namespace Lorvolin.Tests.Asr500FMServer
             });
             ErrorEventManager.Instance.NetworkError += handleNotice;
             StatusInfoData initial = recorder.Status.Data;
-            recorder.Status.StartStatusCgi(LogOnResult.None, SharedMemoryName.Live3, 0, mutex);
+            recorder.Status.StartStatusCgi(Lorvolin.Bus.Asx.Logic.Equipments.Asr500.LogOnResult.None, SharedMemoryName.Live3, 0, mutex);
             try
             {
                 Assert.True(WaitFor(() => recorder.Status.Data != initial && recorder.Status.Data.StatusResultInfo == StatusResultInfo.SuccessState, 5000));
