@@ -64,8 +64,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
 		public bool isNullProxy()
 		{
 			if (this.instance == null)
-				return false;
-			return true;
+				return true;
+			return false;
 		}
 
 		/// <summary>
