@@ -103,9 +103,9 @@ namespace PelleDex.Dialog
 
             this.DataContext = owner.DataContext;
 
-            // When the owner's view model is a CyretixWindowViewModel, the 400x180 base size is
+            // When the owner's view model is an AsmWindowViewModel, the 400x180 base size is
             // multiplied by its scale factors, e.g. ScaleX 1.5 and ScaleY 1.25 give 600x225.
-            CyretixWindowViewModel viewModel = owner.DataContext as CyretixWindowViewModel;
+            AsmWindowViewModel viewModel = owner.DataContext as AsmWindowViewModel;
             if (viewModel != null)
             {
                 this.Width *= viewModel.ScaleX;
