@@ -71,9 +71,11 @@ namespace PelleDex
         private ASDBPluginRemoteObjectManager()
         {
             //Skip if IPC is already registered
-            if (ChannelServices.GetChannel("ipc client") == null)
+            // Mono names the IPC client channel "unix" instead of "ipc client".
+            if (ChannelServices.GetChannel("ipc client") == null && ChannelServices.GetChannel("unix") == null)
             {
-                ChannelServices.RegisterChannel(new IpcClientChannel(), true);
+                // false: Mono throws "Channel unix is not securable" for true.
+                ChannelServices.RegisterChannel(new IpcClientChannel(), false);
             }
             
             //Get remoting object
