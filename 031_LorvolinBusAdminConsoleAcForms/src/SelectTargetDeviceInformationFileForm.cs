@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using CmnDefine;
-using CmnLib;
-using Lorvolin.Bus.AdminConsole.CmnUtil;
 
 namespace Lorvolin.Bus.AdminConsole.AcForms
 {
@@ -108,7 +105,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.cmbFileType = new CmnDefine.ComboBoxExt();
+			this.cmbFileType = new ComboBoxExt();
 			this.txtFolderOrFile = new System.Windows.Forms.TextBox();
 			this.btnBrowse = new System.Windows.Forms.Button();
 			this.btnLoad = new System.Windows.Forms.Button();
