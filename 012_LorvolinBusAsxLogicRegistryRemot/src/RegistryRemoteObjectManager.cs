@@ -53,9 +53,11 @@ namespace Lorvolin.Bus.Asx.Logic.RegistryRemoteObject
 
             // Registering a second IPC client channel under the same name throws, so the lookup
             // guards against repeated construction.
-            if (ChannelServices.GetChannel("ipc client") == null)
+            // Mono names this channel "unix", not "ipc client", and can't secure it.
+            IpcClientChannel clientChannel = new IpcClientChannel();
+            if (ChannelServices.GetChannel(clientChannel.ChannelName) == null)
             {
-                ChannelServices.RegisterChannel(new IpcClientChannel(), true);
+                ChannelServices.RegisterChannel(clientChannel, Type.GetType("Mono.Runtime") == null);
             }
 
             // Activator.GetObject only builds a proxy; no connection is made here, so a missing
