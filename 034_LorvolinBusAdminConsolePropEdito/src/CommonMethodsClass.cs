@@ -5,7 +5,6 @@ using Lorvolin.Bus.AdminConsole.AcSettingCtrl;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcDocument;
-using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 {

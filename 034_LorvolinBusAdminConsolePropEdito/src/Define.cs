@@ -4,7 +4,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
     /// <summary>
     /// 共通定義クラス
     /// </summary>
-    public class Define
+    public partial class Define
     {
         /// <summary>
         /// The private constructor blocks instances; only the static members are meant for use.
@@ -74,6 +74,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             PSICT = 1,
             ASM = 2,
             Debug = 3,
+            /// <summary>単体起動（メニュー・ツールバーで新規・開く・保存を行う）</summary>
+            Edit = 4,
         }
 
         public enum CameraID : int
@@ -209,6 +211,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             RecSettingListAudio = 87,
             RecSettingListSchedule = 88,
             RecSettingListEdit = 89,
+            // The recording-setting list page's names for items 80 to 89.
+            RECORDING_SETTING_TITLE = 80,
+            RECORDING_SETTING_CAM_DISPLAY = 81,
+            RECORDING_SETTING_REC_ENABLE = 82,
+            RECORDING_SETTING_CHANGE_CAM_FIELD = 83,
+            RECORDING_SETTING_ASPECT = 84,
+            RECORDING_SETTING_DIS_FPS = 85,
+            RECORDING_SETTING_REC_FPS = 86,
+            RECORDING_SETTING_RECORD = 87,
+            RECORDING_SETTING_AUDIO = 88,
+            RECORDING_SETTING_BUTTON_EDIT = 89,
             RecSettingTitle = 90,
             RecSettingCameraTitle = 91,
             RecSettingModelTitle = 92,
@@ -512,6 +525,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             Nv3V210 = 14,
             Nv3V220 = 15,
             Nv3V230 = 16,
+            /// <summary>
+            /// NV300 releases that pair with the other model's 1.30, 1.40 and 1.50 (the next NV300
+            /// number), used by the Is_1x0AndOver checks.
+            /// </summary>
+            Nv3V131 = 7,
+            Nv3V141 = 8,
+            Nv3V151 = 9,
+            /// <summary>1.20 (both models) and the last 1.2x release.</summary>
+            V120 = 4,
+            VERSION12_2 = 5,
+            N2_V1_2 = 5,
             /// <summary>
             /// The latest entries sit far above the numbered releases, so a new release can take
             /// the next number (17) without colliding. Nv3VLatest and Nv2VLatest also differ (10001

@@ -7,8 +7,6 @@ using System.Drawing.Imaging;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.PropEditorNV.Properties;
-using Lorvolin.MultiLanConfigTool;
-using AcCi = Lorvolin.Bus.AdminConsole.AcCommon.ConfigInterface;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditorNV {
     public partial class PageMonitorAdvancedView : PageBaseView {

@@ -54,7 +54,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             foreach (PageDataDS.PageDataDTRow pRow in this.PageDataDS.PageDataDT.Rows)
             {
 
-                switch (pRow.ItemID)
+                switch ((Define.ITEM_ID)pRow.ItemID)
                 {
                     // 画面タイトル
                     case Define.ITEM_ID.RECORDING_SETTING_TITLE:

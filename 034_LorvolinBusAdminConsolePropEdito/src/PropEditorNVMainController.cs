@@ -1483,7 +1483,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
           this._pageCameraRegistView.SetPageData(camRegistDS);
           camRegistView.SetView(
-                                this._recorderSetMainModel.GetWord((int)RecorderSetupModel.WordIds.Word_Btn_Add),
+                                this._recorderSetMainModel.GetWord((int)PropEditorNVMainModel.WordIds.Word_Btn_Add),
                                 this._pageCameraRegistView);
 
           if (camRegistView.ShowDialog() == DialogResult.OK)

@@ -3,13 +3,11 @@ using System.Windows.Forms;
 
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcSettingCtrl;
-using Lorvolin.Bus.AdminConsole.PropEditorNV.View;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 
-using StringDefine = Lorvolin.Bus.AdminConsole.AcCommon.StringDefine;
-using Lorvolin.Bus.AdminConsole.DBAccess;
+using Lorvolin.Bus.AdminConsole.dbAccess;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 {
@@ -1148,7 +1146,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // matches the recorder.
             int retKind = (int)Define.PropertyKind.PropADVREC_COMMON_REC_RESOLVE;
 
-            if (this.Is_120AndOver(this.RecType, this.RecVersion))
+            if (Is_120AndOver(this.RecType, this.RecVersion))
             {
                 retKind = (int)Define.PropertyKind.PropADVREC_COMMON_REC_RESOLVE_NV3;
             }
@@ -1165,7 +1163,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // kind gets the same index and value as well, so both IDs stay equal whichever one the
             // getter returns.
             recProp.SetValue((int)Define.PropertyKind.PropADVREC_COMMON_REC_RESOLVE, index, value);
-            if (this.Is_120AndOver(this.RecType, this.RecVersion))
+            if (Is_120AndOver(this.RecType, this.RecVersion))
             {
                 recProp.SetValue((int)Define.PropertyKind.PropADVREC_COMMON_REC_RESOLVE_NV3, index, value);
             }
@@ -1179,7 +1177,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // Is_120AndOver holds.
             int retKind = (int)Define.PropertyKind.PropADVREC_COMMON_REC_RATE;
 
-            if (this.Is_120AndOver(this.RecType, this.RecVersion))
+            if (Is_120AndOver(this.RecType, this.RecVersion))
             {
                 retKind = (int)Define.PropertyKind.PropADVREC_COMMON_REC_RATE_NV3;
             }
@@ -1195,7 +1193,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // Writes the legacy frame rate kind, and also the NV3 kind when the version check
             // passes, keeping both in step.
             recProp.SetValue((int)Define.PropertyKind.PropADVREC_COMMON_REC_RATE, index, value);
-            if (this.Is_120AndOver(this.RecType, this.RecVersion))
+            if (Is_120AndOver(this.RecType, this.RecVersion))
             {
                 recProp.SetValue((int)Define.PropertyKind.PropADVREC_COMMON_REC_RATE_NV3, index, value);
             }
@@ -1210,7 +1208,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // Is_120AndOver is true.
             int retKind = (int)Define.PropertyKind.PropADVREC_COMMON_REC_QUALITY;
 
-            if (this.Is_120AndOver(this.RecType, this.RecVersion))
+            if (Is_120AndOver(this.RecType, this.RecVersion))
             {
                 retKind = (int)Define.PropertyKind.PropADVREC_COMMON_REC_QUALITY_NV3;
             }
@@ -1226,7 +1224,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // Quality is written to the legacy kind, and also to the NV3 kind on 120-and-over
             // recorders, so either ID reads back the same value.
             recProp.SetValue((int)Define.PropertyKind.PropADVREC_COMMON_REC_QUALITY, index, value);
-            if (this.Is_120AndOver(this.RecType, this.RecVersion))
+            if (Is_120AndOver(this.RecType, this.RecVersion))
             {
                 recProp.SetValue((int)Define.PropertyKind.PropADVREC_COMMON_REC_QUALITY_NV3, index, value);
             }
@@ -1240,7 +1238,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // Audio kind selection follows the same version rule as the other recording options.
             int retKind = (int)Define.PropertyKind.PropADVREC_COMMON_REC_AUDIO;
 
-            if (this.Is_120AndOver(this.RecType, this.RecVersion))
+            if (Is_120AndOver(this.RecType, this.RecVersion))
             {
                 retKind = (int)Define.PropertyKind.PropADVREC_COMMON_REC_AUDIO_NV3;
             }

@@ -4,10 +4,9 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using Lorvolin.Bus.AdminConsole.AcDocument;
+using Lorvolin.Bus.AdminConsole.PropEditorNV.Property;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.dbAccess;
-using Lorvolin.Bus.AdminConsole.PropEditorNV.Property;
-using Lorvolin.Bus.AdminConsole.SettingTool;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 {
@@ -814,7 +813,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         /// <param name="isListOnly"></param>
         /// <param name="_iIdx"></param>
         /// <param name="_iIdx2"></param>
-        private void MakeComboData(int comboIdx, PageDataDS.PageDataDTRow row, RecProperties recProp, bool isBool, bool isListOnly = false, int _iIdx = -1, int _iIdx2 = -1)
+        private void MakeComboData(int comboIdx, PageDataDS.PageDataDTRow row, RecProperties recProp, bool isBool = false, bool isListOnly = false, int _iIdx = -1, int _iIdx2 = -1)
         {
             // GetOption fills aValue with the option values for this property. The loop then reads
             // aValue.Length directly, so GetOption must always assign an array.

@@ -224,7 +224,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         /// </summary>
         /// <param name="comp">対象の圧縮モード</param>
         /// <returns>変換後の文字列</returns>
-        private string ConvertCompressModeToString(int comp)
+        private static string ConvertCompressModeToString(int comp)
         {
             // Any mode other than H264 or MJPEG yields an empty string.
             if (comp == CompressMode_H264)

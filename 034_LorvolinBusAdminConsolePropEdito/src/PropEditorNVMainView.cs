@@ -23,6 +23,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         {
             None = -1,
             Download = 0,
+            /// <summary>ログ閲覧（ログダウンロード）：Download の別名</summary>
+            Log = Download,
             Upload,
             /// <summary>
             /// 数の判定用。末尾のみに指定可能。

@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+
+namespace Lorvolin.Bus.AdminConsole.PropEditorNV
+{
+    /// <summary>
+    /// 録画設定の編集ページ。このコードに画面がないので、ページデータを一覧で見せ、
+    /// 入力はない（GetInputCameraData は空）。
+    /// </summary>
+    public class PageRecordingSettingView : PagePlainView
+    {
+        /// <summary>変更された解像度</summary>
+        public int ChangeResolution { get; set; }
+
+        public List<RegistCameraData> GetInputCameraData()
+        {
+            return new List<RegistCameraData>();
+        }
+
+        public void ChangeRateItem(int rowIndex, PageDataDS.PageDataDTRow row)
+        {
+        }
+    }
+}
