@@ -371,6 +371,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         public const int RET_NO = (int)DialogResult.No;
         public const int RET_CANCEL = (int)DialogResult.Cancel;
 
+        /// <summary>ユーザーのレベル</summary>
+        public static class UserLevel
+        {
+            public const int Admin = 1;
+        }
+
+        /// <summary>ユーザーの権限（和で組み合わせる）</summary>
+        public static class UserAuthority
+        {
+            public const int Controller = 1;
+            public const int Editor = 2;
+        }
+
         /// <summary>ページのコントロールからのイベント</summary>
         public static class CTRL_ID
         {

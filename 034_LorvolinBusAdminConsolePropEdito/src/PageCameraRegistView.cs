@@ -3,10 +3,10 @@ using System.Collections.Generic;
 namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 {
     /// <summary>
-    /// カメラ登録の編集ページ。このコードに画面がないので、ページデータを一覧で見せ、
+    /// カメラ登録の編集ページ。このコードに画面がないので空白のページで、
     /// 入力はない（GetInputCameraData は空）。
     /// </summary>
-    public class PageCameraRegistView : PagePlainView
+    public class PageCameraRegistView : PageBaseView
     {
         /// <summary>入力チェックの対象の文字列</summary>
         public string CheckString { get; set; } = string.Empty;

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 {
     /// <summary>
-    /// 録画設定の編集ページ。このコードに画面がないので、ページデータを一覧で見せ、
+    /// 録画設定の編集ページ。このコードに画面がないので空白のページで、
     /// 入力はない（GetInputCameraData は空）。
     /// </summary>
-    public class PageRecordingSettingView : PagePlainView
+    public class PageRecordingSettingView : PageBaseView
     {
         /// <summary>変更された解像度</summary>
         public int ChangeResolution { get; set; }

@@ -111,6 +111,18 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         public int BrandID { get; set; }
         public int FaceAlm { get; set; }
         public int BestShot { get; set; }
+
+        /// <summary>未知のカメラ（機種 ID は Define.CameraID.Unknown）</summary>
+        public static CameraData GetUnknownData(string modelName)
+        {
+            return new CameraData
+            {
+                ModelID = (int)Define.CameraID.Unknown,
+                ModelName = modelName,
+                Compression = Define.CompressString_None,
+                Resolution = string.Empty,
+            };
+        }
     }
 
     /// <summary>登録カメラで選べる機種。Compression は 1=M-JPEG、2=H.264 の和。</summary>

@@ -13,6 +13,7 @@ using Lorvolin.Bus.AdminConsole.dbAccess;
 /// <summary>
 /// Drives the admin console's libraries as their tools do.
 /// Usage: mono AdminConsole.exe devicelist [device-info file]   (the device-list window)
+///        mono AdminConsole.exe propeditornv [version key] [settings file]   (the NV property editor)
 ///        mono AdminConsole.exe data [model name] [version] [settings file]
 /// data: the camera-model database (search a model, list its setting items, compute a zone's
 /// bitrate) and a recorder's settings file (set a value, save, load it back).
@@ -22,6 +23,10 @@ internal static class Program
     [STAThread]
     private static int Main(string[] args)
     {
+        if (args.Length > 0 && args[0] == "propeditornv")
+        {
+            return PropEditorNVExample.Run(args.Skip(1).ToArray());
+        }
         SharedInstance.Wording = new WordingCtrl();
         SharedInstance.Wording.LoadFile((int)SharedInstance.Language, new[] { Path.Combine(SharedInstance.DataPath, "words_Common.csv") });
         string command = args.Length > 0 ? args[0] : "devicelist";

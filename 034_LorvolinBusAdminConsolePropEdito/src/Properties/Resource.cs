@@ -26,5 +26,90 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV.Properties
         {
             get { return new Bitmap(16, 16); }
         }
+
+        internal static Bitmap screen_1
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_16
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_24
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_32
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_4
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_6
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_9
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_MixRate_3
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_MixRate_4
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_NonEqualDiv_16
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_NonEqualDiv_3
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_NonEqualDiv_9
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_Side_1
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_Side_12
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_Side_16
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_Side_4
+        {
+            get { return new Bitmap(32, 24); }
+        }
+
+        internal static Bitmap screen_Side_9
+        {
+            get { return new Bitmap(32, 24); }
+        }
     }
 }
