@@ -1,20 +1,11 @@
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
     using ASM970.control.GUI.FMPanel.FaceMatching;
-    using Equipments.Common;
     using Lorvolin.Bus.Asx.FW;
     using Lorvolin.Bus.Asx.FW.APLogLib;
     using Lorvolin.Bus.Asx.FW.Common;
     using Lorvolin.Bus.Asx.FW.Equipments;
-    using Lorvolin.Bus.Asx.FW.Fw;
-    using Lorvolin.Bus.Asx.FW.GuiLib;
-    using Lorvolin.Bus.Asx.FW.RegistryExtend;
     using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
     using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
-    using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Interface;
-    using Lorvolin.Control.GUI.FMPanel.AnalysisList;
-    using Lorvolin.Control.GUI.FMPanel.FishEyeView.src;
-    using Lorvolin.Control.GUI.FMPanel.FishEyeView.src.Common;
-    using Lorvolin.Lorvolin360UnWarp.Control.Controls.LorvolinWarp;
     using System;
     using System.Collections.Generic;
     using System.Linq;

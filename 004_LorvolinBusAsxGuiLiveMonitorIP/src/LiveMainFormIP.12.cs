@@ -12,7 +12,6 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromLiveMonitorMosaic;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
 using Lorvolin.Bus.Asx.Logic.AsDB;

@@ -7,7 +7,6 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.ShareData;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
@@ -15,22 +14,10 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.FW.Registry;
-using Lorvolin.Bus.Asx.FW.MainApRemoteObjectManager;
-using Lorvolin.Bus.Asx.FW.API;
-using Lorvolin.Bus.Asx.ASM970.control.GUI.FMPanel.FaceMatching;
-using Lorvolin.Bus.Asx.FW.TranslationLimits;
 
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.FW.Account.UnworkVideo;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.VideoEvidencePlayer.VideoEvidenceWrapper;
-using Lorvolin.Bus.Asx.Logic.EquipmentsJudge;
 
-using Lorvolin.Bus.Asx.Gui.GuiLib.ImageHandle.MotionDetection;
-using Lorvolin.Bus.Asx.Gui.GuiLib.LightMonitoring;
-using Lorvolin.Bus.Asx.Logic.Equipments.Capture.ASR500;
-using Lorvolin.Bus.Asx.FW.Equipments.Common;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {

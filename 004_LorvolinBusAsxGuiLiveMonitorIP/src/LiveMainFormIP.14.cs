@@ -3,23 +3,16 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.utility;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 
-using Lorvolin.Bus.Asx.Logic.Common.Operation;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Common;
-using Lorvolin.Bus.Asx.Logic.Common.Entity;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Fw.DataModel;
-using Lorvolin.Bus.Asx.Fw.Rrm;
-using Lorvolin.Bus.Asx.Logic.Account;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
 
-using Lorvolin.System.Asx.Asw.LiveMonitorIP;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {

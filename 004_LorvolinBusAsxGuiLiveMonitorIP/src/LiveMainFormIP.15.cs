@@ -4,7 +4,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
     using Lorvolin.Bus.Asx.FW.Account;
     using Lorvolin.Bus.Asx.FW.APLogLib;
     using Lorvolin.Bus.Asx.FW.Common;
-    using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
+    using static Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.ImageAreaUC;
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.Linq;

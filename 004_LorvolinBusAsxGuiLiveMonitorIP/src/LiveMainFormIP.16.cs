@@ -3,21 +3,17 @@ using System.Collections.ObjectModel;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.Gui.GuiLib.Code;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
 using System.Reflection.Emit;
 using System.Threading;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.LogicMain;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
-using Lorvolin.Bus.Asx.RegistryRemoteObject.Common;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP

@@ -4,38 +4,18 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Application.Language;
-using Lorvolin.Bus.Asx.FW.Application.Lock;
-using Lorvolin.Bus.Asx.FW.Application.Log;
-using Lorvolin.Bus.Asx.FW.Application.Service;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Utility;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Grid;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.ResolutionLogic;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIPObjectManager;
-using System.Windows.Forms.Integration;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.ResolutionLogic.EzSwitcher;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Common.Mic.ServerData;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Common.ServerData;
-using Lorvolin.Bus.Asx.FW.Common.Proxy;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
-using Lorvolin.Bus.Asx.FW.Common.Proxy.Wcf.Client;
-using Lorvolin.Bus.Asx.FW.Common.Proxy.LicenceKeyManageServer;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Commands;
-using Lorvolin.Bus.Asx.FwCommon.Proxy.Wcf.Client;
-using Lorvolin.Bus.Asx.Logic.Equipments.ActiveX;
-using Lorvolin.Bus.Asx.FW.Macro;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
 using System.Windows.Forms.VisualStyles;
-using Lorvolin.Bus.Asx.Logic.ASDBWebMediator.Data;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {
@@ -77,11 +57,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         /// Initial speed value that the first poll is compared against.
         /// </summary>
         private int _prevSpeed = 26;
-        public static LiveMainFormIP Instance { get; set; }
-        private ImageAreaUC uiaImageArea;
-        private ToolStripMenuItem cmnDownload;
-        private ToolStripMenuItem cmnQuickDownload;
-        private ToolStripMenuItem cmnQuickDownloadAll;
 
         /// <summary>
         /// サウンド表示設定

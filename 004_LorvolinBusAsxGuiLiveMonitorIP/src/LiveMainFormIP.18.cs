@@ -6,52 +6,21 @@ using System.Diagnostics;
 using System.Windows;
 
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromPlayBack;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.Bookmark;
-using Lorvolin.Bus.Asx.Logic.EventNotification;
-using Lorvolin.Bus.Asx.Logic.Exporter;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.Account;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
-using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject.RegistryCommands;
-using Lorvolin.Bus.Asx.Logic.Equipments.PlayOption;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Equipments.Exporter.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Exporter.Output;
-using Lorvolin.Bus.Asx.Logic.Equipments.Exporter.Search;
-using Lorvolin.Bus.Asx.Logic.Equipments.Exporter.Exportable;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Common;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data.CommData;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Common;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Common.CommData;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Common.CommandInterface;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Common.CommInterface;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Common.WcfConnected;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.CommInterface;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.CommandInterface;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.WcfConnected;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.WcfStatusCheck;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.WcfStatusCheck.WcfEquipmentStatusCheck;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.AppCommon;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.MainMenu;
 
-using STV;
-using Lorvolin.UnWarp.CameraAdjustment;
 
-using CMN260Library;
-using Lorvolin.Lorvolin360UnWarpWpfControl;
-using Lorvolin360UnWarpWpfControl.ViewModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.Event.NtyInfo;
 
 using Lorvolin.Bus.Asx.Logic.Common;
-using Lorvolin.Bus.Asx.FW.Common.AnalyticsMetaData;
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {
     /// <summary>

@@ -8,26 +8,15 @@ using System.Windows.Forms;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.ScreenLayout;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Logic.LiveMonitor;
-using Lorvolin.Bus.Asx.Logic.Live;
 using Lorvolin.Bus.Asx.FW;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
-using Lorvolin.Bus.Asx.AsCommonModule.Account;
 using System.Threading;
 using Lorvolin.Bus.Asx.FW.Common;
 using System.Globalization;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
-using Lorvolin.Bus.Asx.Remote.Logic.Settings.Global;
-using Lorvolin.Bus.Asx.AsCommonModule.Equipment;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP;
-using Lorvolin.Bus.Asx.FW.APEquipmentHandler;
-using Lorvolin.Bus.Asx.Remote.LogicMessageTransceiver;
-using Lorvolin.Bus.Asx.Lorvolin360UnWarpWpfControl;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.LogicProperty;
-using Lorvolin.Bus.Asx.LivePlugin;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 #endregion
 

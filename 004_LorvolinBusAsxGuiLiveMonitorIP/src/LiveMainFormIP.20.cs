@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.FW.MethodMonitorLib;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {

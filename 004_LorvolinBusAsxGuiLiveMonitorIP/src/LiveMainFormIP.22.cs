@@ -6,20 +6,13 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Resources;
 using System.Globalization;
-using Lorvolin.Bus.Asx.Gui.Account;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.LiveMonitor;
-using Lorvolin.Bus.Asx.Logic.Memory;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.CommonData;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.PropertyLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Windows.Forms;
-using Lorvolin.Bus.Asx.FW.LocalizeLib;
 
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP

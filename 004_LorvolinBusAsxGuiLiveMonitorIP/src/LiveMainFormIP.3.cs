@@ -3,23 +3,14 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.PaletteHead;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.PaletteFoot;
 using Microsoft.Win32;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Gui.Controls.CAsGui;
 using System.Threading;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.ConstLib;
-using Lorvolin.Bus.Asx.Logic.Camera;
-using Lorvolin.Bus.Asx.FW.asDb.DataModel;
-using Lorvolin.Bus.Asx.Logic.Equipments.Info;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
-using Lorvolin.Bus.Asx.Logic.Equipments.Database;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Util;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {

@@ -1,16 +1,10 @@
 using Lorvolin.Bus.Asx.FW;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.JpegDecoder;
-using Lorvolin.Bus.Asx.FW.LayoutLib;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
-using Lorvolin.Bus.Asx.FW.Systems;
 using Lorvolin.Bus.Asx.Gui;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromGUI;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
-using Lorvolin.Bus.Asx.Gui.Settings;
-using Lorvolin.Bus.Asx.IconTimestampControl;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;

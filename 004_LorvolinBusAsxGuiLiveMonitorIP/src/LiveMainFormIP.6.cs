@@ -5,37 +5,15 @@ using System.Linq;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 using Lorvolin.Bus.Asx.FW;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.BmpLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.DialogBox.Local;
-using Lorvolin.Bus.Asx.FW.DialogBox.Server;
-using Lorvolin.Bus.Asx.FW.RegistState;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.EquipmentParam;
-using Lorvolin.Bus.Asx.FW.EventData;
-using Lorvolin.Bus.Asx.FW.RegistReport;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
-using Lorvolin.Bus.Asx.FW.SimpleUtility;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
-using Lorvolin.Bus.Asx.Gui.DataExchange;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
-using Lorvolin.Bus.Asx.Gui.RegistryRemote;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.LiveSingularCondition;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.LiveMultiCondition;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.LiveSingularOperate;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.LiveMultiOperate;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Logic.CommunicationDomain;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Logic.DomainImpl.ApplicationPresentation;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Logic.IDomain.EventListener;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.SimpleUtility;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.ImageStyle;
-using NumericUpDown = Lorvolin.Bus.Asx.FW.SimpleCtrlLib.NumericUpDownB;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
-using Lorvolin.Bus.Asx.FW.SimpleCtrlLib;
 
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP

@@ -7,37 +7,19 @@ using System.Reflection;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.FW.Map;
 
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.Imagebinary;
-using Lorvolin.Bus.Asx.Logic.Samba.Server.Data;
-using Lorvolin.Bus.Asx.Logic.Samba.Server;
-using Lorvolin.Bus.Asx.Logic.Asdb.Server.Data;
-using Lorvolin.Bus.Asx.Logic.Asdb.Server.Manager;
-using Lorvolin.Bus.Asx.Logic.Equipments.Model.Csvs;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data.SubData;
-using Lorvolin.Bus.Asx.Logic.WcfNotice.Data;
-using Lorvolin.Bus.Asx.Logic.WcfSearchPlay.Data;
 
-using Lorvolin.Bus.Asx.FW.ASErrorDialog;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.StopWatch;
 
-using Lorvolin.Bus.Asx.FW.MissPrevention;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Richmo86;
-using Lorvolin.Bus.Asx.FW.RichmoDialog;
 
-using Lib_EvAPI;
-using Lib_FaceDetectionAPI;
-using LorvolinVIAPI;
 
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 

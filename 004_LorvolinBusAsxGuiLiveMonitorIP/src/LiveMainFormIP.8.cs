@@ -441,10 +441,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         private ImageAreaUC uiaImageArea;
         /// <summary>静止画エラーメッセージ表示タイマー</summary>
         private System.Windows.Forms.Timer msgTimerstillErrorMessage;
-        /// <summary>メッセージのキャプション</summary>
-        private string _stillErrorMessageCaption;
-        /// <summary>メッセージのテキスト</summary>
-        private string _stillErrorMessageText;
 #endregion
     }
 }

@@ -2,26 +2,13 @@ using System;
 using System.Windows.Forms;
 using System.Timers;
 
-using Lorvolin.BIZ.Asx.EFW2;
 
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.EQPManager;
-using Lorvolin.Bus.Asx.FW.GuiLib;
-using Lorvolin.Bus.Asx.FW.Node;
-using Lorvolin.Bus.Asx.FW.Asdb.Asdb;
-using Lorvolin.Bus.Asx.FW.Asdb.DataModel;
-using Lorvolin.Bus.Asx.FW.AccessLog.Entities;
-using Lorvolin.Bus.Asx.FW.AccessLog.Telegram;
-using Lorvolin.Bus.Asx.FW.AccessLog.Client;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Utilities;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.Message;
 
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.EquipmentBase;
-using Lorvolin.Bus.Asx.FW.ResourceLib;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

@@ -1,15 +1,12 @@
 using System;
+using Lorvolin360UnWarpWpfControl;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.DataModel;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.EnvironmentManager;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Logic.LogicMain;
 using Lorvolin.Bus.Asx.Logic.DataModel;
-using Lorvolin360UnWarpWpfControl;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

@@ -1,18 +1,11 @@
 using System;
 using System.Windows.Forms;
-using QWord;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.Library.UnWarp.WpfControl;
-using Lorvolin.Bus.Asx.Library.UnWarp.WpfControl.Common;
-using Lorvolin.Bus.Asx.Library.UnWarp;
-using Lorvolin.Bus.Asx.Library.FaceDetection;
-using Lorvolin.Bus.Asx.Library.FaceDetection.FaceFunctions;
 
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using libDataConverter.format.option;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain

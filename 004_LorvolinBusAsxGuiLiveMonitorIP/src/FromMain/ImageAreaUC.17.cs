@@ -1,4 +1,6 @@
 using System;
+using ASM970.control.GUI.FMPanel.FaceMatching.Pages;
+using Lib_FaceTracking;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
@@ -13,23 +15,15 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
-using Lorvolin.Bus.Asx.Logic.DataModel.MainAPDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.MainAP.Common;
-using Lorvolin.Bus.Asx.Logic.MainAP.GUI;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using LogLevel = Lorvolin.Bus.Asx.FW.APLogLib.APLog.LogLevel;
 
 // FM系のコードも含まれている為、FM特有のusing
-using Lorvolin.Bus.Asx.Gui.Common;
-using Lorvolin.Bus.Asx.Gui.Fm.FaceMatching;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromFM;
 using ASM970.control.GUI;
 using ASM970.control.GUI.FMPanel.FaceMatching;
-using ASM970.control.GUI.FMPanel.FaceMatching.Pages;
-using Lib_FaceTracking;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

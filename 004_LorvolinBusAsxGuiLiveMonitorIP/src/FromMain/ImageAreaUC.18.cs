@@ -10,20 +10,12 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.LiveIPMonitorDB;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
-using Lorvolin.Bus.Asx.Logic.Equipments.EnhancementInfo;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
-using Lorvolin.Bus.Asx.FW.RemoteObjects.ASDBRemoteObject;
-using Lorvolin.Bus.Asx.Lorvolin360UnWarpWpfControl.datas;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
-using Lorvolin.Bus.Asx.Logic.LiveIPMediaValidation;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FaceMatchingLib;
 
-using Lorvolin.Bus.Asx.Logic.Equipments.VIAPI;
 using ASM970.control.GUI.FMPanel.FaceMatching;
-using WebMediaController;
 using System.Windows.Forms.PropertyGridInternal;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain

@@ -12,13 +12,7 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
-using Lorvolin.Bus.Asx.Logic.Servers.Business;
-using Lorvolin.Bus.Asx.Logic.Servers.Data;
 using ASM970.Lib.EvApi;
-using Lorvolin.Bus.Asx.Logic.Equipments.Common.Video;
-using Lorvolin.Bus.Asx.FW.ExceptionInformation;
-using Lorvolin.Bus.Asx.Wcf.RegistryRemoteObject;
-using Lorvolin.Bus.Asx.Logic.DataModel.UtilityDataModel;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

@@ -1,22 +1,16 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
-using Lorvolin.Bus.Asx.Logic.AsDB.Syncro;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.EexEventLib;
-using Lorvolin.Bus.Asx.FW.CommLib;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.FW.Equipments.Wcf;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.QueueManager;
-using Lorvolin.Bus.Asx.Logic.AsDB.AsLogicMain;
+using static Lorvolin.Bus.Asx.Logic.AsDB.AsLogicMain;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.GuiLogic;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {
@@ -44,18 +38,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             EightTimes = 8,
             /// <summary>16倍</summary>
             SixteenTimes = 16,
-        }
-        /// <summary>
-        /// The members have no explicit values, so TopLeft is 0 through BottomCenter at 4.
-        /// Inserting or reordering members shifts the number of every member after the change.
-        /// </summary>
-        public enum CameraTextPositionType
-        {
-            TopLeft,
-            TopRight,
-            BottomLeft,
-            BottomRight,
-            BottomCenter
         }
         #endregion
 

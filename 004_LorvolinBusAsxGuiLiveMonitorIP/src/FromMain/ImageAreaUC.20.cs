@@ -6,21 +6,14 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.DataModel;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Exceptions;
-using Lorvolin.Bus.Asx.Logic.CmdArgs;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.Cameras;
 using ASM970.Lib.EvApi;
-using ASM970.Lib.VIApi;
 
 using ASM970.control.GUI.FMPanel.FaceMatching;
-using ASM970.Lib.FaceDetection; //FaceMatching
 using System.Drawing.Imaging;
-using Lorvolin.Bus.Asx.GUI.LiveMonitorIP.MonitorManagement;
-using Lorvolin.Bus.Asx.GUI.LiveMonitorIP.Display;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

@@ -3,15 +3,12 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.CFUtilLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.RemoteObject;
-using Lorvolin.Bus.Asx.RemoteObject.App;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
     /// <summary>

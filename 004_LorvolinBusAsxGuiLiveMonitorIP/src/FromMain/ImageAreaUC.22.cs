@@ -5,28 +5,17 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Commands;
-using Lorvolin.Bus.Asx.FW.Event;
-using Lorvolin.Bus.Asx.FW.GuiEvent.LiveMonitorEventHandler;
-using Lorvolin.Bus.Asx.FW.GuiLib;
-using Lorvolin.Bus.Asx.FW.Hardware;
-using Lorvolin.Bus.Asx.FW.Async;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Account;
 
-using Lorvolin.Bus.Asx.AsDB;
 
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Common;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIPUC;
 using ASM970.Lib.EvApi;
-using ASM970.Lib.VIApi;
-using ASM970.Lib.Face;
 
-using Lorvolin.Logic.Equipments.Ev;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorDriver.ModuleCommand;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

@@ -1,4 +1,5 @@
 using System;
+using Lib_FaceTracking;
 using System.Windows.Forms;
 using System.Collections.ObjectModel;
 using System.Globalization;
@@ -9,22 +10,12 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Dao.ASDB;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.Logic.Account;
-using Lorvolin.Bus.Asx.Logic.Account.Model;
-using Lorvolin.Bus.Asx.Logic.Account.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
 
-using Lorvolin.Bus.Asx.Logic.PCPlay.ViewModel;
-using Lorvolin.Bus.Asx.Logic.MainLogic.Common;
-using Lorvolin.Bus.Asx.Logic.Equipments.RecieverGroup;
-using Lorvolin.Bus.Asx.Logic.Equipments.ModeOrder;
-using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain.Event;
 using System.Diagnostics;
-using Lorvolin.Bus.Asx.FW.Glossaries;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using ASM970.control.GUI.FMPanel.FaceMatching;
 

@@ -3,17 +3,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Lorvolin.Bus.Asx.Logic.CommonId;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
-using Lorvolin.Bus.Asx.FW.SystemParameter;
-using Lorvolin.Bus.Asx.Gui.Common;
-using Lorvolin.Bus.Asx.Gui.EvAPI;
-using Lorvolin.Bus.Asx.Gui.AccountDB;
-using Lorvolin.Bus.Asx.Gui.EquipmentsDB;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain

@@ -1,4 +1,3 @@
-using Equipments;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using System.Windows.Forms;
 

@@ -6,28 +6,10 @@ using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.EquipmentsManager;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.FW.ResourcesLib;
 
-using Lorvolin.Bus.Asx.Logic.TransferManager;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.Ptz;
-using Lorvolin.Bus.Asx.Design.GUIParts.MessageBox;
-using Lorvolin.Bus.Asx.Logic.GuiCommonManager;
-using Lorvolin.Bus.Asx.Logic.Control;
-using Lorvolin.Bus.Asx.Logic.NtpDelayRemoteManager;
-using Lorvolin.Bus.Asx.Logic.UserAccountManagerRemote;
-using Lorvolin.Bus.Asx.Logic.LiveDataProviders;
-using Lorvolin.Bus.Asx.Logic.LiveConstantManager;
-using Lorvolin.Bus.Asx.Logic.CtxEquipmentManager;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.ServerDataProviders;
-using Lorvolin.Bus.Asx.Gui.LangRes;
-using Lorvolin.Bus.Asx.Logic.CenterUtilsManager;
-using Lorvolin.Bus.Asx.Logic.SetupLiveManager;
-using Lorvolin.Bus.Asx.Logic.AsrCameraManager;
-using Emulator;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

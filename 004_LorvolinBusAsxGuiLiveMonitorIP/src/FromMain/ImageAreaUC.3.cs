@@ -1,29 +1,15 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Lorvolin.Bus.Asx.Logic.Account;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Equipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.Logic.Main.Control;
 using Lorvolin.Bus.Asx.Logic.Equipments;
-using Lorvolin.Bus.Asx.Fw.Log;
-using Lorvolin.Bus.Asx.FW.StorageLib;
 using System.Resources;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Equipments.Common;
-using Equipments.Driver;
 using Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.Logic.Events;
-using Lorvolin.Bus.Asx.Logic.Equipments.IpRecCaptureControl;
 
-using Lorvolin.Bus.Asx.FW.Guilib;
-using Lorvolin.Bus.Asx.Logic.ASDBRemoteObjectManager;
-using Lorvolin.Bus.Asx.Logic.Equipments.FaceDetection;
-using Lorvolin.Bus.Asx.ASM970.Control.RemoteObject.Equipments;
-using Lorvolin.Bus.Asx.Logic.Equipments.EventPerser;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

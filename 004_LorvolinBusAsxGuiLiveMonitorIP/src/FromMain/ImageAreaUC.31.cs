@@ -12,7 +12,6 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
-using Lib_EvAPI;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain

@@ -1,4 +1,5 @@
 using System;
+using Lorvolin360UnWarpWpfControl;
 using System.Threading.Tasks;
 
 using System.Windows.Forms;
@@ -19,9 +20,7 @@ using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
 using ASM970.Lib.EvApi;
-using ASM970.Lib.VIApi;
 
-using Lorvolin360UnWarpWpfControl;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;

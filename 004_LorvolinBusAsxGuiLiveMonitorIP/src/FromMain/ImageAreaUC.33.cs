@@ -6,19 +6,11 @@ using System.ServiceModel;
 using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW;
-using Lorvolin.Bus.Asx.Fw;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.Logic.Account;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.IP;
-using Lorvolin.Bus.Asx.Logic.IP.MisoraManagerProxy;
-using Lorvolin.Bus.Asx.Logic.Main;
-using Lorvolin.Bus.Asx.Logic.Registry;
-using Lorvolin360UnWarpWpfControl;
-using Lorvolin.FMPanel.FaceMatching;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {
@@ -483,23 +475,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             BottomCenter,
             /// <summary>右下</summary>
             BottomRight
-        }
-
-        /// <summary>
-        /// 電子ズームタイプ
-        /// </summary>
-        public enum ElectronicZoomType
-        {
-            /// <summary>なし</summary>
-            None = 0,
-            /// <summary>1倍</summary>
-            OneTimes = 1,
-            /// <summary>2倍</summary>
-            TwoTimes = 2,
-            /// <summary>4倍</summary>
-            FourTimes = 4,
-            /// <summary>8倍</summary>
-            EightTimes = 8
         }
 
         /// <summary>

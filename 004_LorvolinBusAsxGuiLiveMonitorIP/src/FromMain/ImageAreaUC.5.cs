@@ -1,24 +1,20 @@
 using System;
+using Lib_FaceTracking;
 using System.Drawing;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.Gui.MainAPRemote;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Gui.Account;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Lorvolin.Bus.Asx.Logic.LogicMain;
 
 using ASM970.control.GUI.FMPanel.FaceMatching;
-using ASM970.control.GUI.FMPanel.FaceMatching.Common;
-using ASM970.control.GUI.FMPanel.FaceMatching.Pages;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using System.Diagnostics;
-using Lib_FaceTracking;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

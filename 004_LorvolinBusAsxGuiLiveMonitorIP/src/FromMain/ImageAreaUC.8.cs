@@ -6,14 +6,11 @@ using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.DB;
-using Lorvolin.Bus.Asx.Account;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.Registry.RemoteObjectManager;
 using ASM970.control.GUI.FMPanel.FaceMatching;
 using System.Diagnostics.CodeAnalysis;
 #endregion

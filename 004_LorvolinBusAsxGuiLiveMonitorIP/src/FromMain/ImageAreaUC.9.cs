@@ -1,4 +1,5 @@
 using System;
+using Lorvolin360UnWarpWpfControl;
 using System.Linq;
 using System.ServiceModel;
 using System.Windows.Forms;
@@ -14,7 +15,6 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
-using Lorvolin360UnWarpWpfControl;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 {

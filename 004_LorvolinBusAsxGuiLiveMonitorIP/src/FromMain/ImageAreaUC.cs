@@ -1,4 +1,6 @@
 using System;
+using ASM970.control.GUI.FMPanel.FaceMatching.Pages;
+using Lib_FaceTracking;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -8,7 +10,6 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Threading;
 
-using ASM970.control.GUI.FMPanel.FaceMatching.Pages;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
