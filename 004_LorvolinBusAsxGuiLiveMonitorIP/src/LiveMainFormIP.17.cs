@@ -1,4 +1,5 @@
 using System;
+using WcfLiveIP = Lorvolin.Bus.Asx.Logic.WcfLiveIP;
 using System.Collections.ObjectModel;
 using System.ServiceModel;
 using System.Windows.Forms;
