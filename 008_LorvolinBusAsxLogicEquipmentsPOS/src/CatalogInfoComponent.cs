@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.Logic.Equipments.POS;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.STFLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 

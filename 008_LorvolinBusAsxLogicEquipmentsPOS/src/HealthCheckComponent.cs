@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading;
 using Lorvolin.Bus.Asx.FW.APLogLib;
-using Lorvolin.Bus.Asx.FW.Caching;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Container;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.STFLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using Lorvolin.Bus.Asx.FW.SecureCommLib;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.POS

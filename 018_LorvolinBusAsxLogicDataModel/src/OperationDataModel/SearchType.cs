@@ -32,6 +32,28 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
         /// <summary>
         /// 等しくない
         /// </summary>
-        NotEqual
+        NotEqual,
+        /// <summary>POS: 取引レコードを取得</summary>
+        AcquireTransctionRecord,
+        /// <summary>POS: 指定値を含む取引を取得</summary>
+        AcquireTransactionsIncludeSpecifiedValue,
+        /// <summary>POS: 指定値を含む取引を取得（大文字小文字区別なし）</summary>
+        AcquireTransactionsIncludeSpecifiedValueOfCaseInsensitive,
+        /// <summary>POS: 指定値を含まない取引を取得</summary>
+        AcquireTransactionsExcludeSpecifiedValue,
+        /// <summary>POS: 指定値を含まない取引を取得（大文字小文字区別なし）</summary>
+        AcquireTransactionsExcludeSpecifiedValueOfCaseInsensitive,
+        /// <summary>POS: 指定値を取得</summary>
+        AcquireSpecifiedValue,
+        /// <summary>完全一致</summary>
+        CompleteMatch,
+        /// <summary>前方一致</summary>
+        ForwardMatch,
+        /// <summary>後方一致</summary>
+        BackwardMatch,
+        /// <summary>部分一致</summary>
+        PartMatch,
+        /// <summary>条件付後方一致</summary>
+        ExtendMatch
     }
 }
