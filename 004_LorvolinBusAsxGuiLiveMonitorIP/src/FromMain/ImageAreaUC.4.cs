@@ -1,5 +1,4 @@
 using System;
-using Lorvolin.Bus.Asx.FW.Equipments;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;

@@ -12,7 +12,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     /// HD300 映像コントロール（AxHDVideo）を IVideoActiveX として扱うラッパー。
     /// 表示状態は画面側が設定・参照する値として保持する。
     /// </summary>
-    public class HDVideo : AxHDVideo, IVideoActiveX
+    public partial class HDVideo : AxHDVideo, IVideoActiveX
     {
         public HDVideo()
         {

@@ -8,7 +8,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
     /// 映像コントロール（機器のActiveXを包むもの）。装置コンポーネントが作成し、ライブモニタが配置する。
     /// 実装は UserControl（機器のActiveXの包み）で、表示・操作のイベントはそのコントロールのもの。
     /// </summary>
-    public interface IVideoActiveX
+    public partial interface IVideoActiveX
     {
         /// <summary>機器ID</summary>
         int EquipmentId { get; set; }

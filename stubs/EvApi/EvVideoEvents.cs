@@ -1,6 +1,8 @@
+// Stand-in for the event arguments of the vendor EV video SDK (with SearchStatus and ErrorArgs in EvApi.cs):
+// the video controls raise them as their play, record, download and alarm states change.
 using System;
 
-namespace Lorvolin.Bus.Asx.FW.Equipments
+namespace ASM970.Lib.EvApi
 {
     /// <summary>再生状態通知（映像コントロールの EvPlayStatus）</summary>
     public class PlayStatusArgs : EventArgs
