@@ -1,6 +1,5 @@
 using System;
 
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 

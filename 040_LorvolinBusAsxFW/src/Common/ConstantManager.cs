@@ -129,6 +129,11 @@ namespace Lorvolin.Bus.Asx.FW.Common
             External = 1,
             Gui = 2,
             Event = 3,
+            // Sources named by 019 (first set-up of a new client) and 004 (sequence stop, context menu, device check)
+            START = 4,
+            Stop = 5,
+            ContextMenu = 6,
+            DEVICE = 7,
         }
 
         public enum DestinationType
