@@ -50,7 +50,7 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server
                     // リストに格納
                     _clients.Add(srv);
                     // クライアントに初回排他制御の設定を行うようにする
-                    Task.Run(() =>
+                    Task callback = Task.Run(() =>
                     {
                         // This runs on a worker thread, so Initialize can return to the client
                         // before the callback starts. An exception thrown by the callback ends up
@@ -62,6 +62,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server
                         srv.ClCheckExclusionControlNty(data);
                         
                     });
+                    // Mono reads a callback's reply in the session's receive loop: the reply must come back before Initialize returns.
+                    if (Type.GetType("Mono.Runtime") != null) callback.Wait();
                 }
             }
             catch (Exception ex)
