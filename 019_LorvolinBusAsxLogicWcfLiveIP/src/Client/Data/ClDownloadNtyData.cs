@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
         /// <summary>
         /// DLタイプ列挙体
         /// </summary>
-        public enum DownloadType { NormalDownload, QuickDownload };
+        public enum DownloadType { NormalDownload, QuickDownload, DownloadAll = NormalDownload };
         /// <summary>
         /// 選択エリアの時刻
         /// </summary>

@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
         /// <summary>
         /// HWエラー種別列挙型
         /// </summary>
-        public enum HardwareErrorType { NORMAL, FULL };
+        public enum HardwareErrorType { NORMAL, FULL, Normal = NORMAL, Trouble = 2 };
         /// <summary>
         /// 機器インデックス
         /// </summary>

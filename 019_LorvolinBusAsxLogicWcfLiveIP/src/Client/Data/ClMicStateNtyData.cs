@@ -33,6 +33,11 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             /// マイク有り（ミュート）
             /// </summary>
             MUTE = 3,
+            // 004 (LiveMonitorIP) spells these members so
+            NONE = NO,
+            ENABLED = STATE,
+            LOCKOUT = GRAY,
+            LOCKED = MUTE,
         } ;
     }
 }

@@ -17,7 +17,7 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
         /// <summary>
         /// 表示種別の列挙型
         /// </summary>
-        public enum VisibleType { GROUP, CAMERA, AVMDTRACE, MENUPANEL, FACEFLAME, EVMODE };
+        public enum VisibleType { GROUP, CAMERA, AVMDTRACE, MENUPANEL, FACEFLAME, EVMODE, Information = GROUP, Camera = CAMERA, TraceLine = AVMDTRACE, MenuPanel = MENUPANEL, FaceFrame = FACEFLAME, EvMode = EVMODE };
 
         /// <summary>
         /// 表示有無フラグ

@@ -24,6 +24,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             /// case the receiver builds the message Para8 form instead.
             /// </summary>
             FULL = 1, // FullからFull以外になった場合に使用するメッセージPara8のクラスを生成
+            // 004 (LiveMonitorIP) spells these members so
+            Normal = NORMAL,
+            Trouble = 2,
         } ;
 
         /// <summary>

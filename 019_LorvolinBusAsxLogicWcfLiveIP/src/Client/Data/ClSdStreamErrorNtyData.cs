@@ -55,6 +55,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             /// Used only on a change out of Full. The receiver builds the message Para8 form.
             /// </summary>
             FULL = 1, // FullからFull以外になった場合に使用するメッセージPara8のクラスを生成
+            // 004 (LiveMonitorIP) spells these members so
+            NOT_LIVEIP_MON_TO_LIVEIP_MON = NORMAL,
+            LIVEIP_MON_TO_LIVEIP = 2,
         } ;
 
         /// <summary>

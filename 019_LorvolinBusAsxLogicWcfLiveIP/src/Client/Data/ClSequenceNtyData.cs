@@ -23,7 +23,10 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             /// The sequence was paused. The type is passed next to the data rather than inside it,
             /// so the same payload class serves both cases.
             /// </summary>
-            PAUSE = 1
+            PAUSE = 1,
+            // 004 (LiveMonitorIP) spells these members so
+            Start = CHANGE,
+            Stop = PAUSE,
         } ;
 
         /// <summary>

@@ -34,6 +34,11 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
             /// 音声有効
             /// </summary>
             MUTE = 3,
+            // 004 (LiveMonitorIP) spells these members so
+            NONE = NO,
+            ENABLED = STATE,
+            LOCKED = GRAY,
+            DISABLED = MUTE,
         } ;
     }
 }

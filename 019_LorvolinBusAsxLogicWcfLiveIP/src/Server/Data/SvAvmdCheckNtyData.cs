@@ -15,6 +15,9 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
         {
             FLAME,
             TRACE,
+            // 004 (LiveMonitorIP) spells these members so
+            AngleFrame = FLAME,
+            TraceLine = TRACE,
         }
         /// <summary>
         /// The -1 default holds only for locally built objects.

@@ -29,7 +29,20 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// </summary>
             END,
             FOCUS_AUTO,
-            LOCKON
+            LOCKON,
+            // 004 (LiveMonitorIP) spells these members so
+            SV_CAM_FLICK_MOVE_LIST = LOCKON_OR_FOCUS,
+            SV_CAM_MOVE_FLICK = TRACK,
+            SV_CAM_MOVE_FLICK_SIMILAR = START,
+            SV_CAM_MOVE_AUTO_PRSETSEQUENCE = PRESET_SEQ,
+            SV_CAM_AUTO_SORT_REQ = SORT,
+            SV_CAM_AUTO_RAKURAKU_PATROL_REQ = PATROL_1,
+            SV_CAM_AUTO_RAKURAKU_PATROL_OSHI = PATROL_2,
+            SV_CAM_AUTO_RAKURAKU_PATROL_BETSUICHI = PATROL_3,
+            SV_CAM_AUTO_RAKURAKU_PATROL_TOKANNKAKU = PATROL_4,
+            SV_CAM_AUTO_PATROL_REQ = END,
+            SV_CAM_FLICK_MOVE_FOCUS_AUTO = FOCUS_AUTO,
+            SV_CAM_FLICK_MOVE_AUTO_TRACK = LOCKON,
         }
 
         public delegate void DelegateSvCamAutoMoveNtyEvent(MoveType type, SvCamAutoMoveNtyData data);

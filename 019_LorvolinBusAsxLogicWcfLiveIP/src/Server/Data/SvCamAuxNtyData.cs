@@ -13,7 +13,10 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// OPEN 0, CLOSE 1.
             /// </summary>
             OPEN ,
-            CLOSE
+            CLOSE,
+            // 004 (LiveMonitorIP) spells these members so
+            Type_Open = OPEN,
+            Type_Close = CLOSE,
         }
 
         /// <summary>

@@ -15,7 +15,11 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
         {
             ON,
             OFF,
-            SET
+            SET,
+            // 004 (LiveMonitorIP) spells these members so
+            MODEON = ON,
+            MODEOFF = OFF,
+            CHANGE = SET,
         }
 
         /// <summary>

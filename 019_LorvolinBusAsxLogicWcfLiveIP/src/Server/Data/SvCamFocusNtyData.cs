@@ -16,7 +16,12 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             AUTO,
             NEAR,
             FAR,
-            END
+            END,
+            // 004 (LiveMonitorIP) spells these members so
+            SV_CAM_FOCUS_AUTO = AUTO,
+            SV_CAM_FOCUS_NEAR_STRAT = NEAR,
+            SV_CAM_FOCUS_FAR_START = FAR,
+            SV_CAM_FOCUS_FAR_NEAR_STOP = END,
         }
 
         public delegate void DelegateSvCamFocusNtyEvent(FocusType type, SvCamFocusNtyData data);

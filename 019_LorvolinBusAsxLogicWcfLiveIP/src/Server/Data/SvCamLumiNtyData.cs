@@ -16,7 +16,12 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             DOWN,
             NORMAL,	
             UP,	
-            END	
+            END,	
+            // 004 (LiveMonitorIP) spells these members so
+            Type_Down = DOWN,
+            Type_Normal = NORMAL,
+            Type_Up = UP,
+            Type_Stop = END,
         }
 
 

@@ -26,7 +26,19 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             /// </summary>
             XY	,
             PAD_END,
-            END	
+            END,	
+            // 004 (LiveMonitorIP) spells these members so
+            Type_Up = UP,
+            Type_RightUp = RUP,
+            Type_Right = RIGHT,
+            Type_RightDown = RDOWN,
+            Type_Down = DOWN,
+            Type_LeftDown = LDOWN,
+            Type_Left = LEFT,
+            Type_LeftUp = LUP,
+            Type_PanTiltMove = XY,
+            Type_PadEnd = PAD_END,
+            Type_Stop = END,
         }
 
         /// <summary>

@@ -15,7 +15,11 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
         {
             RUN,
             SAVE,
-            DELETE
+            DELETE,
+            // 004 (LiveMonitorIP) spells these members so
+            Type_Goto = RUN,
+            Type_Save = SAVE,
+            Type_Delete = DELETE,
         }
 
         [DataMember]

@@ -14,7 +14,10 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
         public enum SuperdynamicType
         {
             ON,
-            OFF
+            OFF,
+            // 004 (LiveMonitorIP) spells these members so
+            Start = ON,
+            End = OFF,
         }
 
 

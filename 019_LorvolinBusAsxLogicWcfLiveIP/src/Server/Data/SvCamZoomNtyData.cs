@@ -16,7 +16,12 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
 	        MINUS,
 	        PLUS,
 	        END,
-            RESET
+            RESET,
+	        // 004 (LiveMonitorIP) spells these members so
+	        SV_CAM_ZOOM_MINUS = MINUS,
+	        SV_CAM_ZOOM_PLUS = PLUS,
+	        SV_CAM_ZOOM_END = END,
+	        SV_CAM_ZOOM_RESET = RESET,
         }
 
 

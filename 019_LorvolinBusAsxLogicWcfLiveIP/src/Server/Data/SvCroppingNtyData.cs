@@ -18,6 +18,12 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             RECT_DISPLAY_MODE,
             GROUP_ID,
             SAVE,
+            // 004 (LiveMonitorIP) spells these members so
+            WINDOW = AREA,
+            FRAME = MODE_CHECK,
+            DISPLAY = RECT_DISPLAY_MODE,
+            GROUP = GROUP_ID,
+            CROPPINGRESOLUTION = SAVE,
         }
 
         /// <summary>

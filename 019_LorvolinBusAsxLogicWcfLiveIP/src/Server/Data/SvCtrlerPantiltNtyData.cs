@@ -15,7 +15,10 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
         public enum PantiltType
         {
             START,
-            END
+            END,
+            // 004 (LiveMonitorIP) spells these members so
+            Start = START,
+            End = END,
         }
         /// <summary>
         /// The -1 defaults apply only to locally built objects.

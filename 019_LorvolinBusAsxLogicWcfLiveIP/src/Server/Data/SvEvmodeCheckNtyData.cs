@@ -16,6 +16,8 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
         {
             MAIN,
             MONITOR,
+            // 004 (LiveMonitorIP) spells these members so
+            Menu = MAIN,
         }
         /// <summary>
         /// -1 holds only for locally built objects.

@@ -20,7 +20,15 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             RECEIVE_CHANGE,         // ⇒ 3
             DELETE_PLAYCROPLIST,    // ⇒ 4
             SMOOTH_MOVE_START,      // ⇒ 5
-            SMOOTH_MOVE_END         // ⇒ 6
+            SMOOTH_MOVE_END,         // ⇒ 6
+            // 004 (LiveMonitorIP) spells these members so
+            FisheyeCtlDataType_ThrowFormControl = CONTROL_DISPLAY,
+            FisheyeCtlDataType_ChangeReceiveMode = RECEIVE_CHANGE,
+            FisheyeCtlDataType_AllClearCropPosListPlay = DELETE_PLAYCROPLIST,
+            FisheyeCtlDataType_SmoothMovingStart = SMOOTH_MOVE_START,
+            FisheyeCtlDataType_SmoothMovingStop = SMOOTH_MOVE_END,
+            FisheyeCtlDataType_ChangeLayout = 7,
+            FisheyeCtlDataType_SwitchOpen = 8,
         }
         /// <summary>
         /// Both ids start at -1 only when built locally; absent on the wire they become 0.

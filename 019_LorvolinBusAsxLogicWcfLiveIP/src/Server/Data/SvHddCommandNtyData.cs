@@ -36,6 +36,16 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
             SPEED_DOWN = 15,
             RECORD_START = 16,
             RECORD_STOP = 17,
+            // 004 (LiveMonitorIP) spells these members so
+            GO_TO_LAST = PLAY_LAST,
+            BACK_FAST = BACK_FAST_PLAY,
+            START = START_PLAY,
+            FAST = FAST_PLAY,
+            STOP = STOP_PLAY,
+            SPEED_UP_UPDATE_INTERVAL = SPEED_UP,
+            SPEED_DOWN_UPDATE_INTERVAL = SPEED_DOWN,
+            MANUAL_RECORDING_START = RECORD_START,
+            MANUAL_RECORDING_STOP = RECORD_STOP,
         }
 
         /// <summary>

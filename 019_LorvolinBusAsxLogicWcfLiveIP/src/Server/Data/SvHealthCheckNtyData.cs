@@ -15,7 +15,10 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
         public enum HealthCheckSetType
         {
             OK,
-            NG
+            NG,
+            // 004 (LiveMonitorIP) spells these members so
+            Recover = OK,
+            Failure = NG,
         }
         /// <summary>
         /// -1 holds only for locally built objects.

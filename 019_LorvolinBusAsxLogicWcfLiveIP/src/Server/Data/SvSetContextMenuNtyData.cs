@@ -12,7 +12,11 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
         {
             MAIN,
             FULL,
-            LIVE
+            LIVE,
+            // 004 (LiveMonitorIP) spells these members so
+            Control = MAIN,
+            ControlCheckClear = FULL,
+            Normal = LIVE,
         }
         public delegate void DelegateSvSetContextMenuNtyEvent(ContextMenuType type);
 
