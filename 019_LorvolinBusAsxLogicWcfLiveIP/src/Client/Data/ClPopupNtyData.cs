@@ -11,6 +11,15 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
         //型
         public delegate void DelegateClPopupNtyEvent(ClPopupNtyData  data);
 
+        /// <summary>
+        /// Param の値 (-1:指定なし)
+        /// </summary>
+        public enum POPUPSTATE
+        {
+            /// <summary>ドラッグによる電子ズームの終了</summary>
+            DRAGANDZOOM_END = 0,
+        }
+
         // Param
         [DataMember]
         public int Param = -1;
