@@ -26,6 +26,11 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
         public int volume = -1;
         [DataMember]
         public int volume2317 = -1;
+        /// <summary>
+        /// True when the live image of the focused area is to be switched (read by 004's focus-frame switch).
+        /// </summary>
+        [DataMember]
+        public bool changeLiveImage;
 
         /// <summary>
         /// Named as a notification handler although the class is named as a request.
