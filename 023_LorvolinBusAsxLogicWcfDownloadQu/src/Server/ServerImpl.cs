@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 
-using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.WcfDownloadQueue.Client;
 using Lorvolin.Bus.Asx.Logic.WcfDownloadQueue.Server.Data;
 

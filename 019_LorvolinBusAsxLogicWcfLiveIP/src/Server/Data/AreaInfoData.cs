@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
-using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 
 namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
 {
