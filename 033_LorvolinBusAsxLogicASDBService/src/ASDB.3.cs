@@ -5,6 +5,9 @@ using System.ServiceProcess;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.Logic.DataModel;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
 
 namespace Lorvolin.Bus.Asx.Logic.ASDBService
 {

@@ -18,19 +18,12 @@ using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
-using Lorvolin.Bus.Asx.IF;
 
 using Lorvolin.Bus.Asx.Logic.Setting;
 
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.SchedulerDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
-using Lorvolin.Bus.WCF.Logic.DataModel;
 
-using Lorvolin.StreamingEngine.CommonData;
-using RegistryRemoteObject;
-using ASDBRemoteObject;
-using ASDBRemoteObjectManager;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.ASDBService;
 

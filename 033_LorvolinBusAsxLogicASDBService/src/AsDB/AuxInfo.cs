@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Data;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using Lorvolin.Bus.Asx.Logic.Setting;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
+
+namespace Lorvolin.Bus.Asx.Logic.AsDB
+{
+    /// <summary>
+    /// AuxInfo: the ASDB service's settings of this kind, kept in the settings store of asdb.db (SettingStore, one entry per setting).
+    /// </summary>
+    public class AuxInfo
+    {
+        public bool CheckAuxInfo(int cameraID, int auxID)
+        {
+            // TODO
+            return true;
+        }
+        public int DeleteAuxInfo(int cameraID)
+        {
+            SettingStore.Remove("AuxInfo.AuxInfo");
+            return 0;
+        }
+        public int GetAuxInfoList(int cameraID, ref List<AuxInfoModel> auxInfo)
+        {
+            SettingStore.Load("AuxInfo.AuxInfoList" + "#" + cameraID, ref auxInfo);
+            return 0;
+        }
+        public int SetAuxList(List<AuxInfoModel> auxInfo)
+        {
+            SettingStore.Save("AuxInfo.AuxList", auxInfo);
+            return 0;
+        }
+    }
+}

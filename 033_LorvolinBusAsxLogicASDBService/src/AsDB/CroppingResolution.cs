@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Data;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using Lorvolin.Bus.Asx.Logic.Setting;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
+
+namespace Lorvolin.Bus.Asx.Logic.AsDB
+{
+    /// <summary>
+    /// CroppingResolution: the ASDB service's settings of this kind, kept in the settings store of asdb.db (SettingStore, one entry per setting).
+    /// </summary>
+    public class CroppingResolution
+    {
+        public bool JudgeAndGetCroppingType(int cameraId, ref int croppingType)
+        {
+            SettingStore.Load("CroppingResolution.AndGetCroppingType" + "#" + cameraId, ref croppingType);
+            return true;
+        }
+        public bool JudgeCroppingResolutionExist(int camId, int resolutionWidth, int resolutionHeight)
+        {
+            // TODO
+            return true;
+        }
+        public int SetCroppingResolution(CroppingResolutionModel croppingResolutionInfo)
+        {
+            SettingStore.Put("CroppingResolution.CroppingResolution", croppingResolutionInfo);
+            return 0;
+        }
+        public int SetCroppingType(CroppingResolutionModel croppingResolutionInfo)
+        {
+            SettingStore.Put("CroppingResolution.CroppingType", croppingResolutionInfo);
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Data;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using Lorvolin.Bus.Asx.Logic.Setting;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
+
+namespace Lorvolin.Bus.Asx.Logic.AsDB
+{
+    /// <summary>
+    /// ExtractionAudioInfo: the ASDB service's settings of this kind, kept in the settings store of asdb.db (SettingStore, one entry per setting).
+    /// </summary>
+    public class ExtractionAudioInfo
+    {
+        public int CheckExtractionAudioInfo(int grpSeqId, Collection<GroupSettingModel> groupSettingModel)
+        {
+            // TODO
+            return 0;
+        }
+        public int DeleteExtractionAudioInfo(Collection<GroupSettingModel> groupSettingModel)
+        {
+            SettingStore.RemoveItem("ExtractionAudioInfo.ExtractionAudioInfo", groupSettingModel);
+            return 0;
+        }
+        public int GetExtractionAudioInfo(ref Dictionary<int, Dictionary<int, ExtractionAudioModel>> exAudioInfo)
+        {
+            SettingStore.Load("ExtractionAudioInfo.ExtractionAudioInfo", ref exAudioInfo);
+            return 0;
+        }
+        public int SetExtractionAudioInfo(Dictionary<int, Dictionary<int, ExtractionAudioModel>> exAudioInfo)
+        {
+            SettingStore.Save("ExtractionAudioInfo.ExtractionAudioInfo", exAudioInfo);
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Data;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using Lorvolin.Bus.Asx.Logic.Setting;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
+
+namespace Lorvolin.Bus.Asx.Logic.AsDB
+{
+    /// <summary>
+    /// FishEyeCropInfo: the ASDB service's settings of this kind, kept in the settings store of asdb.db (SettingStore, one entry per setting).
+    /// </summary>
+    public class FishEyeCropInfo
+    {
+        public bool CheckFishEyeCropInfo(int cameraID)
+        {
+            // TODO
+            return true;
+        }
+        public int DeleteFishEyeCropInfo(int cameraID)
+        {
+            SettingStore.Remove("FishEyeCropInfo.FishEyeCropInfo");
+            return 0;
+        }
+        public int GetFishEyeCropInfoList(int cameraID, ref List<FishEyeCropInfoModel> fisheyeCropInfo)
+        {
+            SettingStore.Load("FishEyeCropInfo.FishEyeCropInfoList" + "#" + cameraID, ref fisheyeCropInfo);
+            return 0;
+        }
+        public int SetFishEyeCropInfoList(List<FishEyeCropInfoModel> fisheyeCropInfo)
+        {
+            SettingStore.Save("FishEyeCropInfo.FishEyeCropInfoList", fisheyeCropInfo);
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Data;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using Lorvolin.Bus.Asx.Logic.Setting;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
+
+namespace Lorvolin.Bus.Asx.Logic.AsDB
+{
+    /// <summary>
+    /// HDDSmartInfo: the ASDB service's settings of this kind, kept in the settings store of asdb.db (SettingStore, one entry per setting).
+    /// </summary>
+    public class HDDSmartInfo
+    {
+        public void GetHDDSmartInfoMatchesTheSearchConditions(List<int> equipmentIDList, int targetHDD, DateTime? startDate, DateTime? endDate, out List<OperationDataModel.HDDSmartInfoDataModel> hddSmartInfoDataList)
+        {
+            hddSmartInfoDataList = default(List<OperationDataModel.HDDSmartInfoDataModel>);
+            SettingStore.Load("HDDSmartInfo.HDDSmartInfoMatchesTheSearchConditions" + "#" + targetHDD, ref hddSmartInfoDataList);
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Data;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using Lorvolin.Bus.Asx.Logic.Setting;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
+
+namespace Lorvolin.Bus.Asx.Logic.AsDB
+{
+    /// <summary>
+    /// TimeLineInfo: the ASDB service's settings of this kind, kept in the settings store of asdb.db (SettingStore, one entry per setting).
+    /// </summary>
+    public class TimeLineInfo
+    {
+        public int DeleteAllTimeLineColError()
+        {
+            SettingStore.Remove("TimeLineInfo.AllTimeLineColError");
+            return 0;
+        }
+        public int DeleteAllTimeLineColRangeInfo()
+        {
+            SettingStore.Remove("TimeLineInfo.AllTimeLineColRangeInfo");
+            return 0;
+        }
+        public int DeleteAllTimeLineInfo()
+        {
+            SettingStore.Remove("TimeLineInfo.AllTimeLineInfo");
+            return 0;
+        }
+    }
+}

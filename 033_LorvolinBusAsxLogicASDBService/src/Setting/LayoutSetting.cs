@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Data;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using Lorvolin.Bus.Asx.Logic.Setting;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
+
+namespace Lorvolin.Bus.Asx.Logic.Setting
+{
+    /// <summary>
+    /// LayoutSetting: the ASDB service's settings of this kind, kept in the settings store of asdb.db (SettingStore, one entry per setting).
+    /// </summary>
+    public class LayoutSetting
+    {
+        public void GetLayoutSetting(ref List<LayoutSettingModel> layoutSettingModel)
+        {
+            SettingStore.Load("LayoutSetting.LayoutSetting", ref layoutSettingModel);
+        }
+        public void UpdateLayoutSetting(List<LayoutSettingModel> layoutSettingModel)
+        {
+            SettingStore.Save("LayoutSetting.LayoutSetting", layoutSettingModel);
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Data;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using Lorvolin.Bus.Asx.Logic.Setting;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
+
+namespace Lorvolin.Bus.Asx.Logic.Setting
+{
+    /// <summary>
+    /// LevelSetting: the ASDB service's settings of this kind, kept in the settings store of asdb.db (SettingStore, one entry per setting).
+    /// </summary>
+    public class LevelSetting
+    {
+        public int GetLevelSetting(ref Dictionary<int, LevelSettingModel> levelDateDictionary)
+        {
+            SettingStore.Load("LevelSetting.LevelSetting", ref levelDateDictionary);
+            return 0;
+        }
+        public void UpdateLevelSetting(Dictionary<int, LevelSettingModel> levelDateDictionary)
+        {
+            SettingStore.Save("LevelSetting.LevelSetting", levelDateDictionary);
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Data;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using Lorvolin.Bus.Asx.Logic.Setting;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
+
+namespace Lorvolin.Bus.Asx.Logic.Setting
+{
+    /// <summary>
+    /// SequenceSetting: the ASDB service's settings of this kind, kept in the settings store of asdb.db (SettingStore, one entry per setting).
+    /// </summary>
+    public class SequenceSetting
+    {
+        public int AddSequenceInfo(SettingDataModel.SequenceSettingModel sequenceData)
+        {
+            SettingStore.Put("SequenceSetting.SequenceInfo", sequenceData);
+            return 0;
+        }
+        public int ConfirmSystemSettingSequenceASE201InfoUsage(Collection<SettingDataModel.SequenceSettingModel> sequenceData)
+        {
+            // TODO
+            return 0;
+        }
+        public int ConfirmSystemSettingSequenceASE202InfoUsage(Collection<SettingDataModel.SequenceSettingModel> sequenceData)
+        {
+            // TODO
+            return 0;
+        }
+        public int ConfirmSystemSettingSequenceInfoUsage(Collection<SettingDataModel.SequenceSettingModel> sequenceData)
+        {
+            // TODO
+            return 0;
+        }
+        public int GetSequenceList(ref Collection<SettingDataModel.SequenceSettingModel> sequenceList)
+        {
+            SettingStore.Load("SequenceSetting.SequenceList", ref sequenceList);
+            return 0;
+        }
+        public int GetSequenceSettingGroupList(SettingScreenCount screenCount, ref Collection<SettingDataModel.GroupSettingModel> groupList)
+        {
+            SettingStore.Load("SequenceSetting.SequenceSettingGroupList", ref groupList);
+            return 0;
+        }
+        public int UpdateSequenceInfo(SettingDataModel.SequenceSettingModel sequenceData)
+        {
+            SettingStore.Put("SequenceSetting.SequenceInfo", sequenceData);
+            return 0;
+        }
+        public void DeleteSequenceInfo(Collection<SettingDataModel.SequenceSettingModel> sequenceData)
+        {
+            SettingStore.RemoveItem("SequenceSetting.SequenceInfo", sequenceData);
+        }
+    }
+}

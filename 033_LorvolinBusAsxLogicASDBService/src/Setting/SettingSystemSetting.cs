@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Data;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using Lorvolin.Bus.Asx.Logic.Setting;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
+
+namespace Lorvolin.Bus.Asx.Logic.Setting
+{
+    /// <summary>
+    /// SettingSystemSetting: the ASDB service's settings of this kind, kept in the settings store of asdb.db (SettingStore, one entry per setting).
+    /// </summary>
+    public class SettingSystemSetting
+    {
+        public void GetAlarmInfo(ref SettingDataModel.AlarmSettingModel alarmInfo)
+        {
+            SettingStore.Load("SettingSystemSetting.AlarmInfo", ref alarmInfo);
+        }
+        public void GetAutoDeleteInfo(ref SettingDataModel.AutoDeleteSettingModel autoDeleInfo)
+        {
+            SettingStore.Load("SettingSystemSetting.AutoDeleteInfo", ref autoDeleInfo);
+        }
+        public void GetAutoFSMonitor(ref int starterFlg, ref int ageGenderEnable, ref int cautionFaceListEnable, ref int alarmDeleteDialogEnable)
+        {
+            SettingStore.Load("SettingSystemSetting.AutoFSMonitor" + ".starterFlg", ref starterFlg);
+            SettingStore.Load("SettingSystemSetting.AutoFSMonitor" + ".ageGenderEnable", ref ageGenderEnable);
+            SettingStore.Load("SettingSystemSetting.AutoFSMonitor" + ".cautionFaceListEnable", ref cautionFaceListEnable);
+            SettingStore.Load("SettingSystemSetting.AutoFSMonitor" + ".alarmDeleteDialogEnable", ref alarmDeleteDialogEnable);
+        }
+        public void GetControllerInfo(ref SettingDataModel.ControllerSettingModel contInfo)
+        {
+            SettingStore.Load("SettingSystemSetting.ControllerInfo", ref contInfo);
+        }
+        public void GetDBSyncDt(ref DateTime syncDBDt)
+        {
+            SettingStore.Load("SettingSystemSetting.DBSyncDt", ref syncDBDt);
+        }
+        public void GetErrorInfo(ref SettingDataModel.ErrorSettingModel errorInfo)
+        {
+            SettingStore.Load("SettingSystemSetting.ErrorInfo", ref errorInfo);
+        }
+        public void GetLiveMonitorInfo(ref SettingDataModel.LiveMonitorSettingModel liveMonitorInfo)
+        {
+            SettingStore.Load("SettingSystemSetting.LiveMonitorInfo", ref liveMonitorInfo);
+        }
+        public void GetNetworkInfo(ref SettingDataModel.NetworkSettingModel networkInfo)
+        {
+            SettingStore.Load("SettingSystemSetting.NetworkInfo", ref networkInfo);
+        }
+        public void GetOriginalAlarmNotificationInfo(ref SettingDataModel.OriginalAlarmSettingModel originalAlarmInfo)
+        {
+            SettingStore.Load("SettingSystemSetting.OriginalAlarmNotificationInfo", ref originalAlarmInfo);
+        }
+        public void GetPerformanceInfo(ref SettingDataModel.PerformanceSettingModel perInfo)
+        {
+            SettingStore.Load("SettingSystemSetting.PerformanceInfo", ref perInfo);
+        }
+        public void GetSecureInfo(ref SettingDataModel.SecureSettingModel secureInfo)
+        {
+            SettingStore.Load("SettingSystemSetting.SecureInfo", ref secureInfo);
+        }
+        public void GetSystemInfo(out BasicSettingModel _mBasicInfo)
+        {
+            _mBasicInfo = default(BasicSettingModel);
+            SettingStore.Load("SettingSystemSetting.SystemInfo", ref _mBasicInfo);
+        }
+        public void UpdateAlarmDeleteDialog(int managementSeq, int alarmDeleteDialogEnable)
+        {
+            // TODO
+        }
+        public void UpdateAlarmInfo(SettingDataModel.AlarmSettingModel alarmInfo)
+        {
+            SettingStore.Put("SettingSystemSetting.AlarmInfo", alarmInfo);
+        }
+        public void UpdateAutoDeleteInfo(SettingDataModel.AutoDeleteSettingModel autoDeleInfo)
+        {
+            SettingStore.Put("SettingSystemSetting.AutoDeleteInfo", autoDeleInfo);
+        }
+        public void UpdateAutoFSMonitor(int managementSeq, int starterNum, int ageGenderEnable, int cautionFaceEnable, int alarmDeleteDialogEnable)
+        {
+            // TODO
+        }
+        public void UpdateControllerInfo(SettingDataModel.ControllerSettingModel contInfo)
+        {
+            SettingStore.Put("SettingSystemSetting.ControllerInfo", contInfo);
+        }
+        public void UpdateDBSyncDt(DateTime syncDBDt)
+        {
+            // TODO
+        }
+        public void UpdateErrorInfo(SettingDataModel.ErrorSettingModel errorInfo)
+        {
+            SettingStore.Put("SettingSystemSetting.ErrorInfo", errorInfo);
+        }
+        public void UpdateLiveMonitorInfo(SettingDataModel.LiveMonitorSettingModel liveMonitorInfo)
+        {
+            SettingStore.Put("SettingSystemSetting.LiveMonitorInfo", liveMonitorInfo);
+        }
+        public void UpdateNetworkInfo(SettingDataModel.NetworkSettingModel networkInfo)
+        {
+            SettingStore.Put("SettingSystemSetting.NetworkInfo", networkInfo);
+        }
+        public void UpdateOriginalAlarmNotificationInfo(SettingDataModel.OriginalAlarmSettingModel originalAlarmInfo)
+        {
+            SettingStore.Put("SettingSystemSetting.OriginalAlarmNotificationInfo", originalAlarmInfo);
+        }
+        public void UpdatePerformanceInfo(SettingDataModel.PerformanceSettingModel perInfo)
+        {
+            SettingStore.Put("SettingSystemSetting.PerformanceInfo", perInfo);
+        }
+        public void UpdateSecureInfo(SettingDataModel.SecureSettingModel secureInfo)
+        {
+            SettingStore.Put("SettingSystemSetting.SecureInfo", secureInfo);
+        }
+        public void UpdateSystemInfo(SettingDataModel.BasicSettingModel systemInfo)
+        {
+            SettingStore.Put("SettingSystemSetting.SystemInfo", systemInfo);
+        }
+    }
+}
