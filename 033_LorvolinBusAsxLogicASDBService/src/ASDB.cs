@@ -17,6 +17,7 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.Logic.Setting.ExDeviceSettingModel;
+using ExDeviceSetting = Lorvolin.Bus.Asx.Logic.Setting.ExDeviceSettingModel.ExDeviceSetting;
 
 
 namespace Lorvolin.Bus.Asx.Logic.ASDBService

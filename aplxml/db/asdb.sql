@@ -77,3 +77,14 @@ CREATE TABLE IF NOT EXISTS T_SYSTEM_SETTING (
     LOG_SAVE_DAYS     INTEGER NOT NULL DEFAULT 90
 );
 INSERT OR IGNORE INTO T_SYSTEM_SETTING (SETTING_SEQ) VALUES (1);
+
+-- Settings of the ASDB service kept as one serialized model each (033 SettingStore).
+CREATE TABLE IF NOT EXISTS T_MSETTING_STORE (
+    STORE_KEY   TEXT PRIMARY KEY,
+    STORE_VALUE BLOB
+);
+-- Display settings (033 SqlMaintenance: one row per RegistrySetting property).
+CREATE TABLE IF NOT EXISTS T_MREGISTRY (
+    REG_NAME  TEXT PRIMARY KEY,
+    REG_VALUE TEXT
+);

@@ -15,7 +15,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     /// <summary>
     /// AlarmLinkageSetting: the ASDB service's settings of this kind, kept in the settings store of asdb.db (SettingStore, one entry per setting).
     /// </summary>
-    public class AlarmLinkageSetting
+    public class AlarmLinkageSetting : IDisposable
     {
         public int AddAlarmLinkageSetting(AlarmLinkageModel groupData, ref int duplicationID)
         {
@@ -39,6 +39,9 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         public void DeleteAlarmLinkageSetting(Collection<int> cameraGroupSeq)
         {
             SettingStore.Remove("AlarmLinkageSetting.AlarmLinkageSetting", cameraGroupSeq);
+        }
+        public void Dispose()
+        {
         }
     }
 }

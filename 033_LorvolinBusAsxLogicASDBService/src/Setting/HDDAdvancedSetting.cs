@@ -19,7 +19,6 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     {
         public void DeleteNotInXmlHDDAvdancedSetting(Dictionary<string, List<int>> xmlHDDModelHasIDListDic)
         {
-            SettingStore.Remove("HDDAdvancedSetting.NotInXmlHDDAvdancedSetting", xmlHDDModelHasIDListDic);
         }
         public void GetHDDAdvancedSetting(out Dictionary<string, List<SettingDataModel.HDDAdvancedSettingModel>> hddAdvancedSettingModelList)
         {

@@ -1,0 +1,51 @@
+using System;
+using System.ServiceProcess;
+
+namespace Lorvolin.Bus.Asx.Logic.Setting
+{
+    /// <summary>
+    /// 装置メンテナンス：ASMServiceManager サービスの停止と開始（0：成功、-1：失敗）
+    /// </summary>
+    public class DatabaseMaintenance
+    {
+        private const string ServiceName = "ASMServiceManager";
+
+        public int StopASMServiceManagerService()
+        {
+            try
+            {
+                using (ServiceController sc = new ServiceController(ServiceName))
+                {
+                    if (sc.Status != ServiceControllerStatus.Stopped)
+                    {
+                        sc.Stop();
+                        sc.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(60));
+                    }
+                }
+                return 0;
+            }
+            catch (Exception)
+            {
+                // Under Mono ServiceController throws (BUILD.md): the restart is refused.
+                return -1;
+            }
+        }
+
+        public int StartASMServiceManagerService()
+        {
+            try
+            {
+                using (ServiceController sc = new ServiceController(ServiceName))
+                {
+                    sc.Start();
+                    sc.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(60));
+                }
+                return 0;
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+    }
+}
