@@ -50,10 +50,32 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         public static void initialize_t_mLayoutSetting() { }
         public static void initialize_t_mUser() { }
 
+        /// <summary>
+        /// システム設定（SystemSetting の項目と、T_SYSTEM_SETTING のローカルタイムラインサーバ設定）。0:正常、-1:異常
+        /// </summary>
         public static int GetSystemSetting(out SystemSettingModel systemSettingModel)
         {
-            systemSettingModel = new SystemSettingModel();
-            return new SystemSetting().GetSystemSetting(ref systemSettingModel, null);
+            SystemSettingModel model = new SystemSettingModel();
+            int result;
+            using (SystemSetting setting = new SystemSetting())
+            {
+                result = setting.GetSystemSetting(ref model);
+            }
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                using (SQLiteDataReader reader = conn.ExecQuery(new SQLiteCommand("select * from T_SYSTEM_SETTING limit 1")))
+                {
+                    if (!reader.Read()) return;
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        // Columns the database was created without are skipped.
+                        if (reader.GetName(i) == "LOCAL_TL_SERVER_ENABLE") model.LocalTLServerEnable = Convert.ToInt32(reader[i]) != 0;
+                        if (reader.GetName(i) == "TL_SERVER_PORT") model.TLServerPort = Convert.ToInt32(reader[i]);
+                    }
+                }
+            });
+            systemSettingModel = model;
+            return result;
         }
 
         public static int GetCameraInfo(int cameraId, ref CameraModel cameraModel)

@@ -17,19 +17,33 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// </summary>
     public class Camera
     {
+        private static List<CameraModel> Cameras(int equipmentId)
+        {
+            List<CameraModel> cameras = new List<CameraModel>();
+            foreach (EquipmentModel e in EquipmentSetting.All())
+                if (equipmentId == 0 || e.EquipmentId == equipmentId) cameras.AddRange(e.CameraList.Values);
+            cameras.Sort((a, b) => a.CameraId.CompareTo(b.CameraId));
+            return cameras;
+        }
+
+        /// <summary>カメラ情報（0:成功、-1:未登録）</summary>
         public int GetCameraInfo(int cameraId, ref CameraModel cameraModel)
         {
-            SettingStore.Load("Camera.CameraInfo" + "#" + cameraId, ref cameraModel);
+            CameraModel found = Cameras(0).Find(c => c.CameraId == cameraId);
+            if (found == null) return -1;
+            cameraModel = found;
             return 0;
         }
+        /// <summary>機器のカメラ一覧</summary>
         public int GetCameraList(int equipmentId, ref Collection<CameraModel> cameraData)
         {
-            SettingStore.Load("Camera.CameraList" + "#" + equipmentId, ref cameraData);
+            cameraData = new Collection<CameraModel>(Cameras(equipmentId));
             return 0;
         }
+        /// <summary>全機器のカメラ一覧</summary>
         public int GetCameraList(ref Collection<CameraModel> cameraData)
         {
-            SettingStore.Load("Camera.CameraList", ref cameraData);
+            cameraData = new Collection<CameraModel>(Cameras(0));
             return 0;
         }
         public int GetAllocID(int cameraID)

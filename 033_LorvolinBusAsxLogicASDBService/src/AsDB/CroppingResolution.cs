@@ -29,12 +29,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
         public int SetCroppingResolution(CroppingResolutionModel croppingResolutionInfo)
         {
-            SettingStore.Put("CroppingResolution.CroppingResolution", croppingResolutionInfo);
+            SettingStore.Save("CroppingResolution.CroppingResolution", croppingResolutionInfo);
             return 0;
         }
         public int SetCroppingType(CroppingResolutionModel croppingResolutionInfo)
         {
-            SettingStore.Put("CroppingResolution.CroppingType", croppingResolutionInfo);
+            SettingStore.Save("CroppingResolution.CroppingType", croppingResolutionInfo);
             return 0;
         }
     }

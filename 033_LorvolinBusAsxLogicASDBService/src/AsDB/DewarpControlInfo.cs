@@ -30,7 +30,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
         public int SetDewarpControlInfo(DewarpControlInfoModel dewarpControlInfoModel)
         {
-            SettingStore.Put("DewarpControlInfo.DewarpControlInfo", dewarpControlInfoModel);
+            SettingStore.Save("DewarpControlInfo.DewarpControlInfo", dewarpControlInfoModel);
             return 0;
         }
     }

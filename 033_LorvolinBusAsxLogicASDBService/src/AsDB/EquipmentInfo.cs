@@ -17,15 +17,17 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// </summary>
     public class EquipmentInfo
     {
+        /// <summary>機器情報（0:成功、-1:未登録）</summary>
         public int GetEquipmentInfo(int equipmentId, ref EquipmentModel equipmentData)
         {
-            SettingStore.Load("EquipmentInfo.EquipmentInfo" + "#" + equipmentId, ref equipmentData);
+            EquipmentModel found = EquipmentSetting.All().Find(e => e.EquipmentId == equipmentId);
+            if (found == null) return -1;
+            equipmentData = found;
             return 0;
         }
         public int GetEquipmentList(out Collection<EquipmentModel> equipRes)
         {
-            equipRes = default(Collection<EquipmentModel>);
-            SettingStore.Load("EquipmentInfo.EquipmentList", ref equipRes);
+            equipRes = new Collection<EquipmentModel>(EquipmentSetting.All());
             return 0;
         }
         public int GetEquipmentInfo(int equipmentId, ref DataTable equipmentInfoTable)

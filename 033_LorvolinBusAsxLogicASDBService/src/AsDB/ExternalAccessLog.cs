@@ -24,7 +24,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
         public int SetExternalAccessLog(Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel.ExternalAccessLogModel externalModel)
         {
-            SettingStore.Put("ExternalAccessLog.ExternalAccessLog", externalModel);
+            SettingStore.Save("ExternalAccessLog.ExternalAccessLog", externalModel);
             return 0;
         }
     }

@@ -1,77 +1,117 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
+using System.Data.SQLite;
+using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
-using Lorvolin.Bus.Asx.Logic.Setting;
 
 namespace Lorvolin.Bus.Asx.Logic.AsDB
 {
     /// <summary>
-    /// 利用者の認証と参照（利用者一覧は UserSetting が保存する）
+    /// 利用者（T_MUSER、パスワードは暗号化された asuserdb.db の T_MUSER2）の認証と参照
     /// </summary>
     public class User
     {
-        /// <summary>利用者一覧の保存名（UserSetting.AddUserInfo / UpdateUserInfo と同じ）</summary>
-        internal const string UsersKey = "UserSetting.UserInfo";
+        private const string SelectUsers =
+            "select U.USER_SEQ, U.USER_ID, U.ADMIN_FLAG, U.INDIVIDUAL_GROUP_SETTING, P.PASSWORD" +
+            " from T_MUSER U left join db2.T_MUSER2 P on P.USER_SEQ = U.USER_SEQ";
 
-        internal static List<UserSettingDataModel> Users()
+        /// <summary>条件（where 句、無ければ null）に合う利用者を USER_SEQ 順に読む</summary>
+        internal static List<T> Read<T>(string where, Action<SQLiteCommand> bind) where T : UserDataModel, new()
         {
-            Collection<UserSettingDataModel> users = new Collection<UserSettingDataModel>();
-            SettingStore.Load(UsersKey, ref users);
-            return new List<UserSettingDataModel>(users);
+            List<T> users = new List<T>();
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                SQLiteCommand command = new SQLiteCommand(SelectUsers + (where == null ? "" : " where " + where) + " order by U.USER_SEQ");
+                if (bind != null) bind(command);
+                using (SQLiteDataReader reader = conn.ExecQuery(command))
+                {
+                    while (reader.Read())
+                    {
+                        users.Add(new T
+                        {
+                            UserSeq = Convert.ToInt32(reader[0]),
+                            UserId = Convert.ToString(reader[1]),
+                            AdminFlag = Convert.ToInt32(reader[2]),
+                            IndividualGroupSetting = Convert.ToInt32(reader[3]),
+                            Password = reader.IsDBNull(4) ? null : Convert.ToString(reader[4]),
+                        });
+                    }
+                }
+            }, 0, 1000, true);
+            return users;
         }
 
-        private static UserSettingDataModel Find(string userId)
+        private static UserDataModel Find(string userId)
         {
-            return Users().Find(u => u.UserId == userId);
+            List<UserDataModel> users = Read<UserDataModel>("U.USER_ID = @userId", c => c.Parameters.AddWithValue("@userId", userId));
+            return users.Count == 0 ? null : users[0];
         }
 
-        /// <summary>利用者認証（0：成功、-1：利用者なしまたはパスワード違い、-2：有効期限切れ）</summary>
+        /// <summary>
+        /// 利用者認証（1:OK、2:NG（利用者なし・パスワード違い）、3:ログイン不可（使用期限切れ））
+        /// </summary>
         public int UserAuthentication(string userId, string password, ref int adminFlag, ref int startMonitorStatus, ref int startGroupSeq, ref int startSequenceSeq)
         {
-            UserSettingDataModel user = Find(userId);
-            if (user == null || user.Password != password) return -1;
-            if (!CheckLimitDateTime(userId)) return -2;
+            UserDataModel user = Find(userId);
+            if (user == null || user.Password != password) return 2;
+            if (!CheckLimitDateTime(userId)) return 3;
             adminFlag = user.AdminFlag;
-            return 0;
+            return 1;
         }
 
-        /// <summary>有効期限内なら true（期限の無い利用者も true）</summary>
+        /// <summary>使用期限（T_MUSER_LIMIT、行が無ければ無期限）内なら true</summary>
         public bool CheckLimitDateTime(string userId)
         {
-            UserSettingDataModel user = Find(userId);
-            if (user == null) return false;
-            DateTime limit = DateTime.MaxValue;
-            SettingStore.Load("User.LimitDateTime#" + user.UserSeq, ref limit);
-            return DateTime.Now <= limit;
+            object limit = null;
+            bool found = false;
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                SQLiteCommand command = new SQLiteCommand("select L.LIMIT_DATETIME from T_MUSER U left join T_MUSER_LIMIT L on L.USER_SEQ = U.USER_SEQ where U.USER_ID = @userId");
+                command.Parameters.AddWithValue("@userId", userId);
+                using (SQLiteDataReader reader = conn.ExecQuery(command))
+                {
+                    if (reader.Read())
+                    {
+                        found = true;
+                        limit = reader.IsDBNull(0) ? null : reader[0];
+                    }
+                }
+            });
+            return found && (limit == null || DateTime.Now <= Convert.ToDateTime(limit));
         }
 
+        /// <summary>パスワード変更（0:成功、-1:利用者なし・旧パスワード違い）</summary>
         public int UpdatePassword(string userId, string oldPassword, string newPassword)
         {
-            UserSettingDataModel user = Find(userId);
+            UserDataModel user = Find(userId);
             if (user == null || user.Password != oldPassword) return -1;
-            user.Password = newPassword;
-            SettingStore.Put(UsersKey, user);
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                SQLiteCommand command = new SQLiteCommand("insert or replace into db2.T_MUSER2 (USER_SEQ, PASSWORD) values (@seq, @password)");
+                command.Parameters.AddWithValue("@seq", user.UserSeq);
+                command.Parameters.AddWithValue("@password", newPassword);
+                conn.ExecCommand(command);
+            }, 0, 1000, true);
             return 0;
         }
 
+        /// <summary>自動ログオンの利用者（登録の仕組みが無いので常に 0：該当なし）</summary>
         public int GetAutoLogOnUserInfo(ref string userId, ref int adminFlag, ref int startMonitorStatus, ref int startGroupSeq, ref int startSequenceSeq)
         {
-            return -1;
+            return 0;
         }
 
         public int GetAllUserInfo(ref List<UserDataModel> userList)
         {
-            userList = new List<UserDataModel>(Users());
+            userList = Read<UserDataModel>(null, null);
             return 0;
         }
 
         public int GetUserInfo(int userSeq, ref UserDataModel user)
         {
-            UserSettingDataModel found = Users().Find(u => u.UserSeq == userSeq);
-            if (found == null) return -1;
-            user = found;
+            List<UserDataModel> users = Read<UserDataModel>("U.USER_SEQ = @seq", c => c.Parameters.AddWithValue("@seq", userSeq));
+            if (users.Count == 0) return -1;
+            user = users[0];
             return 0;
         }
 

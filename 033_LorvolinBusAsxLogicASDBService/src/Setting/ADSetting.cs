@@ -29,7 +29,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int SetADSetting(ADConnectModel adConnect)
         {
-            SettingStore.Put("ADSetting.ADSetting", adConnect);
+            SettingStore.Save("ADSetting.ADSetting", adConnect);
             return 0;
         }
     }

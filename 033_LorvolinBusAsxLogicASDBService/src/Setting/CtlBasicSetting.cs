@@ -25,7 +25,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int SetControllerBasicSetting(ControllerBasicSettingModel controllerBasicModel)
         {
-            SettingStore.Put("CtlBasicSetting.ControllerBasicSetting", controllerBasicModel);
+            SettingStore.Save("CtlBasicSetting.ControllerBasicSetting", controllerBasicModel);
             return 0;
         }
     }

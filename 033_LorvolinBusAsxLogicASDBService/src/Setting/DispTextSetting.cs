@@ -29,12 +29,12 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int UpdateDispTextSetting(DispTextSettingModel dispTextSettingModel)
         {
-            SettingStore.Put("DispTextSetting.DispTextSetting", dispTextSettingModel);
+            SettingStore.Save("DispTextSetting.DispTextSetting", dispTextSettingModel);
             return 0;
         }
         public int UpdatePcMorDispTextSetting(DispTextSettingModel dispTextSettingModel)
         {
-            SettingStore.Put("DispTextSetting.PcMorDispTextSetting", dispTextSettingModel);
+            SettingStore.Save("DispTextSetting.PcMorDispTextSetting", dispTextSettingModel);
             return 0;
         }
     }

@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void UpdateDownLoadSetting(DownLoadSettingModel downLoadSettingModel)
         {
-            SettingStore.Put("DownLoadSetting.DownLoadSetting", downLoadSettingModel);
+            SettingStore.Save("DownLoadSetting.DownLoadSetting", downLoadSettingModel);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int SetExternalConnectionInfo(Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel.ExternalConnInfoSettingModel externalModel)
         {
-            SettingStore.Put("ExternalConnInfoSetting.ExternalConnectionInfo", externalModel);
+            SettingStore.Save("ExternalConnInfoSetting.ExternalConnectionInfo", externalModel);
             return 0;
         }
     }

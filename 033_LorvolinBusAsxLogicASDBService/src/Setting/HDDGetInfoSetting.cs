@@ -24,7 +24,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void UpdateHDDGetInfoSetting(SettingDataModel.HDDGetInfoSettingModel hddGetInfoSettingModel)
         {
-            SettingStore.Put("HDDGetInfoSetting.HDDGetInfoSetting", hddGetInfoSettingModel);
+            SettingStore.Save("HDDGetInfoSetting.HDDGetInfoSetting", hddGetInfoSettingModel);
         }
     }
 }

@@ -19,12 +19,12 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     {
         public int AddIndividualGroupSetting(IndividualGroupSettingModel groupData)
         {
-            SettingStore.Put("IndividualGroupSetting.IndividualGroupSetting", groupData);
+            SettingStore.Save("IndividualGroupSetting.IndividualGroupSetting", groupData);
             return 0;
         }
         public int UpdateIndividualGroupSetting(IndividualGroupSettingModel groupData)
         {
-            SettingStore.Put("IndividualGroupSetting.IndividualGroupSetting", groupData);
+            SettingStore.Save("IndividualGroupSetting.IndividualGroupSetting", groupData);
             return 0;
         }
         public int UpdateIndividualGroupSettingOfListOfOrder(List<IndividualGroupSettingModel> groupsData)

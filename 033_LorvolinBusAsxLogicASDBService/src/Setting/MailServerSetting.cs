@@ -24,7 +24,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int UpdateMailServerSetting(MailServerSettingModel info)
         {
-            SettingStore.Put("MailServerSetting.MailServerSetting", info);
+            SettingStore.Save("MailServerSetting.MailServerSetting", info);
             return 0;
         }
     }

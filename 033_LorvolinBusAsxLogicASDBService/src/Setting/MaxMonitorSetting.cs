@@ -27,7 +27,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void UpdateMaxMonitorSetting(MaxMonitorSettingModel maxMonitorSettingModel)
         {
-            SettingStore.Put("MaxMonitorSetting.MaxMonitorSetting", maxMonitorSettingModel);
+            SettingStore.Save("MaxMonitorSetting.MaxMonitorSetting", maxMonitorSettingModel);
         }
         public void UpdateMonitorUseFlg()
         {

@@ -52,11 +52,11 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void SetNetworkMicSetting(OperationDataModel.NetworkMicModel networkMic)
         {
-            SettingStore.Put("NetworkMicSetting.NetworkMicSetting", networkMic);
+            SettingStore.Save("NetworkMicSetting.NetworkMicSetting", networkMic);
         }
         public void UpdateNetworkMicSetting(OperationDataModel.NetworkMicModel networkMic)
         {
-            SettingStore.Put("NetworkMicSetting.NetworkMicSetting", networkMic);
+            SettingStore.Save("NetworkMicSetting.NetworkMicSetting", networkMic);
         }
     }
 }

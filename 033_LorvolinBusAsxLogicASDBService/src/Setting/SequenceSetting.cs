@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     {
         public int AddSequenceInfo(SettingDataModel.SequenceSettingModel sequenceData)
         {
-            SettingStore.Put("SequenceSetting.SequenceInfo", sequenceData);
+            SettingStore.Save("SequenceSetting.SequenceInfo", sequenceData);
             return 0;
         }
         public int ConfirmSystemSettingSequenceASE201InfoUsage(Collection<SettingDataModel.SequenceSettingModel> sequenceData)
@@ -49,7 +49,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int UpdateSequenceInfo(SettingDataModel.SequenceSettingModel sequenceData)
         {
-            SettingStore.Put("SequenceSetting.SequenceInfo", sequenceData);
+            SettingStore.Save("SequenceSetting.SequenceInfo", sequenceData);
             return 0;
         }
         public void DeleteSequenceInfo(Collection<SettingDataModel.SequenceSettingModel> sequenceData)

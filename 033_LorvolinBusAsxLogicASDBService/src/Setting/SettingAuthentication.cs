@@ -1,9 +1,10 @@
 using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {
     /// <summary>
-    /// 設定画面の利用者認証
+    /// 設定画面の利用者認証（結果は User.UserAuthentication と同じ）
     /// </summary>
     public class SettingAuthentication
     {
@@ -11,10 +12,11 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         {
             int monitor = 0, group = 0, sequence = 0;
             int result = new User().UserAuthentication(userId, password, ref adminFlag, ref monitor, ref group, ref sequence);
-            if (result == 0)
+            if (result == 1)
             {
-                var found = User.Users().Find(u => u.UserId == userId);
-                if (found != null) userSeq = found.UserSeq;
+                int seq = userSeq;
+                User.Read<UserDataModel>("U.USER_ID = @userId", c => c.Parameters.AddWithValue("@userId", userId)).ForEach(u => seq = u.UserSeq);
+                userSeq = seq;
             }
             return result;
         }

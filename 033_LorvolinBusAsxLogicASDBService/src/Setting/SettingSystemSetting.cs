@@ -75,11 +75,11 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void UpdateAlarmInfo(SettingDataModel.AlarmSettingModel alarmInfo)
         {
-            SettingStore.Put("SettingSystemSetting.AlarmInfo", alarmInfo);
+            SettingStore.Save("SettingSystemSetting.AlarmInfo", alarmInfo);
         }
         public void UpdateAutoDeleteInfo(SettingDataModel.AutoDeleteSettingModel autoDeleInfo)
         {
-            SettingStore.Put("SettingSystemSetting.AutoDeleteInfo", autoDeleInfo);
+            SettingStore.Save("SettingSystemSetting.AutoDeleteInfo", autoDeleInfo);
         }
         public void UpdateAutoFSMonitor(int managementSeq, int starterNum, int ageGenderEnable, int cautionFaceEnable, int alarmDeleteDialogEnable)
         {
@@ -87,7 +87,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void UpdateControllerInfo(SettingDataModel.ControllerSettingModel contInfo)
         {
-            SettingStore.Put("SettingSystemSetting.ControllerInfo", contInfo);
+            SettingStore.Save("SettingSystemSetting.ControllerInfo", contInfo);
         }
         public void UpdateDBSyncDt(DateTime syncDBDt)
         {
@@ -95,31 +95,31 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void UpdateErrorInfo(SettingDataModel.ErrorSettingModel errorInfo)
         {
-            SettingStore.Put("SettingSystemSetting.ErrorInfo", errorInfo);
+            SettingStore.Save("SettingSystemSetting.ErrorInfo", errorInfo);
         }
         public void UpdateLiveMonitorInfo(SettingDataModel.LiveMonitorSettingModel liveMonitorInfo)
         {
-            SettingStore.Put("SettingSystemSetting.LiveMonitorInfo", liveMonitorInfo);
+            SettingStore.Save("SettingSystemSetting.LiveMonitorInfo", liveMonitorInfo);
         }
         public void UpdateNetworkInfo(SettingDataModel.NetworkSettingModel networkInfo)
         {
-            SettingStore.Put("SettingSystemSetting.NetworkInfo", networkInfo);
+            SettingStore.Save("SettingSystemSetting.NetworkInfo", networkInfo);
         }
         public void UpdateOriginalAlarmNotificationInfo(SettingDataModel.OriginalAlarmSettingModel originalAlarmInfo)
         {
-            SettingStore.Put("SettingSystemSetting.OriginalAlarmNotificationInfo", originalAlarmInfo);
+            SettingStore.Save("SettingSystemSetting.OriginalAlarmNotificationInfo", originalAlarmInfo);
         }
         public void UpdatePerformanceInfo(SettingDataModel.PerformanceSettingModel perInfo)
         {
-            SettingStore.Put("SettingSystemSetting.PerformanceInfo", perInfo);
+            SettingStore.Save("SettingSystemSetting.PerformanceInfo", perInfo);
         }
         public void UpdateSecureInfo(SettingDataModel.SecureSettingModel secureInfo)
         {
-            SettingStore.Put("SettingSystemSetting.SecureInfo", secureInfo);
+            SettingStore.Save("SettingSystemSetting.SecureInfo", secureInfo);
         }
         public void UpdateSystemInfo(SettingDataModel.BasicSettingModel systemInfo)
         {
-            SettingStore.Put("SettingSystemSetting.SystemInfo", systemInfo);
+            SettingStore.Save("SettingSystemSetting.SystemInfo", systemInfo);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void UpdateTimelineServerSetting(TimelineServerSettingModel TimelineServerSettingModel)
         {
-            SettingStore.Put("TimelineServerSetting.TimelineServerSetting", TimelineServerSettingModel);
+            SettingStore.Save("TimelineServerSetting.TimelineServerSetting", TimelineServerSettingModel);
         }
     }
 }

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
+using System.Data.SQLite;
+using Lorvolin.Bus.Asx.FW.DBConnectionLib;
+using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
@@ -17,15 +20,65 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     /// </summary>
     public class UserSetting
     {
+        /// <summary>利用者を追加する（0:成功、-1:利用者 ID 重複）。表示権限などは設定保存に置く</summary>
         public int AddUserInfo(SettingDataModel.UserSettingDataModel userData)
         {
-            SettingStore.Put("UserSetting.UserInfo", userData);
+            if (new User().GetUserCheckInfo(userData.UserId) != 0) return -1;
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                SQLiteCommand command = new SQLiteCommand("insert into T_MUSER (USER_ID, ADMIN_FLAG, INDIVIDUAL_GROUP_SETTING) values (@userId, @adminFlag, @individual)");
+                command.Parameters.AddWithValue("@userId", userData.UserId);
+                command.Parameters.AddWithValue("@adminFlag", userData.AdminFlag);
+                command.Parameters.AddWithValue("@individual", userData.IndividualGroupSetting);
+                conn.ExecCommand(command);
+                using (SQLiteDataReader reader = conn.ExecQuery(new SQLiteCommand("select last_insert_rowid()")))
+                {
+                    reader.Read();
+                    userData.UserSeq = reader.GetInt32(0);
+                }
+                SavePassword(conn, userData);
+            }, 0, 1000, true);
+            SettingStore.Save(Key(userData.UserSeq), userData);
             return 0;
         }
+        /// <summary>利用者を更新する（0:成功、-1:利用者なし、-2:利用者 ID 重複）</summary>
         public int UpdateUserInfo(SettingDataModel.UserSettingDataModel userData)
         {
-            SettingStore.Put("UserSetting.UserInfo", userData);
-            return 0;
+            int result = 0;
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                SQLiteCommand check = new SQLiteCommand("select count(*) from T_MUSER where USER_ID = @userId and USER_SEQ <> @seq");
+                check.Parameters.AddWithValue("@userId", userData.UserId);
+                check.Parameters.AddWithValue("@seq", userData.UserSeq);
+                using (SQLiteDataReader reader = conn.ExecQuery(check))
+                {
+                    reader.Read();
+                    if (reader.GetInt64(0) > 0) { result = -2; return; }
+                }
+                SQLiteCommand command = new SQLiteCommand("update T_MUSER set USER_ID = @userId, ADMIN_FLAG = @adminFlag, INDIVIDUAL_GROUP_SETTING = @individual where USER_SEQ = @seq");
+                command.Parameters.AddWithValue("@userId", userData.UserId);
+                command.Parameters.AddWithValue("@adminFlag", userData.AdminFlag);
+                command.Parameters.AddWithValue("@individual", userData.IndividualGroupSetting);
+                command.Parameters.AddWithValue("@seq", userData.UserSeq);
+                if (conn.ExecCommand(command) == 0) { result = -1; return; }
+                SavePassword(conn, userData);
+            }, 0, 1000, true);
+            if (result == 0) SettingStore.Save(Key(userData.UserSeq), userData);
+            return result;
+        }
+
+        private static string Key(int userSeq)
+        {
+            return "UserSetting.User#" + userSeq;
+        }
+
+        private static void SavePassword(SQLiteDBConnection conn, UserDataModel user)
+        {
+            if (user.Password == null) return;
+            SQLiteCommand command = new SQLiteCommand("insert or replace into db2.T_MUSER2 (USER_SEQ, PASSWORD) values (@seq, @password)");
+            command.Parameters.AddWithValue("@seq", user.UserSeq);
+            command.Parameters.AddWithValue("@password", user.Password);
+            conn.ExecCommand(command);
         }
         public int ConfirmEquipmentInfoUsageFromEnableCamera(OperationDataModel.EquipmentModel equipment)
         {
@@ -37,23 +90,46 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             // TODO
             return 0;
         }
+        /// <summary>利用者一覧（maxUser 件まで）</summary>
         public int GetUserList(ref Collection<OperationDataModel.UserDataModel> colAllUserDataModel, int maxUser)
         {
-            SettingStore.Load("UserSetting.UserList" + "#" + maxUser, ref colAllUserDataModel);
+            colAllUserDataModel = new Collection<UserDataModel>();
+            foreach (UserDataModel user in User.Read<UserDataModel>(null, null))
+            {
+                if (colAllUserDataModel.Count < maxUser) colAllUserDataModel.Add(user);
+            }
             return 0;
         }
+        /// <summary>利用者設定一覧（maxUser 件まで、表示権限などを含む）</summary>
         public int GetUserList(ref Collection<SettingDataModel.UserSettingDataModel> colUserDataModel, int maxUser)
         {
-            SettingStore.Load("UserSetting.UserList" + "#" + maxUser, ref colUserDataModel);
+            colUserDataModel = new Collection<UserSettingDataModel>();
+            foreach (UserSettingDataModel user in User.Read<UserSettingDataModel>(null, null))
+            {
+                if (colUserDataModel.Count >= maxUser) break;
+                UserSettingDataModel saved = null;
+                if (SettingStore.Load(Key(user.UserSeq), ref saved))
+                {
+                    saved.UserSeq = user.UserSeq;
+                    saved.UserId = user.UserId;
+                    saved.AdminFlag = user.AdminFlag;
+                    saved.Password = user.Password;
+                    colUserDataModel.Add(saved);
+                }
+                else
+                {
+                    colUserDataModel.Add(user);
+                }
+            }
             return 0;
         }
         public void AddFishEyeCameraChannelAll(OperationDataModel.EquipmentModel equipment)
         {
-            SettingStore.Put("UserSetting.FishEyeCameraChannelAll", equipment);
+            SettingStore.Save("UserSetting.FishEyeCameraChannelAll", equipment);
         }
         public void AddFishEyeCameraChannelOne(OperationDataModel.EquipmentModel equipment)
         {
-            SettingStore.Put("UserSetting.FishEyeCameraChannelOne", equipment);
+            SettingStore.Save("UserSetting.FishEyeCameraChannelOne", equipment);
         }
         public void CheckAllEnable(OperationDataModel.EquipmentModel equipment)
         {
@@ -63,9 +139,19 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         {
             SettingStore.RemoveItem("UserSetting.EnableFishEyeCameraFromTable", equipment);
         }
+        /// <summary>利用者を削除する（パスワードはトリガで T_MUSER2 からも消える）</summary>
         public void DeleteUserInfo(Collection<SettingDataModel.UserSettingDataModel> userData)
         {
-            SettingStore.RemoveItem("UserSetting.UserInfo", userData);
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                foreach (UserSettingDataModel user in userData)
+                {
+                    SQLiteCommand command = new SQLiteCommand("delete from T_MUSER where USER_SEQ = @seq");
+                    command.Parameters.AddWithValue("@seq", user.UserSeq);
+                    conn.ExecCommand(command);
+                }
+            }, 0, 1000, true);
+            foreach (UserSettingDataModel user in userData) SettingStore.Remove(Key(user.UserSeq));
         }
     }
 }
