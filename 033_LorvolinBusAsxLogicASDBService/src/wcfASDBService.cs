@@ -28,7 +28,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         {
             int adminFlag = 0, monitor = 0, group = 0, sequence = 0;
             int ret = new User().UserAuthentication(userAuthenticationParam.userId, userAuthenticationParam.password, ref adminFlag, ref monitor, ref group, ref sequence);
-            return new UserAuthenticationResult { Result = ret == 0 ? 0 : 1 };
+            return new UserAuthenticationResult { Result = ret == 1 ? 0 : 1 };
         }
     }
 }

@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     {
         public int AddAlarmLinkageSetting(AlarmLinkageModel groupData, ref int duplicationID)
         {
-            SettingStore.Put("AlarmLinkageSetting.AlarmLinkageSetting", groupData);
+            SettingStore.Add("AlarmLinkageSetting.AlarmLinkageSetting", groupData);
             return 0;
         }
         public int GetAlarmLinkageSetting(ref Collection<AlarmLinkageModel> groupData)

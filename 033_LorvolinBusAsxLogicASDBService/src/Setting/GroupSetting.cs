@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     {
         public int AddGroupSetting(GroupSettingModel groupData)
         {
-            SettingStore.Put("GroupSetting.GroupSetting", groupData);
+            SettingStore.Add("GroupSetting.GroupSetting", groupData);
             return 0;
         }
         public int ConfirmSequenceUsage(Collection<int> cameraGroupSeq)

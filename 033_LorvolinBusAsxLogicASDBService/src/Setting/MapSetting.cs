@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     {
         public int AddMapSetting(SettingDataModel.MapSettingModel mapData)
         {
-            SettingStore.Put("MapSetting.MapSetting", mapData);
+            SettingStore.Add("MapSetting.MapSetting", mapData);
             return 0;
         }
         public int ConfirmMapArangeUsage(Collection<int> mapSeq)

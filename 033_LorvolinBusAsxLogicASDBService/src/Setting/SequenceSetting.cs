@@ -17,9 +17,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     /// </summary>
     public class SequenceSetting
     {
+        /// <summary>シーケンスを追加する（シーケンス番号を採番する）</summary>
         public int AddSequenceInfo(SettingDataModel.SequenceSettingModel sequenceData)
         {
-            SettingStore.Save("SequenceSetting.SequenceInfo", sequenceData);
+            SettingStore.Add("SequenceSetting.SequenceInfo", sequenceData);
             return 0;
         }
         public int ConfirmSystemSettingSequenceASE201InfoUsage(Collection<SettingDataModel.SequenceSettingModel> sequenceData)
@@ -39,7 +40,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int GetSequenceList(ref Collection<SettingDataModel.SequenceSettingModel> sequenceList)
         {
-            SettingStore.Load("SequenceSetting.SequenceList", ref sequenceList);
+            sequenceList = new Collection<SequenceSettingModel>();
+            SettingStore.Load("SequenceSetting.SequenceInfo", ref sequenceList);
             return 0;
         }
         public int GetSequenceSettingGroupList(SettingScreenCount screenCount, ref Collection<SettingDataModel.GroupSettingModel> groupList)
@@ -49,12 +51,12 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int UpdateSequenceInfo(SettingDataModel.SequenceSettingModel sequenceData)
         {
-            SettingStore.Save("SequenceSetting.SequenceInfo", sequenceData);
+            SettingStore.Put("SequenceSetting.SequenceInfo", sequenceData);
             return 0;
         }
         public void DeleteSequenceInfo(Collection<SettingDataModel.SequenceSettingModel> sequenceData)
         {
-            SettingStore.RemoveItem("SequenceSetting.SequenceInfo", sequenceData);
+            foreach (SequenceSettingModel sequence in sequenceData) SettingStore.RemoveItem("SequenceSetting.SequenceInfo", sequence);
         }
     }
 }

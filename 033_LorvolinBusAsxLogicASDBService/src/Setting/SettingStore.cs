@@ -84,6 +84,19 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             Save(key, list);
         }
 
+        /// <summary>一覧に新しい項目を加える。識別子が 0 なら登録済みの最大値 + 1 を振る</summary>
+        public static void Add(string key, object item)
+        {
+            PropertyInfo idProperty = IdProperty(item);
+            if (idProperty != null && (int)idProperty.GetValue(item, null) == 0)
+            {
+                int max = 0;
+                foreach (object o in Items(key)) max = Math.Max(max, Id(o) ?? 0);
+                idProperty.SetValue(item, max + 1, null);
+            }
+            Put(key, item);
+        }
+
         /// <summary>値を削除する</summary>
         public static void Remove(string key)
         {
@@ -127,14 +140,21 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             return ia.HasValue && ia == ib;
         }
 
+        private static PropertyInfo IdProperty(object o)
+        {
+            foreach (PropertyInfo p in o.GetType().GetProperties())
+            {
+                if (p.PropertyType == typeof(int) && p.CanWrite && (p.Name.EndsWith("Seq") || p.Name.EndsWith("Id") || p.Name.EndsWith("ID")))
+                    return p;
+            }
+            return null;
+        }
+
         private static int? Id(object o)
         {
             if (o == null) return null;
-            foreach (PropertyInfo p in o.GetType().GetProperties())
-            {
-                if (p.PropertyType == typeof(int) && (p.Name.EndsWith("Seq") || p.Name.EndsWith("Id") || p.Name.EndsWith("ID")))
-                    return (int)p.GetValue(o, null);
-            }
+            PropertyInfo idProperty = IdProperty(o);
+            if (idProperty != null) return (int)idProperty.GetValue(o, null);
             foreach (FieldInfo f in o.GetType().GetFields())
             {
                 if (f.FieldType == typeof(int) && (f.Name.EndsWith("Seq") || f.Name.EndsWith("Id") || f.Name.EndsWith("ID")))

@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Data.SQLite;
+using System.IO;
+using System.ServiceModel;
+using System.Threading;
+using System.Xml.Serialization;
+using Lorvolin.Bus.Asx.FW.DBConnectionLib;
+using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
+using Lorvolin.Bus.Asx.Logic.ASDBService;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
+using Lorvolin.Bus.Asx.Logic.Setting;
+using Lorvolin.Bus.Asx.Logic.WcfDbIfLib;
+using Xunit;
+
+namespace Lorvolin.Tests.ASDBService
+{
+    /// <summary>
+    /// The ASDB service run with mono-service and driven from this process through the client managers of 021 and 012.
+    /// </summary>
+    public class AsdbServiceTests : IClassFixture<AsdbServiceHost>
+    {
+        private readonly AsdbServiceHost _host;
+        private ASDBRemoteObject Asdb => ASDBRemoteObjectManager.Instance.ASDB;
+
+        public AsdbServiceTests(AsdbServiceHost host)
+        {
+            _host = host;
+        }
+
+        [Fact]
+        public void StartsWithItsDatabasesAndReloadsTheOperationLogsSavedAtShutdown()
+        {
+            Assert.Equal(1, Asdb.GetStatus());
+            foreach (string db in new[] { "asdb.db", "astldb.db", "asloginfo.db", "asalarmlog.db", "ashddInfo.db", "asuserdb.db" })
+                Assert.True(File.Exists(Path.Combine(AsdbServiceHost.DbFolder, db)), db);
+
+            // A log left in opelog.xml by the last shutdown is written to the database on the next start.
+            Assert.True(_host.Stop());
+            string text = "saved at shutdown " + Guid.NewGuid();
+            Directory.CreateDirectory(AsdbServiceHost.LogFolder);
+            using (var writer = new StreamWriter(Path.Combine(AsdbServiceHost.LogFolder, "opelog.xml")))
+                new XmlSerializer(typeof(List<opeLogInfo>)).Serialize(writer, new List<opeLogInfo> { new opeLogInfo { logContents = text, screenId = "S1" } });
+            _host.Start();
+            Assert.Equal(1, Asdb.GetStatus());
+            Assert.True(AsdbServiceHost.WaitFor(() => OperationLogs().Exists(l => l.LogContents == text)));
+            Assert.False(File.Exists(Path.Combine(AsdbServiceHost.LogFolder, "opelog.xml")));
+        }
+
+        private List<LogInfoModel> OperationLogs()
+        {
+            var logs = new Collection<LogInfoModel>();
+            int count = 0;
+            Asdb.GetDatePeriodLog(true, 4, ref logs, ref count);
+            return new List<LogInfoModel>(logs);
+        }
+
+        [Fact]
+        public void RecordersAndTheirCamerasAreAddedReadUpdatedAndDeleted()
+        {
+            var recorder = new EquipmentModel { EquipmentName = "NX", EquipmentType = 3, IPAddress = "127.0.0.1", HttpPortNo = 40000 + new Random().Next(20000) };
+            recorder.CameraList[1] = new CameraModel { CameraName = "gate", ChannelId = 1 };
+            recorder.CameraList[2] = new CameraModel { CameraName = "yard", ChannelId = 2 };
+            Assert.Equal(0, Asdb.AddEquipmentInfo(ref recorder));
+            Assert.NotEqual(0, recorder.EquipmentId);
+
+            var copy = new EquipmentModel { IPAddress = recorder.IPAddress, HttpPortNo = recorder.HttpPortNo };
+            Assert.Equal(-1, Asdb.AddEquipmentInfo(ref copy));
+
+            EquipmentModel read = null;
+            Assert.Equal(0, Asdb.GetEquipmentInfo(recorder.EquipmentId, ref read));
+            Assert.Equal("NX", read.EquipmentName);
+            var cameras = new Collection<CameraModel>();
+            Asdb.GetCameraList(recorder.EquipmentId, ref cameras);
+            Assert.Equal(new[] { "gate", "yard" }, new[] { cameras[0].CameraName, cameras[1].CameraName });
+            CameraModel camera = null;
+            Assert.Equal(0, Asdb.GetCameraInfo(cameras[1].CameraId, ref camera));
+            Assert.Equal(recorder.EquipmentId, camera.EquipmentId);
+
+            read.EquipmentName = "NX renamed";
+            Assert.Equal(0, Asdb.UpdateEquipmentInfo(ref read));
+            Asdb.GetEquipmentInfo(recorder.EquipmentId, ref read);
+            Assert.Equal("NX renamed", read.EquipmentName);
+            var missing = new EquipmentModel { EquipmentId = 999999 };
+            Assert.Equal(-1, Asdb.UpdateEquipmentInfo(ref missing));
+
+            Asdb.DeleteEquipmentInfo(read);
+            Assert.Equal(-1, Asdb.GetEquipmentInfo(recorder.EquipmentId, ref read));
+        }
+
+        [Fact]
+        public void TheAdministratorLogsOnAndAWrongPasswordOrAnExpiredAccountIsRefused()
+        {
+            int admin = 0, monitor = 0, group = 0, sequence = 0;
+            Assert.Equal(1, Asdb.UserAuthentication("admin", "admin", ref admin, ref monitor, ref group, ref sequence));
+            Assert.Equal(1, admin);
+            Assert.Equal(2, Asdb.UserAuthentication("admin", "wrong", ref admin, ref monitor, ref group, ref sequence));
+
+            string id = "guard" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.Equal(0, Asdb.AddUserInfo(new UserSettingDataModel { UserId = id, Password = "pw" }));
+            Assert.Equal(-1, Asdb.AddUserInfo(new UserSettingDataModel { UserId = id, Password = "other" }));
+            Assert.True(Asdb.CheckLimitDateTime(id));
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                var command = new SQLiteCommand("insert into T_MUSER_LIMIT (USER_SEQ, LIMIT_DATETIME) select USER_SEQ, '2000-01-01 00:00:00' from T_MUSER where USER_ID = @id");
+                command.Parameters.AddWithValue("@id", id);
+                conn.ExecCommand(command);
+            });
+            Assert.False(Asdb.CheckLimitDateTime(id));
+            Assert.Equal(3, Asdb.UserAuthentication(id, "pw", ref admin, ref monitor, ref group, ref sequence));
+        }
+
+        [Fact]
+        public void OperationAlarmAndErrorLogsAreReadBackInOrder()
+        {
+            string tag = Guid.NewGuid().ToString("N");
+            Asdb.AddOperationLog("op1 " + tag, 0, 0, 1, "S1");
+            Asdb.AddOperationLog("op2 " + tag, 0, 0, 1, "S1");
+            Assert.True(AsdbServiceHost.WaitFor(() => OperationLogs().FindAll(l => l.LogContents.EndsWith(tag)).Count == 2));
+            List<LogInfoModel> ops = OperationLogs().FindAll(l => l.LogContents.EndsWith(tag));
+            Assert.Equal(new[] { "op2 " + tag, "op1 " + tag }, new[] { ops[0].LogContents, ops[1].LogContents });
+
+            DateTime now = DateTime.UtcNow;
+            Asdb.AddHardwareErrorLog(now, "disk " + tag, 1, 1, false, 0, 0, 0);
+            var errors = new Collection<LogInfoModel>();
+            Asdb.GetHardwareErrorLog(true, ref errors);
+            Assert.Contains(errors, l => l.LogContents == "disk " + tag);
+        }
+
+        [Fact]
+        public void SystemSettingsAndRegistryValuesAreSavedAndReadBack()
+        {
+            RegistryRemoteObject registry = RegistryRemoteObjectManager.Instance.ASDB;
+            registry.SetStringRegistry("ASM300_Setting", "Language", "ja-JP");
+            registry.SetIntRegistry("ASM300_Setting", "DateFormat", 2);
+            Assert.Equal("ja-JP", registry.GetStringRegistry("ASM300_Setting", "Language"));
+            Assert.Equal(2, registry.GetIntRegistry("ASM300_Setting", "DateFormat"));
+
+            var timeline = new TimelineServerSettingModel { TimelineServerUse = true, IPAddress = "127.0.0.1", PortNo = 8081 };
+            Asdb.UpdateTimelineServerSetting(timeline);
+            var read = new TimelineServerSettingModel();
+            Asdb.GetTimelineServerSetting(ref read);
+            Assert.Equal(8081, read.PortNo);
+        }
+
+        [Fact]
+        public void GroupsSequencesAndMapsAreCreatedListedAndDeleted()
+        {
+            string name = "g" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Asdb.AddGroupSetting(new GroupSettingModel { GroupName = name });
+            var groups = new Collection<GroupSettingModel>();
+            Asdb.GetGroupSetting(ref groups);
+            GroupSettingModel group = new List<GroupSettingModel>(groups).Find(g => g.GroupName == name);
+            Assert.NotEqual(0, group.CameraGroupSeq);
+            Asdb.DeleteGroupSetting(new Collection<int> { group.CameraGroupSeq });
+            Asdb.GetGroupSetting(ref groups);
+            Assert.DoesNotContain(groups, g => g.GroupName == name);
+
+            Asdb.AddSequenceInfo(new SequenceSettingModel { SequenceName = name });
+            var sequences = new Collection<SequenceSettingModel>();
+            Asdb.GetSequenceListSetting(ref sequences);
+            SequenceSettingModel sequence = new List<SequenceSettingModel>(sequences).Find(s => s.SequenceName == name);
+            Asdb.DeleteSequenceInfo(new Collection<SequenceSettingModel> { sequence });
+            Asdb.GetSequenceListSetting(ref sequences);
+            Assert.DoesNotContain(sequences, s => s.SequenceName == name);
+
+            Assert.Equal(0, Asdb.AddMapSetting(new MapSettingModel { MapName = name, MapImage = new byte[] { 1, 2 } }));
+            var maps = new Collection<MapSettingModel>();
+            Asdb.GetMapSetting(ref maps);
+            MapSettingModel map = new List<MapSettingModel>(maps).Find(m => m.MapName == name);
+            Asdb.DeleteMapSetting(new Collection<int> { map.MapSeq });
+            Asdb.GetMapSetting(ref maps);
+            Assert.DoesNotContain(maps, m => m.MapName == name);
+        }
+
+        [Fact]
+        public void TheTimelineInterfaceAnswersOverNetTcp()
+        {
+            var factory = new ChannelFactory<IWcfAsDb>(new NetTcpBinding(SecurityMode.None), $"net.tcp://127.0.0.1:{_host.TimeLinePort}/asdbtlremote/WcfService");
+            IWcfAsDb client = factory.CreateChannel();
+            Assert.Equal(0, client.UserAuthentication(new UserAuthenticationParameter { userId = "admin", password = "admin" }).Result);
+            Assert.Equal(1, client.UserAuthentication(new UserAuthenticationParameter { userId = "admin", password = "x" }).Result);
+            Assert.NotNull(client.GetLifeTimeInfo());
+            Assert.NotNull(client.GetTimeLineInfo(new GetTimeLineInfoParameter()).TimeLineInfoColl);
+            factory.Close();
+        }
+    }
+}
