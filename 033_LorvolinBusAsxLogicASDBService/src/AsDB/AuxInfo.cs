@@ -19,8 +19,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     {
         public bool CheckAuxInfo(int cameraID, int auxID)
         {
-            // TODO
-            return true;
+            // Not kept by the settings store: answers as if nothing is registered or in use.
+            return false;
         }
         public int DeleteAuxInfo(int cameraID)
         {

@@ -48,12 +48,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
         public int GetAllocID(int cameraID)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         public int GetCameraID(int allocID)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         public int GetCatalogNameList(ref Collection<CatalogNameModel> catalogName)

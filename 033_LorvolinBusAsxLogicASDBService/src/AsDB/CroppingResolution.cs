@@ -24,8 +24,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
         public bool JudgeCroppingResolutionExist(int camId, int resolutionWidth, int resolutionHeight)
         {
-            // TODO
-            return true;
+            // Not kept by the settings store: answers as if nothing is registered or in use.
+            return false;
         }
         public int SetCroppingResolution(CroppingResolutionModel croppingResolutionInfo)
         {

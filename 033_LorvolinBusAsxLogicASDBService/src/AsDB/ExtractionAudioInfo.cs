@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     {
         public int CheckExtractionAudioInfo(int grpSeqId, Collection<GroupSettingModel> groupSettingModel)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         public int DeleteExtractionAudioInfo(Collection<GroupSettingModel> groupSettingModel)

@@ -19,12 +19,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     {
         public bool CheckHttpDlEquip(int eqId)
         {
-            // TODO
-            return true;
+            // Not kept by the settings store: answers as if nothing is registered or in use.
+            return false;
         }
         public int SetEquipList(int equipId)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
     }

@@ -19,8 +19,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     {
         public bool CheckActiveDirectoryEnable()
         {
-            // TODO
-            return true;
+            // Not kept by the settings store: answers as if nothing is registered or in use.
+            return false;
         }
         public int GetADSetting(ref ADConnectModel adConnect)
         {

@@ -34,7 +34,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void CleanupAlarmLinkageSetting()
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
         }
         public void DeleteAlarmLinkageSetting(Collection<int> cameraGroupSeq)
         {

@@ -24,17 +24,25 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int UpdateCapabilityToFishEye()
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
+        /// <summary>旧データベースの設定値を最大モニタ数の設定に移す</summary>
         public int UpdateLiveMonitorMax(int liveMonitorMax)
         {
-            // TODO
+            MaxMonitorSettingModel model = new MaxMonitorSettingModel();
+            SettingStore.Load("MaxMonitorSetting.MaxMonitorSetting", ref model);
+            model.LiveMonitorMax = liveMonitorMax;
+            SettingStore.Save("MaxMonitorSetting.MaxMonitorSetting", model);
             return 0;
         }
+        /// <summary>旧データベースの設定値を最大モニタ数の設定に移す</summary>
         public int UpdateOpeMonitorMax(int opeMonitorMax)
         {
-            // TODO
+            MaxMonitorSettingModel model = new MaxMonitorSettingModel();
+            SettingStore.Load("MaxMonitorSetting.MaxMonitorSetting", ref model);
+            model.OpeMonitorMax = opeMonitorMax;
+            SettingStore.Save("MaxMonitorSetting.MaxMonitorSetting", model);
             return 0;
         }
     }

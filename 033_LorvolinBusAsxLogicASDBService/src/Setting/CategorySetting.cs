@@ -17,10 +17,14 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     /// </summary>
     public class CategorySetting
     {
+        /// <summary>報知種類を追加する（番号は登録済みの最大 + 1）</summary>
         public int AddCategoryLinkage(string categoryName, int r, int g, int b)
         {
-            // TODO
-            return 0;
+            SortedList<int, string> names = new SortedList<int, string>();
+            SortedList<int, int[]> colors = new SortedList<int, int[]>();
+            GetCategorySetting(ref names, ref colors);
+            int id = names.Count == 0 ? 1 : names.Keys[names.Count - 1] + 1;
+            return UpdateCategoryLinkage(id, categoryName, r, g, b);
         }
         public int GetCategorySetting(ref SortedList<int, string> CategoryList)
         {
@@ -29,18 +33,34 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int GetCategorySetting(ref SortedList<int, string> CategoryList, ref SortedList<int, int[]> ColorList)
         {
-            SettingStore.Load("CategorySetting.CategorySetting" + ".CategoryList", ref CategoryList);
-            SettingStore.Load("CategorySetting.CategorySetting" + ".ColorList", ref ColorList);
+            SettingStore.Load("CategorySetting.CategorySetting", ref CategoryList);
+            SettingStore.Load("CategorySetting.CategorySetting" + ".Color", ref ColorList);
             return 0;
         }
+        /// <summary>報知種類の名前と色を登録・更新する</summary>
         public int UpdateCategoryLinkage(int categoryID, string categoryName, int r, int g, int b)
         {
-            // TODO
+            SortedList<int, string> names = new SortedList<int, string>();
+            SortedList<int, int[]> colors = new SortedList<int, int[]>();
+            GetCategorySetting(ref names, ref colors);
+            names[categoryID] = categoryName;
+            colors[categoryID] = new[] { r, g, b };
+            SettingStore.Save("CategorySetting.CategorySetting", names);
+            SettingStore.Save("CategorySetting.CategorySetting" + ".Color", colors);
             return 0;
         }
         public void DeleteCategorySetting(Collection<int> idList)
         {
-            SettingStore.Remove("CategorySetting.CategorySetting", idList);
+            SortedList<int, string> names = new SortedList<int, string>();
+            SortedList<int, int[]> colors = new SortedList<int, int[]>();
+            GetCategorySetting(ref names, ref colors);
+            foreach (int id in idList)
+            {
+                names.Remove(id);
+                colors.Remove(id);
+            }
+            SettingStore.Save("CategorySetting.CategorySetting", names);
+            SettingStore.Save("CategorySetting.CategorySetting" + ".Color", colors);
         }
     }
 }

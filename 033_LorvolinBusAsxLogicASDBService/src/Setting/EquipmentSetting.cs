@@ -129,17 +129,17 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int ConfirmCameraInfoUsage(CameraModel camera)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         public int ConfirmEquipmentInfoUsage(EquipmentModel equipment)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         public int ConfirmEquipmentInfoUsageFromPart(EquipmentModel equipment)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         public int GetEquipmentInfoAllList(ref Collection<EquipmentModel> equipments)

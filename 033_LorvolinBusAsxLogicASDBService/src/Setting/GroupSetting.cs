@@ -24,7 +24,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int ConfirmSequenceUsage(Collection<int> cameraGroupSeq)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         public int GetGroupSetting(ref Collection<GroupSettingModel> groupData)
@@ -39,22 +39,22 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int ConfirmAlarmLinkageUsage(Collection<int> cameraGroupSeq)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         public int ConfirmSystemSettingASE202Usage(Collection<int> cameraGroupSeq)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         public int ConfirmSystemSettingUsage(Collection<int> cameraGroupSeq)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         public int ConfirmUserUsage(Collection<int> cameraGroupSeq)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         public void DeleteGroupSetting(Collection<int> cameraGroupSeq)

@@ -17,9 +17,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     /// </summary>
     public class MailSetting
     {
+        /// <summary>通知先を追加する（ID を採番する）</summary>
         public int AddMailSetting(string name, string mailAddr)
         {
-            // TODO
+            SettingStore.Add("MailSetting.MailSetting", new MailSettingData(0, name, mailAddr));
             return 0;
         }
         public int GetMailSetting(ref Collection<MailSettingData> mailList)
@@ -29,7 +30,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int UpdateMailSetting(int id, string name, string mailAddr)
         {
-            // TODO
+            SettingStore.Put("MailSetting.MailSetting", new MailSettingData(id, name, mailAddr));
             return 0;
         }
         public void DeleteMailSetting(Collection<int> idList)

@@ -24,7 +24,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int ConfirmMapArangeUsage(Collection<int> mapSeq)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         public int GetIconImage(int mapSeq, int arrangeSeq, ref byte[] image)

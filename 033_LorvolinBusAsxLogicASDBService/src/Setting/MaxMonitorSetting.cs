@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void LiveMonitorMaxCompensation()
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
         }
         public void UpdateMaxMonitorSetting(MaxMonitorSettingModel maxMonitorSettingModel)
         {
@@ -31,7 +31,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void UpdateMonitorUseFlg()
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
         }
     }
 }

@@ -19,12 +19,12 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     {
         public int CheckCamId(int camId)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         public int CheckMicId(int micId)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         public int GetCameraInfo(int cameraId, ref OperationDataModel.CameraModel cameraInfo)
@@ -44,11 +44,11 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void InitializeCameraIdSpecifiedCamera(int cameraId)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
         }
         public void InitializeCameraIdSpecifiedMic(int micId)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
         }
         public void SetNetworkMicSetting(OperationDataModel.NetworkMicModel networkMic)
         {

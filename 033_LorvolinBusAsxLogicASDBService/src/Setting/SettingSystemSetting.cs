@@ -71,7 +71,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void UpdateAlarmDeleteDialog(int managementSeq, int alarmDeleteDialogEnable)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
         }
         public void UpdateAlarmInfo(SettingDataModel.AlarmSettingModel alarmInfo)
         {
@@ -83,7 +83,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void UpdateAutoFSMonitor(int managementSeq, int starterNum, int ageGenderEnable, int cautionFaceEnable, int alarmDeleteDialogEnable)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
         }
         public void UpdateControllerInfo(SettingDataModel.ControllerSettingModel contInfo)
         {
@@ -91,7 +91,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void UpdateDBSyncDt(DateTime syncDBDt)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
         }
         public void UpdateErrorInfo(SettingDataModel.ErrorSettingModel errorInfo)
         {

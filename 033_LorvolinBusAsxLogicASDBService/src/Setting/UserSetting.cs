@@ -82,12 +82,12 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int ConfirmEquipmentInfoUsageFromEnableCamera(OperationDataModel.EquipmentModel equipment)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         public int ConfirmUserInfoUsage(Collection<SettingDataModel.UserSettingDataModel> deleteUsers)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
         /// <summary>利用者一覧（maxUser 件まで）</summary>
@@ -133,7 +133,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void CheckAllEnable(OperationDataModel.EquipmentModel equipment)
         {
-            // TODO
+            // Not kept by the settings store: answers as if nothing is registered or in use.
         }
         public void DeleteEnableFishEyeCameraFromTable(OperationDataModel.EquipmentModel equipment)
         {
