@@ -23,7 +23,8 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
             // 前回シャットダウン時に保存した操作ログをキューに戻す
             LogFileAddQue<opeLogInfo>(LOG_FILE_PATH);
             LogFileAddQue<opeLogInfoEx>(LOG_EX_FILE_PATH);
-            Directory.CreateDirectory(Path.GetDirectoryName(LOG_FILE_PATH));
+            // Folder of opelog.xml, which OnShutdown writes.
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lorvolin", "ASM300", "log"));
             _logWriterTask = Task.Factory.StartNew(RunLogWriter, TaskCreationOptions.LongRunning);
 
             // Mono: the channel is named after its port (every IPC server channel is "unix" there) and can't be secured.

@@ -2,10 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data.SQLite;
+using System.Collections.Concurrent;
 using System.IO;
+using System.Reflection;
 using System.ServiceModel;
-using System.Threading;
-using System.Xml.Serialization;
+using System.Threading.Tasks;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.ASDBService;
@@ -38,12 +39,17 @@ namespace Lorvolin.Tests.ASDBService
             foreach (string db in new[] { "asdb.db", "astldb.db", "asloginfo.db", "asalarmlog.db", "ashddInfo.db", "asuserdb.db" })
                 Assert.True(File.Exists(Path.Combine(AsdbServiceHost.DbFolder, db)), db);
 
-            // A log left in opelog.xml by the last shutdown is written to the database on the next start.
+            // Stopped, the service saves the operation logs still queued to opelog.xml (OnShutdown of an
+            // ASDB made here, with one log queued) and writes them to the database on the next start.
             Assert.True(_host.Stop());
             string text = "saved at shutdown " + Guid.NewGuid();
             Directory.CreateDirectory(AsdbServiceHost.LogFolder);
-            using (var writer = new StreamWriter(Path.Combine(AsdbServiceHost.LogFolder, "opelog.xml")))
-                new XmlSerializer(typeof(List<opeLogInfo>)).Serialize(writer, new List<opeLogInfo> { new opeLogInfo { logContents = text, screenId = "S1" } });
+            var service = new ASDB();
+            var queue = new BlockingCollection<object> { new opeLogInfo { logContents = text, screenId = "S1" } };
+            typeof(ASDB).GetField("que", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(service, queue);
+            typeof(ASDB).GetField("_logWriterTask", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(service, Task.FromResult(0));
+            typeof(ASDB).GetMethod("OnShutdown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, null);
+            Assert.Contains(text, File.ReadAllText(Path.Combine(AsdbServiceHost.LogFolder, "opelog.xml")));
             _host.Start();
             Assert.Equal(1, Asdb.GetStatus());
             Assert.True(AsdbServiceHost.WaitFor(() => OperationLogs().Exists(l => l.LogContents == text)));
