@@ -6,6 +6,7 @@ using System.Collections.Concurrent;
 using System.IO;
 using System.Reflection;
 using System.ServiceModel;
+using System.Threading;
 using System.Threading.Tasks;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
@@ -185,13 +186,29 @@ namespace Lorvolin.Tests.ASDBService
         [Fact]
         public void TheTimelineInterfaceAnswersOverNetTcp()
         {
-            var factory = new ChannelFactory<IWcfAsDb>(new NetTcpBinding(SecurityMode.None), $"net.tcp://127.0.0.1:{_host.TimeLinePort}/asdbtlremote/WcfService");
-            IWcfAsDb client = factory.CreateChannel();
-            Assert.Equal(0, client.UserAuthentication(new UserAuthenticationParameter { userId = "admin", password = "admin" }).Result);
-            Assert.Equal(1, client.UserAuthentication(new UserAuthenticationParameter { userId = "admin", password = "x" }).Result);
-            Assert.NotNull(client.GetLifeTimeInfo());
-            Assert.NotNull(client.GetTimeLineInfo(new GetTimeLineInfoParameter()).TimeLineInfoColl);
-            factory.Close();
+            // On a thread of its own: Mono's WCF client leaves a completed ambient transaction on its thread,
+            // which later database connections of that thread would try to join.
+            Exception failure = null;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    var factory = new ChannelFactory<IWcfAsDb>(new NetTcpBinding(SecurityMode.None), $"net.tcp://127.0.0.1:{_host.TimeLinePort}/asdbtlremote/WcfService");
+                    IWcfAsDb client = factory.CreateChannel();
+                    Assert.Equal(0, client.UserAuthentication(new UserAuthenticationParameter { userId = "admin", password = "admin" }).Result);
+                    Assert.Equal(1, client.UserAuthentication(new UserAuthenticationParameter { userId = "admin", password = "x" }).Result);
+                    Assert.NotNull(client.GetLifeTimeInfo());
+                    Assert.NotNull(client.GetTimeLineInfo(new GetTimeLineInfoParameter()).TimeLineInfoColl);
+                    factory.Close();
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+            });
+            thread.Start();
+            thread.Join();
+            Assert.Null(failure);
         }
     }
 }
