@@ -1,59 +1,166 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Data;
-using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using System.Data.SQLite;
+using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
-using Lorvolin.Bus.Asx.Logic.Setting;
-using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
-using SettingDataModel = Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
-using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {
     /// <summary>
-    /// MapSetting: the ASDB service's settings of this kind, kept in the settings store of asdb.db (SettingStore, one entry per setting).
+    /// マップ設定。マップは T_MMAP（番号・名前・表示順・画像、MapMonitorInfo が読む）に、
+    /// 説明やカメラ配置を含むモデル全体は設定保存（SettingStore）にマップ番号ごとに置く
     /// </summary>
     public class MapSetting
     {
-        public int AddMapSetting(SettingDataModel.MapSettingModel mapData)
+        private static string Key(int mapSeq)
         {
-            SettingStore.Add("MapSetting.MapSetting", mapData);
+            return "MapSetting.Map#" + mapSeq;
+        }
+
+        /// <summary>マップを追加する（マップ番号を採番する。0:成功）</summary>
+        public int AddMapSetting(MapSettingModel mapData)
+        {
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                SQLiteCommand command = new SQLiteCommand("insert into T_MMAP (MAP_NAME, MAP_ORDER, MAP_IMAGE) values (@name, @order, @image)");
+                command.Parameters.AddWithValue("@name", mapData.MapName);
+                command.Parameters.AddWithValue("@order", mapData.MapOrder);
+                command.Parameters.AddWithValue("@image", mapData.MapImage);
+                conn.ExecCommand(command);
+                using (SQLiteDataReader reader = conn.ExecQuery(new SQLiteCommand("select last_insert_rowid()")))
+                {
+                    reader.Read();
+                    mapData.MapSeq = reader.GetInt32(0);
+                }
+            });
+            SettingStore.Save(Key(mapData.MapSeq), mapData);
             return 0;
         }
+
+        /// <summary>マップを配置しているものは記録していない：使用中なし（0）</summary>
         public int ConfirmMapArangeUsage(Collection<int> mapSeq)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
             return 0;
         }
+
+        /// <summary>配置カメラのアイコン画像（T_MMAP_CAMERA）</summary>
         public int GetIconImage(int mapSeq, int arrangeSeq, ref byte[] image)
         {
-            SettingStore.Load("MapSetting.IconImage" + "#" + mapSeq, ref image);
+            byte[] found = null;
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                SQLiteCommand command = new SQLiteCommand("select ICON_IMAGE from T_MMAP_CAMERA where MAP_SEQ = @map and CAMERA_ARRANGE_SEQ = @seq");
+                command.Parameters.AddWithValue("@map", mapSeq);
+                command.Parameters.AddWithValue("@seq", arrangeSeq);
+                using (SQLiteDataReader reader = conn.ExecQuery(command))
+                {
+                    if (reader.Read() && !reader.IsDBNull(0)) found = (byte[])reader[0];
+                }
+            });
+            if (found == null) return -1;
+            image = found;
             return 0;
         }
+
+        /// <summary>マップ画像（0:成功、-1:マップなし）</summary>
         public int GetMapImage(int mapSeq, ref byte[] image)
         {
-            SettingStore.Load("MapSetting.MapImage" + "#" + mapSeq, ref image);
+            byte[] found = null;
+            bool exists = false;
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                SQLiteCommand command = new SQLiteCommand("select MAP_IMAGE from T_MMAP where MAP_SEQ = @seq");
+                command.Parameters.AddWithValue("@seq", mapSeq);
+                using (SQLiteDataReader reader = conn.ExecQuery(command))
+                {
+                    if (reader.Read())
+                    {
+                        exists = true;
+                        if (!reader.IsDBNull(0)) found = (byte[])reader[0];
+                    }
+                }
+            });
+            if (!exists) return -1;
+            image = found;
             return 0;
         }
+
+        /// <summary>マップ一覧（表示順、番号順）</summary>
         public int GetMapSetting(ref Collection<MapSettingModel> mapData)
         {
-            SettingStore.Load("MapSetting.MapSetting", ref mapData);
+            Collection<MapSettingModel> maps = new Collection<MapSettingModel>();
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                using (SQLiteDataReader reader = conn.ExecQuery(new SQLiteCommand("select MAP_SEQ, MAP_NAME, MAP_ORDER, MAP_IMAGE from T_MMAP order by MAP_ORDER, MAP_SEQ")))
+                {
+                    while (reader.Read())
+                    {
+                        int seq = Convert.ToInt32(reader[0]);
+                        MapSettingModel map = new MapSettingModel();
+                        SettingStore.Load(Key(seq), ref map);
+                        map.MapSeq = seq;
+                        map.MapName = Convert.ToString(reader[1]);
+                        map.MapOrder = Convert.ToInt32(reader[2]);
+                        map.MapImage = reader.IsDBNull(3) ? null : (byte[])reader[3];
+                        maps.Add(map);
+                    }
+                }
+            });
+            mapData = maps;
             return 0;
         }
-        public int UpdateMapSetting(List<SettingDataModel.MapSettingModel> mapData)
+
+        /// <summary>マップを更新する（0:成功）</summary>
+        public int UpdateMapSetting(List<MapSettingModel> mapData)
         {
-            SettingStore.Save("MapSetting.MapSetting", mapData);
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                foreach (MapSettingModel map in mapData)
+                {
+                    SQLiteCommand command = new SQLiteCommand("update T_MMAP set MAP_NAME = @name, MAP_ORDER = @order, MAP_IMAGE = @image where MAP_SEQ = @seq");
+                    command.Parameters.AddWithValue("@name", map.MapName);
+                    command.Parameters.AddWithValue("@order", map.MapOrder);
+                    command.Parameters.AddWithValue("@image", map.MapImage);
+                    command.Parameters.AddWithValue("@seq", map.MapSeq);
+                    conn.ExecCommand(command);
+                }
+            });
+            foreach (MapSettingModel map in mapData) SettingStore.Save(Key(map.MapSeq), map);
             return 0;
         }
+
+        /// <summary>マップと配置カメラを削除する</summary>
         public void DeleteMapSetting(Collection<int> mapSeq)
         {
-            SettingStore.Remove("MapSetting.MapSetting", mapSeq);
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                foreach (int seq in mapSeq)
+                {
+                    foreach (string sql in new[] { "delete from T_MMAP_CAMERA where MAP_SEQ = @seq", "delete from T_MMAP where MAP_SEQ = @seq" })
+                    {
+                        SQLiteCommand command = new SQLiteCommand(sql);
+                        command.Parameters.AddWithValue("@seq", seq);
+                        conn.ExecCommand(command);
+                    }
+                }
+            });
+            foreach (int seq in mapSeq) SettingStore.Remove(Key(seq));
         }
-        public void UpdateMapOrder(List<SettingDataModel.MapSettingModel> mapData)
+
+        /// <summary>表示順を更新する</summary>
+        public void UpdateMapOrder(List<MapSettingModel> mapData)
         {
-            SettingStore.Save("MapSetting.MapOrder", mapData);
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                foreach (MapSettingModel map in mapData)
+                {
+                    SQLiteCommand command = new SQLiteCommand("update T_MMAP set MAP_ORDER = @order where MAP_SEQ = @seq");
+                    command.Parameters.AddWithValue("@order", map.MapOrder);
+                    command.Parameters.AddWithValue("@seq", map.MapSeq);
+                    conn.ExecCommand(command);
+                }
+            });
         }
     }
 }
