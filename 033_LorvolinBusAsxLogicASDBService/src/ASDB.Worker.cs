@@ -222,6 +222,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
             remote.GetADConnectInfoRemote += msg_GetADConnectInfoRemote;
             remote.GetAlarmLinkageListRemote += msg_GetAlarmLinkageListRemote;
             remote.GetCameraListRemote += msg_GetCameraListRemote;
+            remote.GetCameraList2Remote += msg_GetCameraList2Remote;
             remote.GetCameraInfoRemote += msg_GetCameraInfoRemote;
             remote.GetGroupListRemote += msg_GetGroupList;
             remote.GetAllocIDRemote += msg_GetAllocID;

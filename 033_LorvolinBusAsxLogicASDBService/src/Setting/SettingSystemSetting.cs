@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
+using System.Data.SQLite;
+using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
@@ -21,9 +23,22 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         {
             SettingStore.Load("SettingSystemSetting.AlarmInfo", ref alarmInfo);
         }
+        /// <summary>ログ自動削除の設定（T_SYSTEM_SETTING、AutoDelete サービスが読む）</summary>
         public void GetAutoDeleteInfo(ref SettingDataModel.AutoDeleteSettingModel autoDeleInfo)
         {
-            SettingStore.Load("SettingSystemSetting.AutoDeleteInfo", ref autoDeleInfo);
+            AutoDeleteSettingModel model = autoDeleInfo ?? new AutoDeleteSettingModel();
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                using (SQLiteDataReader reader = conn.ExecQuery(new SQLiteCommand("select LOG_AUTO_DEL_FLAG, LOG_SAVE_DAYS from T_SYSTEM_SETTING limit 1")))
+                {
+                    if (reader.Read())
+                    {
+                        model.LogAutoDelFlag = Convert.ToInt32(reader[0]) != 0;
+                        model.LogSaveDays = Convert.ToInt32(reader[1]);
+                    }
+                }
+            });
+            autoDeleInfo = model;
         }
         public void GetAutoFSMonitor(ref int starterFlg, ref int ageGenderEnable, ref int cautionFaceListEnable, ref int alarmDeleteDialogEnable)
         {
@@ -79,7 +94,13 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void UpdateAutoDeleteInfo(SettingDataModel.AutoDeleteSettingModel autoDeleInfo)
         {
-            SettingStore.Save("SettingSystemSetting.AutoDeleteInfo", autoDeleInfo);
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                SQLiteCommand command = new SQLiteCommand("update T_SYSTEM_SETTING set LOG_AUTO_DEL_FLAG = @flag, LOG_SAVE_DAYS = @days");
+                command.Parameters.AddWithValue("@flag", autoDeleInfo.LogAutoDelFlag ? 1 : 0);
+                command.Parameters.AddWithValue("@days", autoDeleInfo.LogSaveDays);
+                conn.ExecCommand(command);
+            });
         }
         public void UpdateAutoFSMonitor(int managementSeq, int starterNum, int ageGenderEnable, int cautionFaceEnable, int alarmDeleteDialogEnable)
         {

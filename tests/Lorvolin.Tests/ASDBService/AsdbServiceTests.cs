@@ -146,6 +146,12 @@ namespace Lorvolin.Tests.ASDBService
             Assert.Equal("ja-JP", registry.GetStringRegistry("ASM300_Setting", "Language"));
             Assert.Equal(2, registry.GetIntRegistry("ASM300_Setting", "DateFormat"));
 
+            var autoDelete = new AutoDeleteSettingModel { LogAutoDelFlag = true, LogSaveDays = 31 };
+            Asdb.UpdateAutoDeleteInfo(autoDelete);
+            var readBack = new AutoDeleteSettingModel();
+            Asdb.GetAutoDeleteInfo(ref readBack);
+            Assert.Equal(31, readBack.LogSaveDays);
+
             var timeline = new TimelineServerSettingModel { TimelineServerUse = true, IPAddress = "127.0.0.1", PortNo = 8081 };
             Asdb.UpdateTimelineServerSetting(timeline);
             var read = new TimelineServerSettingModel();
