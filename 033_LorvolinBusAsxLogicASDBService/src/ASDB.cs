@@ -11,13 +11,13 @@ using System.Xml.Serialization;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
-using Lorvolin.Bus.Asx.WcfIFClassLibrary;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.Logic.Setting.ExDeviceSettingModel;
+using ExDeviceSetting = Lorvolin.Bus.Asx.Logic.Setting.ExDeviceSettingModel.ExDeviceSetting;
 
 
 namespace Lorvolin.Bus.Asx.Logic.ASDBService
