@@ -401,6 +401,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             /// アラーム表示中
             /// </summary>
             AlarmState,
+            NormalState,
         }
     }
 }

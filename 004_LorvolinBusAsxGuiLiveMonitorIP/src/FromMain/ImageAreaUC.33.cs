@@ -442,7 +442,35 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             /// <summary>7分割Aモード</summary>
             SevenAMode,
             /// <summary>ini本登録ファイルの定義適用</summary>
-            INI
+            INI,
+            Eight = EightAMode,
+            Eighteen,
+            Eleven,
+            Fifteen,
+            Five = FiveAMode,
+            Four = FourMode,
+            Fourteen,
+            Full,
+            FullArea = Full,
+            Nine = NineMode,
+            Nineteen,
+            Normal,
+            NormalMode = Normal,
+            One = OneMode,
+            Seven = SevenMode,
+            Seventeen,
+            Single = OneMode,
+            Six = SixAMode,
+            Sixteen = SixteenMode,
+            Ten = TenMode,
+            Thirteen = ThirteenMode,
+            Three = ThreeAMode,
+            Twelve = TwelveAMode,
+            Twenty,
+            TwentyFive = TwentyFiveMode,
+            TwentySevern,
+            TwentySix,
+            Two = TwoAMode,
         }
 
         /// <summary>
@@ -519,7 +547,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             /// <summary>魚眼切り出しダブルパノラマ</summary>
             FishEyeCropDoublePanorama,
             /// <summary>その他</summary>
-            Other
+            Other,
+            FishEyeNone,
+            None = FishEyeNone,
         }
 
         /// <summary>
@@ -553,7 +583,21 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             /// <summary>パノラマW</summary>
             PanoramaW,
             /// <summary>その他</summary>
-            Other
+            Other,
+            DWARP,
+            Decode,
+            FISHEYE = FishEye,
+            FishEyeCrop,
+            FishEyeDecode,
+            FishEyeImage,
+            FishEyeNone,
+            FishEyeNormal,
+            FishEyeW1,
+            Live,
+            Normal,
+            Off,
+            ReceiveFishEyeData,
+            SmoothMove,
         }
 
         /// <summary>
@@ -665,7 +709,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             /// <summary>SDCARD再生状態</summary>
             PlaySD,
             /// <summary> シーケンスライブ状態 </summary>
-            SequenceLive
+            SequenceLive,
+            LIVE = Live,
+            None,
+            PLAY = Play,
+            PlayLive,
+            Playing,
+            STOPPING,
+            Stop,
         }
 
         /// <summary>
