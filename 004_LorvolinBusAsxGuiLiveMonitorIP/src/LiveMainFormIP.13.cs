@@ -1,4 +1,5 @@
 using System;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

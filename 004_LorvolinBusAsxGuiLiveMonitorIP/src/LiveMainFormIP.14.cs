@@ -1,4 +1,5 @@
 using System;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;

@@ -395,7 +395,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     Lorvolin.Bus.Asx.FW.APLogLib.APLog.Print("TRACE", APLog.LogLevel.Debug, "AT-V: EquipmentModel.EquipmentType is " + equipmentModel.EquipmentType);
 
                     //EQUIPMENTが顔照合の時
-                    if (equipmentModel.EquipmentType == (int)EquipmentType.FaceMatchingServer)
+                    if (equipmentModel.EquipmentType == (int)Common.EquipmentType.FaceMatchingServer)
                     {
                         //INFOを取得して、EQPMENTのIDを送信
                         FMServerInfoModel fmServerInfoModel = new FMServerInfoModel();

@@ -1,4 +1,5 @@
 using System;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using WcfLiveIP = Lorvolin.Bus.Asx.Logic.WcfLiveIP;
 using System.Collections.ObjectModel;
 using System.ServiceModel;
@@ -105,7 +106,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
                         if (cameraAudioInfo.Result == CameraAudioResult.SUCCESS)
                         {
-                            if (uiaImageArea.SelectAreaInfo.equipmentType == (int)EquipmentType.ENCODER)
+                            if (uiaImageArea.SelectAreaInfo.equipmentType == (int)Common.EquipmentType.ENCODER)
                             {
                                 // For an encoder, only channel 1 carries audio, so other channels
                                 // hide the icons and return early.
@@ -899,7 +900,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         {
             bool result = false;
             // SD operation is only possible for WORLDCAMERA. All other types return false.
-            if (imageInfo.equipmentType == (int)EquipmentType.WORLDCAMERA)
+            if (imageInfo.equipmentType == (int)Common.EquipmentType.WORLDCAMERA)
             {
                 // When CapabilityInfo is True, SD support is decided from the camera model and
                 // version. Otherwise the SDMemoryCardDownload setting decides.

@@ -12,6 +12,7 @@ using Lorvolin.Bus.Asx.Logic.WcfLiveIP;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using System;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;

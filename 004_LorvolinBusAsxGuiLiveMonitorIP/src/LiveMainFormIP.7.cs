@@ -1,4 +1,5 @@
 using System;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using System.Timers;
 using System.Threading;
 using System.Windows.Forms;

@@ -1,4 +1,5 @@
 using System;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;

@@ -1,4 +1,5 @@
 using System;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;

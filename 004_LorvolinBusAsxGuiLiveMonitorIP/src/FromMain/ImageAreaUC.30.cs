@@ -1,4 +1,5 @@
 using System;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Threading;

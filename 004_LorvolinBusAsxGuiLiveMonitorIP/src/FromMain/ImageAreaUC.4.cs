@@ -1,4 +1,5 @@
 using System;
+using Lorvolin.Bus.Asx.FW.Equipments;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;

@@ -1,4 +1,5 @@
 using System;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin360UnWarpWpfControl;
 using System.Linq;
 using System.ServiceModel;
