@@ -1,9 +1,11 @@
+using Lorvolin.Bus.Asx.FW.Common;
+
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {
     // 定数・列挙型（ライブモニタの画面・機器・通知の種別）。各綴りは呼び出し側のもの。
-    public enum AIPGType
+    public static class AIPGType
     {
-        ACh = 0,
+        public const int ACh = 0;
     }
 
     public static class ALARM_DEF
@@ -62,15 +64,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
     public static class AsDB
     {
-        public enum AsDBRetCode
+        public static class AsDBRetCode
         {
-            Success = 0,
+            public const int Success = 0;
         }
     }
 
-    public enum AsDBOperationResult
+    public static class AsDBOperationResult
     {
-        Success = 0,
+        public const int Success = 0;
     }
 
     public enum AutoTrackSetting
@@ -174,12 +176,12 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         public const int NO_REGIST_ID = 0;
     }
 
-    public enum EquipmentIconType
+    public static class EquipmentIconType
     {
-        ICON_NX400 = 400,
-        ICON_NX200 = 200,
-        ICON_NX300 = 300,
-        ICON_NX100 = 100,
+        public const string ICON_NX100 = "100";
+        public const string ICON_NX200 = "200";
+        public const string ICON_NX300 = "300";
+        public const string ICON_NX400 = "400";
     }
 
     public enum EquipmentTypeCategory
@@ -195,9 +197,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
     public static class ExportConfigInfo
     {
-        public enum LineupValue
+        public static class LineupValue
         {
-            Professional = 0,
+            public const ConstantManager.LineupValue Professional = (ConstantManager.LineupValue)2;
         }
     }
 
@@ -233,9 +235,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         }
     }
 
-    public enum LineupDefinition
+    public static class LineupDefinition
     {
-        VS1 = 1,
+        public const ConstantManager.LineupValue VS1 = (ConstantManager.LineupValue)1;
     }
 
     public enum LiveMonitorIPType
@@ -249,10 +251,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         AllMonitorFullScreen = 1,
     }
 
-    public enum LorvolinProductLineup
+    public static class LorvolinProductLineup
     {
-        APP300 = 300,
-        APP290 = 290,
+        public const ConstantManager.LineupValue APP300 = ConstantManager.LineupValue.ASM300;
+        public const ConstantManager.LineupValue APP290 = ConstantManager.LineupValue.ASM30;
     }
 
     public enum MessageId
@@ -265,10 +267,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         CreateActiXErr = 0,
     }
 
-    public enum OrnithopterModel
+    public static class OrnithopterModel
     {
-        Type = 0,
-        GetOrnithopterTarget = 1,
+        public const int Type = 0;
+        public const int GetOrnithopterTarget = 1;
     }
 
     public enum PanTiltTypes
@@ -356,9 +358,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         EXTENDED_REGION_360 = 2,
     }
 
-    public enum VirtualCameraModel
+    public static class VirtualCameraModel
     {
-        Type = 0,
+        public const int Type = 0;
     }
 
     public enum WCF_SvSdBackupNtyData_Type

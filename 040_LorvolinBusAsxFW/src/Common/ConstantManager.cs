@@ -13,7 +13,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
     /// <summary>
     /// 定数管理クラス(Singleton)
     /// </summary>
-    public class ConstantManager
+    public partial class ConstantManager
     {
         #region 定義　LINEUP_INFO
         /// <summary>
