@@ -839,11 +839,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             // ログメッセージ
             string logMasseg,
             // 機器
-            bool equipment,
+            bool equipment = false,
             // カメラ
-            bool camera,
+            bool camera = false,
             // 全機器
-            bool allInfo,
+            bool allInfo = false,
             // 名前情報付加
             bool selectUserName = false)
         {

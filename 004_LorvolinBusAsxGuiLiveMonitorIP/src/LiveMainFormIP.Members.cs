@@ -24,9 +24,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         private const string COMMAND_TYPE_CAMERAGROUP = "CameraGroup";
         private const string COMMANDNAME_PLAY = "Play";
         /// <summary>操作ログの画面ID：ライブ監視</summary>
-        private const string OPELOG_FORM_LIVE = "LIVE";
+        private const string OPELOG_FORM_LIVE = "OPE_LOG_FORMNAME_LIVE";
         /// <summary>操作ログの画面ID：メイン（操作監視）</summary>
-        private const string OPELOG_FORM_MAIN = "MAIN";
+        private const string OPELOG_FORM_MAIN = "OPE_LOG_FORMNAME_MAIN";
         private const int WM_CLOSE = 0x0010;
         private const uint SWP_NOSIZE = 0x0001;
         private const uint SWP_NOMOVE = 0x0002;

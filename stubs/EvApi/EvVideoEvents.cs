@@ -7,6 +7,8 @@ namespace ASM970.Lib.EvApi
     /// <summary>再生状態通知（映像コントロールの EvPlayStatus）</summary>
     public class PlayStatusArgs : EventArgs
     {
+        /// <summary>ステータスコード</summary>
+        public int Status { get; set; }
     }
 
     /// <summary>録画状態通知（映像コントロールの EvRecordStatus）</summary>
@@ -22,5 +24,7 @@ namespace ASM970.Lib.EvApi
     /// <summary>アラーム通知（映像コントロールの EvAlarm）</summary>
     public class AlarmType : EventArgs
     {
+        /// <summary>アラーム値</summary>
+        public int Value { get; set; }
     }
 }

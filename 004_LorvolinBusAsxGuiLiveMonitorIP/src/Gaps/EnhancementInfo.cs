@@ -11,7 +11,34 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         public EnhancementInfoFrmsyn ParamFrmsyn { get; set; }
     }
 
-    public class EnhancementInfoSnow { }
-    public class EnhancementInfoDtcc { }
-    public class EnhancementInfoFrmsyn { }
+    /// <summary>積雪軽減</summary>
+    public class EnhancementInfoSnow
+    {
+        public int IsUse { get; set; }
+        public int Mode { get; set; }
+        public int Level { get; set; }
+    }
+
+    /// <summary>霧・かすみ補正（DTCC）</summary>
+    public class EnhancementInfoDtcc
+    {
+        public int IsUse { get; set; }
+        public int Mode { get; set; }
+        public int Level { get; set; }
+        public int Brightness { get; set; }
+        public int ColorLevel { get; set; }
+        public int Size { get; set; }
+    }
+
+    /// <summary>フレーム合成（FRM SYN）</summary>
+    public class EnhancementInfoFrmsyn
+    {
+        public int IsUse { get; set; }
+        public int Type { get; set; }
+        public int Precision { get; set; }
+        public int Range { get; set; }
+        public int DetectMode { get; set; }
+        public int DetectLevel { get; set; }
+        public int NoiseLevel { get; set; }
+    }
 }

@@ -286,9 +286,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         PT_TIL_V = 8,
     }
 
-    public enum PermissionKey
+    public static class PermissionKey
     {
-        AIPRIVACYGUARD = 0,
+        public const string AIPRIVACYGUARD = "aiPrivacyGuard";
     }
 
     public enum PtzFisheyeMode

@@ -19,7 +19,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public int StreamStatusColor { get; set; }
         public int TraceLineColor { get; set; }
         public int TraceLineSize { get; set; }
-        public bool VisibilityEnhancement { get; set; }
         public int SmoothFastPlayModeReg { get; set; }
         public int SmoothFastPlaySkipModeReg { get; set; }
         public NotifyDragDropDelegate NotifyDragDrop { get; set; }
@@ -34,7 +33,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public int DisplayAvmdSensingFrame(int color, bool move) { return 0; }
         public IVideoActiveXResult DrawFaceFrame(int color, int lineWidth, int shapeNo, int imageWidth, int imageHeight, int x, int y, int width, int height) { return IVideoActiveXResult.OK; }
         public void Fish3DPTZ(double x, double y, double zoom) {  }
-        public void GetDisplayStateInfo(out int virtualCameraDirection, out double tiltLowerLimitAngle, out double tiltUpperLimitAngle, out double horizontalAngle, out double tilt, out double zoom, out bool useOnlyTilt, out double straightPosValue, out double maxZoom) { virtualCameraDirection = default(int); tiltLowerLimitAngle = default(double); tiltUpperLimitAngle = default(double); horizontalAngle = default(double); tilt = default(double); zoom = default(double); useOnlyTilt = default(bool); straightPosValue = default(double); maxZoom = default(double); }
+        public void GetDisplayStateInfo(out int virtualCameraDirection, out double tiltLowerLimitAngle, out double tiltUpperLimitAngle, out double horizontalAngle, out double tilt, out double zoom, out int useOnlyTilt, out int straightPosValue, out int maxZoom) { virtualCameraDirection = default(int); tiltLowerLimitAngle = default(double); tiltUpperLimitAngle = default(double); horizontalAngle = default(double); tilt = default(double); zoom = default(double); useOnlyTilt = default(int); straightPosValue = default(int); maxZoom = default(int); }
         public double GetFishEyeCropPitching(int cropNumber, int axis) { return 0; }
         public double GetFishEyeCropPos(int cropNumber, int axis, int mode) { return 0; }
         public PresetInfo GetFishEyePresetInfo(int presetNo) { return null; }
@@ -69,5 +68,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public int SetVisibilityEnhancementFrmsyn(int type, int precision, int range, int detectMode, int detectLevel, int noiseLevel) { return 0; }
         public int SetVisibilityEnhancementMaskArea(int startX, int startY, int endX, int endY) { return 0; }
         public int SetVisibilityEnhancementSnow(int mode, int level) { return 0; }
+        public int VisibilityEnhancement(bool enable, bool setMode) { return 0; }
     }
 }

@@ -15,6 +15,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         public enum VMRMode
         {
             Off = 0,
+            Original = Off,
             EvMode = 1,
             ETCMode = 2,
         }
@@ -34,7 +35,6 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         int StreamStatusColor { get; set; }
         int TraceLineColor { get; set; }
         int TraceLineSize { get; set; }
-        bool VisibilityEnhancement { get; set; }
         int SmoothFastPlayModeReg { get; set; }
         int SmoothFastPlaySkipModeReg { get; set; }
         NotifyDragDropDelegate NotifyDragDrop { get; set; }
@@ -53,7 +53,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         int DisplayAvmdSensingFrame(int color, bool move);
         IVideoActiveXResult DrawFaceFrame(int color, int lineWidth, int shapeNo, int imageWidth, int imageHeight, int x, int y, int width, int height);
         void Fish3DPTZ(double x, double y, double zoom);
-        void GetDisplayStateInfo(out int virtualCameraDirection, out double tiltLowerLimitAngle, out double tiltUpperLimitAngle, out double horizontalAngle, out double tilt, out double zoom, out bool useOnlyTilt, out double straightPosValue, out double maxZoom);
+        void GetDisplayStateInfo(out int virtualCameraDirection, out double tiltLowerLimitAngle, out double tiltUpperLimitAngle, out double horizontalAngle, out double tilt, out double zoom, out int useOnlyTilt, out int straightPosValue, out int maxZoom);
         double GetFishEyeCropPitching(int cropNumber, int axis);
         double GetFishEyeCropPos(int cropNumber, int axis, int mode);
         PresetInfo GetFishEyePresetInfo(int presetNo);
@@ -88,6 +88,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         int SetVisibilityEnhancementFrmsyn(int type, int precision, int range, int detectMode, int detectLevel, int noiseLevel);
         int SetVisibilityEnhancementMaskArea(int startX, int startY, int endX, int endY);
         int SetVisibilityEnhancementSnow(int mode, int level);
+        int VisibilityEnhancement(bool enable, bool setMode);
     }
 
     /// <summary>電子ズーム倍率（同じ倍率の綴りは同じ値）</summary>
