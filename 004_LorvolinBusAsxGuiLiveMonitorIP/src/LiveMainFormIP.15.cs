@@ -30,13 +30,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 Collection<int> partGroupList = null;
 
                 Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.UserDataModel uInfo = null;
-                Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out uInfo);
+                Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref uInfo);
 
                 // Users with AdminFlag 1 skip the per-user restriction and see every group.
                 if (uInfo.AdminFlag != 1)
                 {
                     Collection<Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel.UserSettingDataModel> rvDatas = null;
-                    if (Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetUserList(out rvDatas, ConstantManager.Instance.GetAsInt("MaxUser")) == 0)
+                    if (Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetUserList(ref rvDatas, ConstantManager.Instance.GetAsInt("MaxUser")) == 0)
                     {
                         // First() requires the logged-on user to be present in the returned list,
                         // which is capped at MaxUser entries.
@@ -53,7 +53,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     Collection<IndividualGroupModel> individualGroupModelCollection = null;
                     Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetIndividualGroupListForUserSeq(
                         PermissionController.Instance.LogOnUserInfo.UserSeq,
-                        out individualGroupModelCollection);
+                        ref individualGroupModelCollection);
                     // Individual groups are listed in their Order value, ahead of the shared
                     // groups.
                     foreach (CameraGroupModel groupModel in individualGroupModelCollection.OrderBy(x => x.Order))
@@ -99,7 +99,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                         {
                                             EquipmentModel equipmentModel = null;
                                             if (Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(
-                                                cDM.EquipmentId, out equipmentModel) == 0)
+                                                cDM.EquipmentId, ref equipmentModel) == 0)
                                             {
                                                 //ライセンスがない場合、VIを表示しない
                                                 if (equipmentModel.CatalogName == "VI" &&
@@ -113,7 +113,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                 }
                                                 Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.CameraModel cameraModel = null;
                                                 Lorvolin.Bus.Asx.Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(
-                                                     cDM.CameraId, out cameraModel);
+                                                     cDM.CameraId, ref cameraModel);
                                                 //User権限は許可されてるが、カメラ検出エンジンが無い場合片目用カメラを非表示とする
                                                 if (ConstantManager.Lineup == LorvolinProductLineup.APP300 &&
                                                     !PermissionController.Instance.QueryCommandCategory("aiPrivacyGuard") ||
@@ -201,7 +201,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 int count1 = this.mnuGroupChangToolStripMenuItem.DropDownItems.Count;
                 // GetGroupList では、呼び元様式ではないため、罫線は自分で
                 Collection<CameraGroupModel> getObject = new Collection<CameraGroupModel>();
-                if (Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetGroupList(out getObject) == 0)
+                if (Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetGroupList(ref getObject) == 0)
                 {
                     foreach (CameraGroupModel groupModel in getObject)
                     {
@@ -246,7 +246,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                             {
                                                 EquipmentModel equipmentModel = null;
                                                 if (Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(
-                                                    cDM.EquipmentId, out equipmentModel) == 0)
+                                                    cDM.EquipmentId, ref equipmentModel) == 0)
                                                 {
                                                     //ライセンスがない場合、VIを表示しない
                                                     if (equipmentModel.CatalogName == "VI" &&
@@ -260,7 +260,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                     }
                                                     Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.CameraModel cameraModel = null;
                                                     Lorvolin.Bus.Asx.Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(
-                                                         cDM.CameraId, out cameraModel);
+                                                         cDM.CameraId, ref cameraModel);
                                                     //User権限は許可されてるが、カメラ検出エンジンが無い場合片目用カメラを非表示とする
                                                     if (ConstantManager.Lineup == LorvolinProductLineup.APP300 &&
                                                         !PermissionController.Instance.QueryCommandCategory("aiPrivacyGuard") ||
@@ -376,12 +376,12 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 Collection<int> partSeqList = null;
 
                 Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.UserDataModel uInfo = null;
-                Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, out uInfo);
+                Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetUserInfo(PermissionController.Instance.LogOnUserInfo.UserSeq, ref uInfo);
 
                 if (uInfo.AdminFlag != 1)
                 {
                     Collection<Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel.UserSettingDataModel> rvDatas = null;
-                    if (Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetUserList(out rvDatas, ConstantManager.Instance.GetAsInt("MaxUser")) == 0)
+                    if (Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetUserList(ref rvDatas, ConstantManager.Instance.GetAsInt("MaxUser")) == 0)
                     {
                         // First() requires the logged-on user to be present in the returned list,
                         // which is capped at MaxUser entries.
@@ -398,7 +398,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 }
 
                 Collection<SequenceListModel> getObject = new Collection<SequenceListModel>();
-                if (Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetSequenceList(out getObject) == 0)
+                if (Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetSequenceList(ref getObject) == 0)
                 {
                     foreach (SequenceListModel sequenceListData in getObject)
                     {
@@ -475,7 +475,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                                     {
                                                         Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.CameraModel cameraModel = null;
                                                         Lorvolin.Bus.Asx.Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(
-                                                             mChangeItem.SeqCameraGroupData[i].CameraGroupData[j].CameraId, out cameraModel);
+                                                             mChangeItem.SeqCameraGroupData[i].CameraGroupData[j].CameraId, ref cameraModel);
                                                         // && binds tighter than ||, so this reads as (APP300
                                                         // and no "aiPrivacyGuard" command category) or
                                                         // (APP290 and AiPrivacyGuardOffDisplay is 0).
@@ -580,7 +580,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
                         EquipmentModel equipmentModel = null;
                         Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(
-                            cameraGroupData.EquipmentId, out equipmentModel);
+                            cameraGroupData.EquipmentId, ref equipmentModel);
                         imageInfo[j].equipmentName = equipmentModel.EquipmentName;
                         imageInfo[j].equipmentType = equipmentModel.EquipmentType;
 
@@ -599,7 +599,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     if (imageInfo[j].cameraID != 0)
                     {
                         Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.CameraModel cameraModel = null;
-                        if (Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(imageInfo[j].cameraID, out cameraModel) == 0)
+                        if (Logic.ASDBRemoteObject.ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(imageInfo[j].cameraID, ref cameraModel) == 0)
                         {
                             imageInfo[j].getTarget = cameraModel.GetTarget;
                         }

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 
@@ -95,7 +96,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         private int _liveMaxScreenNumber = 64;
         private bool _exAudioIconAlwaysDispleayMode;
         /// <summary>共有メモリ名</summary>
-        private string m_memName = string.Empty;
+        private SharedMemoryName m_memName;
         private bool m_focusProc;
         private bool m_parentMessage;
         private bool m_forcusCameraExistFlg;

@@ -912,7 +912,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         {
                             if (fishEyeDecodeModeType == FishEyeDecodeModeType.FishEyeCrop1)
                             {
-                                FishEyeCropPos pos = cropInfoList[0].Crop1PtzPos[0];
+                                FishEyeCropPtzPos pos = cropInfoList[0].Crop1PtzPos[0];
                                 x = pos.PosX;
                                 y = pos.PosY;
                                 z = pos.PosZ;
@@ -920,7 +920,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             else if (fishEyeDecodeModeType == FishEyeDecodeModeType.FishEyeCrop4
                                     && cropNumber >= 1 && cropNumber <= 4)
                             {
-                                FishEyeCropPos pos = cropInfoList[0].Crop4PtzPos[cropNumber - 1];
+                                FishEyeCropPtzPos pos = cropInfoList[0].Crop4PtzPos[cropNumber - 1];
                                 x = pos.PosX;
                                 y = pos.PosY;
                                 z = pos.PosZ;

@@ -526,7 +526,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         {
                             if (useDbCropPos)
                             {
-                                FishEyeCropPos cropPos = cropInfoList[0].Crop1PtzPos[0];
+                                FishEyeCropPtzPos cropPos = cropInfoList[0].Crop1PtzPos[0];
                                 activex.SetFishEyePtzInfo(1, cropPos.PosX, cropPos.PosY, cropPos.PosZ);
                             }
                         }
@@ -536,7 +536,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             {
                                 for (int cropCnt = 0; cropCnt < 4; cropCnt++)
                                 {
-                                    FishEyeCropPos cropPos = cropInfoList[0].Crop4PtzPos[cropCnt];
+                                    FishEyeCropPtzPos cropPos = cropInfoList[0].Crop4PtzPos[cropCnt];
                                     activex.SetFishEyePtzInfo(cropCnt + 1, cropPos.PosX, cropPos.PosY, cropPos.PosZ);
                                 }
                             }

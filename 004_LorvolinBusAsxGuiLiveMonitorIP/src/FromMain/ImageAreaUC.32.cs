@@ -529,7 +529,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             iVideoActiveX.FixedEleZoomEnable = false;
 
             CameraModel cameraModel = default(CameraModel);
-            ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(iVideoActiveX.CameraId, out cameraModel);
+            ASDBRemoteObjectManager.Instance.ASDB.GetCameraInfo(iVideoActiveX.CameraId, ref cameraModel);
 
             // An unknown camera or the "other" catalog leaves fixed zoom off.
             if (cameraModel == null || cameraModel.CatalogName == "other")

@@ -1,4 +1,5 @@
 using System;
+using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using ASM970.control.GUI.FMPanel.FaceMatching.Pages;
 using Lib_FaceTracking;
 using System.ComponentModel;

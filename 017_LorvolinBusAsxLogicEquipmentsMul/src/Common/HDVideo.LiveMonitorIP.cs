@@ -35,7 +35,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public void Fish3DPTZ(double x, double y, double zoom) {  }
         public void GetDisplayStateInfo(out int virtualCameraDirection, out double tiltLowerLimitAngle, out double tiltUpperLimitAngle, out double horizontalAngle, out double tilt, out double zoom, out int useOnlyTilt, out int straightPosValue, out int maxZoom) { virtualCameraDirection = default(int); tiltLowerLimitAngle = default(double); tiltUpperLimitAngle = default(double); horizontalAngle = default(double); tilt = default(double); zoom = default(double); useOnlyTilt = default(int); straightPosValue = default(int); maxZoom = default(int); }
         public double GetFishEyeCropPitching(int cropNumber, int axis) { return 0; }
-        public double GetFishEyeCropPos(int cropNumber, int axis, int mode) { return 0; }
+        public int GetFishEyeCropPos(int cropNumber, int axis, int mode) { return 0; }
         public PresetInfo GetFishEyePresetInfo(int presetNo) { return null; }
         public double GetFishEyeZoomRatio(int cropNumber) { return 0; }
         public void GetPosition(ref int startX, ref int startY, ref int endX, ref int endY) {  }

@@ -55,7 +55,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         void Fish3DPTZ(double x, double y, double zoom);
         void GetDisplayStateInfo(out int virtualCameraDirection, out double tiltLowerLimitAngle, out double tiltUpperLimitAngle, out double horizontalAngle, out double tilt, out double zoom, out int useOnlyTilt, out int straightPosValue, out int maxZoom);
         double GetFishEyeCropPitching(int cropNumber, int axis);
-        double GetFishEyeCropPos(int cropNumber, int axis, int mode);
+        int GetFishEyeCropPos(int cropNumber, int axis, int mode);
         PresetInfo GetFishEyePresetInfo(int presetNo);
         double GetFishEyeZoomRatio(int cropNumber);
         void GetPosition(ref int startX, ref int startY, ref int endX, ref int endY);
