@@ -1,4 +1,5 @@
 using System;
+using ASM970.Lib.EvApi;
 using System.Drawing;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.APLogLib;

@@ -1,4 +1,6 @@
 using System;
+using ASM970.Lib.VIApi;
+using ASM970.Lib.EvApi;
 using ASM970.control.GUI.FMPanel.FaceMatching.Pages;
 using Lib_FaceTracking;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using System;
+using ASM970.Lib.VIApi;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;

@@ -1,4 +1,5 @@
 using System;
+using ASM970.Lib.EvApi;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Resources;

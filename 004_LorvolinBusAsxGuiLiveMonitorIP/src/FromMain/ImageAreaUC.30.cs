@@ -1,4 +1,6 @@
 using System;
+using ASM970.Lib.VIApi;
+using ASM970.Lib.EvApi;
 using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using System.Net.Sockets;
 using System.Windows.Forms;

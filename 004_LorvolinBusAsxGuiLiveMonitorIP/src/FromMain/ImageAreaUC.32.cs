@@ -1,4 +1,5 @@
 using System;
+using ASM970.Lib.VIApi;
 using Lorvolin360UnWarpWpfControl;
 using System.Threading.Tasks;
 

@@ -1,4 +1,6 @@
 using System;
+using ASM970.Lib.VIApi;
+using ASM970.Lib.EvApi;
 using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using ASM970.control.GUI.FMPanel.FaceMatching.Pages;
 using Lib_FaceTracking;
