@@ -414,7 +414,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                     // Any state other than NothingState, including an alarm state, returns the
                     // screen to group display.
-                    if (val.monitaStateType == MonitaStateType.NothingState)
+                    if (val.monitaStateType == (int)MonitaStateType.NothingState)
                     {
                         this.ChageMonitaState(LiveMainFormIP.MonitaStateType.NothingState);
                     }

@@ -101,7 +101,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         private bool m_parentMessage;
         private bool m_forcusCameraExistFlg;
         private MonitaStateType _monitaStateType;
-        private System.Windows.Forms.Timer _releaseMemorytimer;
+        private System.Timers.Timer _releaseMemorytimer;
         /// <summary>静止画保存種別（0:ファイル）</summary>
         private int _imageSaveType;
         private bool tmrSequenceEnabled;

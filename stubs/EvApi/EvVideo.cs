@@ -13,7 +13,7 @@ namespace ASM970.Lib.EvApi
         bool ServerOpen { get; }
         int PlayStatus { get; }
         int Speed { get; }
-        int BufferingState { get; }
+        bool BufferingState { get; }
         IntPtr Handle { get; }
         bool AudioPossibleScreen { get; }
         int AudioRcvEnable { get; set; }
@@ -25,10 +25,10 @@ namespace ASM970.Lib.EvApi
         void StartMultiLive();
         void svClose();
         CameraInfo GetCameraInfo(int index);
-        DeviceInfo GetDeviceInfo(int index);
-        AudioInfo GetAudioInfo(int deviceIndex, int audioIndex);
+        DeviceInfo GetDeviceInfo(uint index);
+        AudioInfo GetAudioInfo(uint deviceIndex, int audioIndex);
         int GetNumDevice();
-        int GetNumAudios(int deviceIndex);
+        int GetNumAudios(uint deviceIndex);
     }
 
     /// <summary>機器（レコーダ）の一覧の一件</summary>
@@ -57,10 +57,10 @@ namespace ASM970.Lib.EvApi
         public int SetFrameFullrateTimerIntervalReversePlay { get; set; }
 
         public int GetNumDevice() { return 0; }
-        public int GetNumAudios(int deviceIndex) { return 0; }
-        public DeviceInfo GetDeviceInfo(int index) { return new DeviceInfo(); }
+        public int GetNumAudios(uint deviceIndex) { return 0; }
+        public DeviceInfo GetDeviceInfo(uint index) { return new DeviceInfo(); }
         public CameraInfo GetCameraInfo(int index) { return new CameraInfo(); }
-        public AudioInfo GetAudioInfo(int deviceIndex, int audioIndex) { return new AudioInfo(); }
+        public AudioInfo GetAudioInfo(uint deviceIndex, int audioIndex) { return new AudioInfo(); }
         public void MultiAudioRcvEnable(IntPtr handle) { }
         public void StartMultiLive() { }
         public void ClearImage() { }

@@ -12,13 +12,13 @@ namespace ASM970.Lib.VIApi
         bool ServerOpen { get; }
         int PlayStatus { get; }
         int Speed { get; }
-        int BufferingState { get; }
+        bool BufferingState { get; }
         IntPtr Handle { get; }
         void svClose();
     }
 
     /// <summary>VI映像API</summary>
-    public class UserVIAPI
+    public class UserVIAPI : System.Windows.Forms.UserControl
     {
         public int SleepMilliseconds { get; set; }
         public int SetFrameFullrateTimerIntervalReversePlay { get; set; }

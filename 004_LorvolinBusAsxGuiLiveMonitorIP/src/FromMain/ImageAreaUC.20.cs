@@ -601,7 +601,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             int screenCount = cameraCount;
 
             // スクリーンの設定（デフォルト）
-            screenCount = this.GetScreenCount(screenCount, this._areaMode);
+            screenCount = GetScreenCount(screenCount, this._areaMode);
 
             // エリア番号の取得
             int[] areaSet = this._screenComponent.GetAreaNo(screenCount);

@@ -37,12 +37,12 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             IVideoActiveX activeX = EquipmentManager.Instance.NewVideoActiveX(_area[cellNo].imageInfo.equipmentID, _area[cellNo].imageInfo.cameraID, _area[cellNo].imageInfo.type, useDewarpControl);
 
             // アスペクト比の指定方法の変更　TransAS20111115003
-            int axQuoridorType = GetAreaAspectRatioType(_areaMode, cellNo);
+            AreaQuoridorType axQuoridorType = GetAreaAspectRatioType(_areaMode, cellNo);
 
             activeX.QuoridorType = axQuoridorType;
 
             // レイアウトの指定方法の変更
-            int axLayoutType = GetAreaLayoutType(_areaMode, cellNo);
+            AreaLayoutType axLayoutType = GetAreaLayoutType(_areaMode, cellNo);
 
             activeX.LayoutType = axLayoutType;
 

@@ -97,7 +97,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     cropUpDown = FishEyeCameraManager.Instance.GetAsInt("FishEyeCorrection_VerticalPosition_Panorama") * DEGREE_TO_RAD;
                     cropUpDown = FishEyeLimitAngle(cropUpDown, FISHEYE_PANORAMA_UPDOWN_MIN, FISHEYE_PANORAMA_UPDOWN_MAX);
 
-                    actionArea.FishEyePanoramaCropPosUpDown = cropUpDown;
+                    actionArea.FishEyePanoramaCropPosUpDown = (int)cropUpDown;
                 }
                 // ダブルパノラマ
                 else if (fishEyeDecodeModeType == FishEyeDecodeModeType.FishEyeCropDoublePanorama)
@@ -107,7 +107,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     cropUpDown = FishEyeCameraManager.Instance.GetAsInt("FishEyeCorrection_VerticalPosition_WPanorama") * DEGREE_TO_RAD;
                     cropUpDown = FishEyeLimitAngle(cropUpDown, FISHEYE_WPANORAMA_UPDOWN_MIN, FISHEYE_WPANORAMA_UPDOWN_MAX);
 
-                    actionArea.FishEyeDoublePanoramaCropPosUpDown = cropUpDown;
+                    actionArea.FishEyeDoublePanoramaCropPosUpDown = (int)cropUpDown;
                 }
 
                 // Any other decode mode writes nothing, yet it still reports success as long as

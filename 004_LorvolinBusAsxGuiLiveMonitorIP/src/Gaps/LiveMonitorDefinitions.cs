@@ -229,9 +229,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
     public static class JpegStream
     {
-        public enum IdType
+        public static class IdType
         {
-            STREAM_LIVE = 0,
+            public const int STREAM_LIVE = 0;
         }
     }
 

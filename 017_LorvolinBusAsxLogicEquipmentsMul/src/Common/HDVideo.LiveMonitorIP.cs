@@ -27,7 +27,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public event EventHandler<DownloadStatus> EvDownloadStatus;
         public event EventHandler<SearchStatus> EvSearchStatus;
         public event EventHandler<ErrorArgs> EvError;
-        public int ClearFishEyeDecodeMaxRate() { return 0; }
+        public bool ClearFishEyeDecodeMaxRate() { return true; }
         public void ClearPosition() {  }
         public IVideoActiveXResult DeleteFaceFrame(int shapeNo) { return IVideoActiveXResult.OK; }
         public int DisplayAvmdSensingFrame(int color, bool move) { return 0; }
@@ -52,8 +52,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public int SetFishEyeCropPitching(int cropNumber, double roll, double pitch, double yaw) { return 0; }
         public int SetFishEyeCropPos(int cropNumber, double x, double y, int mode) { return 0; }
         public int SetFishEyeCropPosAndZoom(int cropNumber, double x, double y, int mode, double zoom) { return 0; }
-        public int SetFishEyeCropSizeAll(int type) { return 0; }
-        public int SetFishEyeDecodeMaxRateForType(int type) { return 0; }
+        public bool SetFishEyeCropSizeAll(int type) { return true; }
+        public bool SetFishEyeDecodeMaxRateForType(int type) { return true; }
         public int SetFishEyeDecodeModeAndInstallationStyle2(int mode, int style) { return 0; }
         public int SetFishEyePanoramaInfo(double panoramaStartAngle, int doublePanoramaUpsideDown, double doublePanoramaStartAngle) { return 0; }
         public int SetFishEyePtzInfo(int cropNumber, double x, double y, double zoom) { return 0; }

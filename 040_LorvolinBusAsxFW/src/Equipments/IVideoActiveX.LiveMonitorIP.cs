@@ -47,7 +47,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         event EventHandler<ErrorArgs> EvError;
         event MouseEventHandler MouseMove;
 
-        int ClearFishEyeDecodeMaxRate();
+        bool ClearFishEyeDecodeMaxRate();
         void ClearPosition();
         IVideoActiveXResult DeleteFaceFrame(int shapeNo);
         int DisplayAvmdSensingFrame(int color, bool move);
@@ -72,8 +72,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         int SetFishEyeCropPitching(int cropNumber, double roll, double pitch, double yaw);
         int SetFishEyeCropPos(int cropNumber, double x, double y, int mode);
         int SetFishEyeCropPosAndZoom(int cropNumber, double x, double y, int mode, double zoom);
-        int SetFishEyeCropSizeAll(int type);
-        int SetFishEyeDecodeMaxRateForType(int type);
+        bool SetFishEyeCropSizeAll(int type);
+        bool SetFishEyeDecodeMaxRateForType(int type);
         int SetFishEyeDecodeModeAndInstallationStyle2(int mode, int style);
         int SetFishEyePanoramaInfo(double panoramaStartAngle, int doublePanoramaUpsideDown, double doublePanoramaStartAngle);
         int SetFishEyePtzInfo(int cropNumber, double x, double y, double zoom);
