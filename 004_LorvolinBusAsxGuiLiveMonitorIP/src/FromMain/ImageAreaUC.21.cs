@@ -1,4 +1,5 @@
 using System;
+using Lorvolin.Bus.Asx.Logic.Equipments;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 

@@ -25,5 +25,43 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             /// <summary>先頭（上）</summary>
             public const int Up = 0;
         }
+        /// <summary>ライブ監視の画面種別（プロセス番号・モニタ番号）</summary>
+        public enum LiveMonitorType
+        {
+            LiveMonitorA = 0,
+            AllMonitor = 10,
+            AllMonitorFullScreen = 11,
+        }
+
+        /// <summary>描画モード</summary>
+        public enum DrawMode
+        {
+            Normal = 0,
+            Sub1 = 1,
+        }
+
+        /// <summary>AVMD枠の表示カテゴリ</summary>
+        public static class AvmdFrameConfigIdCategoryType
+        {
+            public const int BlackText = 0;
+        }
+
+        /// <summary>スムーズ早送りモード（設定値）</summary>
+        public static class SmoothFastPlayModeRegType
+        {
+            public const int Smooth1 = 0;
+        }
+
+        /// <summary>スムーズ早送りの間引き（設定値）</summary>
+        public static class SmoothFastPlaySkipModeRegType
+        {
+            public const int ImageAll = 0;
+        }
+
+        /// <summary>音量（設定値）</summary>
+        public static class VolumeReg
+        {
+            public const int Normal = 50;
+        }
     }
 }
