@@ -119,6 +119,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         internal bool cameraExists;
         private bool _wndMsgTimeoutError;
         private int _doubleWindowMode;
+        /// <summary>グループ切替メニュー項目</summary>
+        private System.Collections.ObjectModel.Collection<GroupListMenuItem> _GroupListItems;
+        /// <summary>前回の画面分割</summary>
+        private ImageAreaUC.AreaModeType oldAreaMode;
         #endregion
 
         #region Win32
@@ -182,6 +186,53 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 case (int)Lorvolin.Bus.Asx.Logic.Equipments.StreamType.CH3: cmnStreamControl3.Checked = true; break;
                 case (int)Lorvolin.Bus.Asx.Logic.Equipments.StreamType.CH4: cmnStreamControl4.Checked = true; break;
                 case (int)Lorvolin.Bus.Asx.Logic.Equipments.StreamType.ORG: cmnStreamControlorg.Checked = true; break;
+            }
+        }
+        /// <summary>切り出し枠のクリックで、表示中のポップアップ（魚眼切り出し画面など）を前面に出す</summary>
+        private void SetPopupBringToFront()
+        {
+            if (_fishEyeForm != null && !_fishEyeForm.IsDisposed)
+            {
+                _fishEyeForm.BringToFront();
+            }
+        }
+
+        /// <summary>選択エリアが魚眼デコードできる（魚眼受信中の）カメラか</summary>
+        private bool CheckFishEyeDec(int areaNo)
+        {
+            ImageAreaUC.FishEyeReceiveModeType receiveType;
+            ImageAreaUC.FishEyeDecodeModeType decodeType;
+            return uiaImageArea.GetFishEyeMode(areaNo, out receiveType, out decodeType)
+                && receiveType != ImageAreaUC.FishEyeReceiveModeType.Other;
+        }
+
+        /// <summary>機器ごとの通知待ちフラグを全て下ろす（共有メモリの排他を取った状態で呼ぶ）</summary>
+        private void EquipmentIDProcWaitFlgAllOff()
+        {
+            cameraExists = false;
+            m_parentMessage = false;
+        }
+
+        /// <summary>
+        /// 状態通知の後処理（UIスレッド）：通知された選択エリアにフォーカス枠を移し、音声の状態と音量を反映する。
+        /// </summary>
+        private void SvGetStatusNtyEventPostProcessing(bool changeLiveImage, int selectArea, int areaMode, int soundState, int volume, int volume2317)
+        {
+            int layoutNo = selectArea >= 0 ? FullAreaNoToChildLayoutNo((ImageAreaUC.AreaModeType)areaMode, selectArea) : -1;
+            if (layoutNo >= 0 && _fullScreenMode != ImageAreaUC.PlayStateType.SequenceLive)
+            {
+                m_focusProc = true;
+                uiaImageArea.SelectFrame = true;
+                uiaImageArea.SelectPositon = layoutNo;
+            }
+            else if (changeLiveImage)
+            {
+                m_focusProc = false;
+                uiaImageArea.SelectFrame = false;
+            }
+            if (soundState != 0)
+            {
+                uiaImageArea.Volume = volume2317 != 0 ? volume2317 : volume;
             }
         }
     }

@@ -154,7 +154,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             CommandInfo commandInfoSd;
             // The permission result is not used; only whether the returned command info is Normal
             // matters.
-            AccountResult Result = PermissionController.Instance.QueryCommand(COMMAND_TYPE_CAMERAINFO, null, out commandInfoSd);
+            bool Result = PermissionController.Instance.QueryCommand(COMMAND_TYPE_CAMERAINFO, null, out commandInfoSd);
             if (commandInfoSd != null && commandInfoSd.CommandStatus == CommandStatus.Normal)
             {
                 Collection<CameraModel> resulta = new Collection<CameraModel>();
@@ -216,7 +216,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 if ("True" == EquipmentManager.Instance.GetInfo(imageInfo.equipmentID, "CapabilityInfo", null))
                 {
                     CommandInfo ci;
-                    AccountResult ar = PermissionController.Instance.QueryCommand(COMMAND_TYPE_CAMERAINFO, null, out ci);
+                    bool ar = PermissionController.Instance.QueryCommand(COMMAND_TYPE_CAMERAINFO, null, out ci);
                     if (ci != null && ci.CommandStatus == CommandStatus.Normal)
                     {
                         CameraModel cm = null;

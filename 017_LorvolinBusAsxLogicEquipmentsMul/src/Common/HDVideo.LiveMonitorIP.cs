@@ -31,6 +31,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public void ClearPosition() {  }
         public IVideoActiveXResult DeleteFaceFrame(int shapeNo) { return IVideoActiveXResult.OK; }
         public int DisplayAvmdSensingFrame(int color, bool move) { return 0; }
+        public void Draw4PtzFrame(int cropNumber, bool isFrame, bool selectFrameMove) {  }
         public IVideoActiveXResult DrawFaceFrame(int color, int lineWidth, int shapeNo, int imageWidth, int imageHeight, int x, int y, int width, int height) { return IVideoActiveXResult.OK; }
         public void Fish3DPTZ(double x, double y, double zoom) {  }
         public void GetDisplayStateInfo(out int virtualCameraDirection, out double tiltLowerLimitAngle, out double tiltUpperLimitAngle, out double horizontalAngle, out double tilt, out double zoom, out int useOnlyTilt, out int straightPosValue, out int maxZoom) { virtualCameraDirection = default(int); tiltLowerLimitAngle = default(double); tiltUpperLimitAngle = default(double); horizontalAngle = default(double); tilt = default(double); zoom = default(double); useOnlyTilt = default(int); straightPosValue = default(int); maxZoom = default(int); }

@@ -12,7 +12,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         {
             Conf = conf;
             Pose = pose;
-            Image = image;
+            BytesImage = image;
             X = x;
             Y = y;
             Width = width;
@@ -21,7 +21,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
 
         public float Conf { get; private set; }
         public int Pose { get; private set; }
-        public byte[] Image { get; private set; }
+        public byte[] BytesImage { get; private set; }
         public int X { get; private set; }
         public int Y { get; private set; }
         public int Width { get; private set; }

@@ -51,6 +51,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         void ClearPosition();
         IVideoActiveXResult DeleteFaceFrame(int shapeNo);
         int DisplayAvmdSensingFrame(int color, bool move);
+        void Draw4PtzFrame(int cropNumber, bool isFrame, bool selectFrameMove);
         IVideoActiveXResult DrawFaceFrame(int color, int lineWidth, int shapeNo, int imageWidth, int imageHeight, int x, int y, int width, int height);
         void Fish3DPTZ(double x, double y, double zoom);
         void GetDisplayStateInfo(out int virtualCameraDirection, out double tiltLowerLimitAngle, out double tiltUpperLimitAngle, out double horizontalAngle, out double tilt, out double zoom, out int useOnlyTilt, out int straightPosValue, out int maxZoom);
