@@ -55,7 +55,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         int directStep = data.directStep;
                         int addSeconds = data.addSeconds;
                         AsDateTime nextPlayTime = null;
-                        ulong tmpPlayTime = data.playTime;
+                        DateTime tmpPlayTime = data.playTime;
                         bool isSummerTime = false;
                         // Any non-zero summertime value counts as summer time.
                         if (data.summertime != 0)
@@ -119,7 +119,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             imageInfo.additionImageInfo.alarmMessage = "";
                             imageInfo.getTarget = 0;
                             AsDateTime searchTime = null;
-                            ulong tmpPlayTime = data.searchTime;
+                            DateTime tmpPlayTime = data.searchTime;
                             bool isSummerTime = false;
                             // Any non-zero summertime value counts as summer time.
                             if (data.summertime != 0)

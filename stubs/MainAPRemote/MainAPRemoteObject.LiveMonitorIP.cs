@@ -86,6 +86,11 @@ namespace Lorvolin.Bus.Asx.Gui.MainAPRemote
         {
         }
 
+        public ReturnInfo(int kind, int value1, int value2, EquipmentModel equipment)
+            : this(kind, value1, value2, equipment, null)
+        {
+        }
+
         public ReturnInfo(int kind, int value1, int value2, EquipmentModel equipment, int[] values)
         {
             Kind = kind;

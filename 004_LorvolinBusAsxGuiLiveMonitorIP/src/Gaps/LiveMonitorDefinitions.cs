@@ -223,8 +223,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
     public static class GuiDefineUtility
     {
-        public const int LIVE_MONITOR_LIVE_IDX_FACE = 0;
-        public const int LIVE_MONITOR_LIVEIP_MULTI_IDX = 1;
+        public const int LIVE_MONITOR_LIVE_IDX_FACE = 3;
+        public const int LIVE_MONITOR_LIVEIP_MULTI_IDX = 0;
     }
 
     public static class JpegStream

@@ -11,7 +11,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     public enum AudioMode
     {
         None = 0,
-        No = None, Off = None, N_Solo = None,
+        No = None, Off = None,
         In,
         Receive = In,
         Out,
@@ -27,6 +27,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         T02LicenseError,
         TwoWayLicenseError,
         TimerError,
+        /// <summary>排他なしの単独（ライブモニタの音声状態の通知で None と区別される）</summary>
+        N_Solo,
     }
 
     /// <summary>
