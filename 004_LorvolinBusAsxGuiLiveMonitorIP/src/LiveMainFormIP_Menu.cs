@@ -660,7 +660,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     info.streamType = streamtype;
                     // The handler is async void, so exceptions thrown after this await go to the
                     // UI synchronization context and never reach the caller.
-                    await uiaImageArea.StartLiveSingularImage(info);
+                    uiaImageArea.StartLiveSingularImage(info);
                     break;
                 case ImageAreaUC.PlayStateType.Play:
                     // 再生
@@ -722,7 +722,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         ASDBRemoteObjectManager.Instance.ASDB.PrivacyGuardOn(info.cameraID);
                     }
                     info.streamType = streamtype;
-                    await uiaImageArea.StartLiveSingularImage(info);
+                    uiaImageArea.StartLiveSingularImage(info);
                     break;
                 case ImageAreaUC.PlayStateType.Play:
                     // 再生

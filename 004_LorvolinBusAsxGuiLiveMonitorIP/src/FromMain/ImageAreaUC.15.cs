@@ -721,7 +721,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// <param name="setRate">設定値</param>
         /// <param name="type">true:割合指定, false:絶対値指定</param>
         /// <returns>true:成功, false:失敗</returns>
-        bool SetFishEyeZoomRate(int areaNo, int cropNumber, double setRate, bool type)
+        bool SetFishEyeZoomRate(int areaNo, int cropNumber, double setRate, bool type = true)
         {
             bool ret = false;
             double zoomRate = 0;

@@ -415,7 +415,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// gets the shared bar. The return value is whatever CreateAddVideoControl returns. It is 0
         /// when no camera is assigned.
         /// </summary>
-        private int CreateArea(int cellNo, int streamtype)
+        private int CreateArea(int cellNo, int streamtype = 0)
         {
             #region 親パネル
             APLog.Print("ImageAreaUC", APLog.LogLevel.Info, "CreateArea() area=" + cellNo.ToString("d"));

@@ -313,11 +313,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             {
                                 // In live-based playback, the telephoto stream is requested again
                                 // only when the last stream chosen was type 2.
-                                _iPlay.Jump(videoCtrs.iVideoActiveX.ToArray(), interval, SdSearchStatus.LIVE, _shareMemName, videoCtrs.AreaNo, _shareMemMutex, _parentimageCount, taretetOptimalCount : 0, taretetAdaptiveCount : 0, isTeleStream : (PlayStreamType == 2) ? true : false);
+                                _iPlay.Jump(videoCtrs.iVideoActiveX.ToArray(), interval, SdSearchStatus.LIVE, _shareMemName, videoCtrs.AreaNo, _shareMemMutex, _parentimageCount, 0, 0, (PlayStreamType == 2) ? true : false);
                             }
                             else if (PlayCommand.BackJump.Equals(playCommand))
                             {
-                                _iPlay.BackJump(videoCtrs.iVideoActiveX.ToArray(), interval, SdSearchStatus.LIVE, _shareMemName, videoCtrs.AreaNo, _shareMemMutex, _parentimageCount, taretetOptimalCount : 0, taretetAdaptiveCount : 0, isTeleStream : (PlayStreamType == 2) ? true : false);
+                                _iPlay.BackJump(videoCtrs.iVideoActiveX.ToArray(), interval, SdSearchStatus.LIVE, _shareMemName, videoCtrs.AreaNo, _shareMemMutex, _parentimageCount, 0, 0, (PlayStreamType == 2) ? true : false);
                             }
                             break;
                         case PlayStateType.PlaySD:
@@ -325,11 +325,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             {
                                 // SD playback always uses the normal stream, whatever
                                 // PlayStreamType is set to.
-                                _iPlay.Jump(videoCtrs.iVideoActiveX.ToArray(), interval, SdSearchStatus.SDPLAYING, _shareMemName, videoCtrs.AreaNo, _shareMemMutex, _parentimageCount, taretetOptimalCount : 0, taretetAdaptiveCount : 0, isTeleStream: false);
+                                _iPlay.Jump(videoCtrs.iVideoActiveX.ToArray(), interval, SdSearchStatus.SDPLAYING, _shareMemName, videoCtrs.AreaNo, _shareMemMutex, _parentimageCount, 0, 0, false);
                             }
                             else if (PlayCommand.BackJump.Equals(playCommand))
                             {
-                                _iPlay.BackJump(videoCtrs.iVideoActiveX.ToArray(), interval, SdSearchStatus.SDPLAYING, _shareMemName, videoCtrs.AreaNo, _shareMemMutex, _parentimageCount, taretetOptimalCount : 0, taretetAdaptiveCount : 0, isTeleStream: false);
+                                _iPlay.BackJump(videoCtrs.iVideoActiveX.ToArray(), interval, SdSearchStatus.SDPLAYING, _shareMemName, videoCtrs.AreaNo, _shareMemMutex, _parentimageCount, 0, 0, false);
                             }
                             break;
                         default:
