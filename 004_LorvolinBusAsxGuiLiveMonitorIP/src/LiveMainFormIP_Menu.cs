@@ -1,4 +1,5 @@
 using System;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using OperationDataModel = Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using System.Drawing;

@@ -63,5 +63,30 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         {
             public const int Normal = 50;
         }
+        /// <summary>映像の取得先</summary>
+        public enum GetTargetType
+        {
+            SINGULAR = 0,
+            MULTI = 1,
+        }
+
+        /// <summary>受信する映像の大きさ</summary>
+        public enum ReceiveImageType
+        {
+            DEFAULT = 0,
+            MAXIMUM = 1,
+        }
+
+        /// <summary>エリアの位置</summary>
+        public enum PositionType
+        {
+            DEFAULT_PARENT = 0,
+        }
+
+        /// <summary>機器情報取得の結果</summary>
+        private enum Result
+        {
+            SUCCESS = 0,
+        }
     }
 }

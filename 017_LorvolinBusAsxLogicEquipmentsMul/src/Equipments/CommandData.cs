@@ -143,7 +143,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     /// レコーダーの状態
     /// </summary>
     [Serializable]
-    public class StatusInfoData
+    public partial class StatusInfoData
     {
         /// <summary>
         /// チャンネルの録画種別

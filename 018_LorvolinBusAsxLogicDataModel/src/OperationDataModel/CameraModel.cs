@@ -8,7 +8,7 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
     /// 「カメラテーブル」の１レコードに対応したクラス。
     /// </summary>
     [Serializable]
-    public sealed class CameraModel : ICloneable, ISerializable
+    public sealed partial class CameraModel : ICloneable, ISerializable
     {
         // カメラID
         private int _cameraId;

@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
     /// 「システム設定テーブル」の内容をまとめたクラス。
     /// </summary>
     [Serializable]
-    public class SystemSettingModel
+    public partial class SystemSettingModel
     {
         /// <summary>HTTPプロキシアドレス</summary>
         public string HttpProxyAddress { get; set; }

@@ -9,7 +9,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
     /// <summary>
     /// 魚眼切り出し座標データクラス
     /// </summary>
-    public class FishEyeCropPosData
+    public partial class FishEyeCropPosData
     {
         /// <summary>
         /// 保存時間
