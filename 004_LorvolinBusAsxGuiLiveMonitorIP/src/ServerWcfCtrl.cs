@@ -177,7 +177,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 // NetTcpBinding.
                 _sHost.AddServiceEndpoint(
                     typeof(IServer),
-                    new NetTcpBinding(SecurityMode.Transport)
+                    // Mono's WCF has no Transport security on net.tcp (BUILD.md); the host listens on 127.0.0.1 only.
+                    new NetTcpBinding(SecurityMode.None)
                     {
                         ReceiveTimeout = TimeSpan.MaxValue
                     },
