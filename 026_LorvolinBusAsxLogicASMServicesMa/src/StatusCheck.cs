@@ -75,7 +75,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASMServicesManagerService
             {
                 //スレッド処理（経過表示）
                 lastAccessTime = SMRemoteObjectManager.Instance.DBMaintenance.InquiryStatusChangeRequest(
-                    lastAccessTime, out progress, out _result, out _errDataList, out _isFishEyeDisplayMethodMessage);
+                    lastAccessTime, ref progress, ref _result, ref _errDataList, ref _isFishEyeDisplayMethodMessage);
                 _workProgressDialog.ReportProgress(progress);
             }
         }
@@ -122,7 +122,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASMServicesManagerService
             {
                 //スレッド処理（経過表示）
                 lastAccessTime = SMRemoteObjectManager.Instance.DBMaintenance.InquiryStatusChangeRequest(
-                    lastAccessTime, out progress, out _result, out _errDataList, out _isFishEyeDisplayMethodMessage);
+                    lastAccessTime, ref progress, ref _result, ref _errDataList, ref _isFishEyeDisplayMethodMessage);
                 _workProgressDialog.ReportProgress(progress);
             }
 
@@ -182,7 +182,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASMServicesManagerService
             {
                 //スレッド処理（経過表示）
                 lastAccessTime = SMRemoteObjectManager.Instance.DBMaintenance.InquiryStatusChangeRequest(
-                    lastAccessTime, out progress, out _result, out _errDataList, out _isFishEyeDisplayMethodMessage);
+                    lastAccessTime, ref progress, ref _result, ref _errDataList, ref _isFishEyeDisplayMethodMessage);
                 _workProgressDialog.ReportProgress(progress);
             }
         }
@@ -211,7 +211,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASMServicesManagerService
             {
                 //スレッド処理（経過表示）
                 lastAccessTime = SMRemoteObjectManager.Instance.DBMaintenance.InquiryStatusChangeRequest(
-                    lastAccessTime, out progress, out _result, out _errDataList, out _isFishEyeDisplayMethodMessage);
+                    lastAccessTime, ref progress, ref _result, ref _errDataList, ref _isFishEyeDisplayMethodMessage);
                 _workProgressDialog.ReportProgress(progress);
             }
 
@@ -289,7 +289,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASMServicesManagerService
             {
                 //スレッド処理（経過表示）
                 lastAccessTime = SMRemoteObjectManager.Instance.DBMaintenance.InquiryStatusChangeRequest(
-                    lastAccessTime, out progress, out _result, out _errDataList, out _isFishEyeDisplayMethodMessage);
+                    lastAccessTime, ref progress, ref _result, ref _errDataList, ref _isFishEyeDisplayMethodMessage);
                 _workProgressDialog.ReportProgress(progress);
             }
         }
@@ -322,7 +322,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASMServicesManagerService
                 
                 //スレッド処理（経過表示）
                 lastAccessTime = SMRemoteObjectManager.Instance.DBMaintenance.InquiryStatusChangeRequest(
-                    lastAccessTime, out progress, out _result, out _errDataList, out _isFishEyeDisplayMethodMessage);
+                    lastAccessTime, ref progress, ref _result, ref _errDataList, ref _isFishEyeDisplayMethodMessage);
                 _workProgressDialog.ReportProgress(progress);
                 
             }
@@ -357,7 +357,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASMServicesManagerService
 
                 //スレッド処理（経過表示）
                 lastAccessTime = SMRemoteObjectManager.Instance.DBMaintenance.InquiryStatusChangeRequest(
-                    lastAccessTime, out progress, out _result, out _errDataList, out _isFishEyeDisplayMethodMessage);
+                    lastAccessTime, ref progress, ref _result, ref _errDataList, ref _isFishEyeDisplayMethodMessage);
                 _workProgressDialog.ReportProgress(progress);
 
             }
@@ -394,7 +394,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASMServicesManagerService
 
                 //スレッド処理（経過表示）
                 lastAccessTime = SMRemoteObjectManager.Instance.DBMaintenance.InquiryStatusChangeRequest(
-                    lastAccessTime, out progress, out _result, out _errDataList, out _isFishEyeDisplayMethodMessage);
+                    lastAccessTime, ref progress, ref _result, ref _errDataList, ref _isFishEyeDisplayMethodMessage);
                 _workProgressDialog.ReportProgress(progress);
 
             }
