@@ -66,7 +66,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASMServicesManagerService
 
         protected override void OnStop()
         {
-            APLog.Print(TRACE_FILE_NAME, APLog.LogLevel.End, "OnStop");
+            APLog.Print(TRACE_FILE_NAME, APLog.LogLevel.Info, "OnStop");
             _status = 0;
             if (_smRemoteObject != null)
             {
