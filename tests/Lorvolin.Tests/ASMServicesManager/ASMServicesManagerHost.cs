@@ -42,13 +42,23 @@ namespace Lorvolin.Tests.ASMServicesManager
             return condition();
         }
 
+        /// <summary>Stops a service started with this lock file, and waits for its end.</summary>
+        public static void Kill(string lockFile)
+        {
+            if (File.Exists(lockFile))
+            {
+                string pid = File.ReadAllText(lockFile).Trim();
+                Process.Start("kill", pid).WaitForExit();
+                // Not a child of this process: its end is seen in /proc.
+                WaitFor(() => !Directory.Exists("/proc/" + pid));
+            }
+        }
+
         public void Dispose()
         {
             if (_pid != 0)
             {
-                Process.Start("kill", _pid.ToString()).WaitForExit();
-                // Not a child of this process: its end is seen in /proc.
-                WaitFor(() => !Directory.Exists("/proc/" + _pid));
+                Kill(_dir + "/lock");
             }
             try { Directory.Delete(_dir, true); } catch (IOException) { }
         }

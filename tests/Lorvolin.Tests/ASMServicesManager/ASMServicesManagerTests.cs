@@ -3,7 +3,9 @@ using System.ComponentModel;
 using System.IO;
 using System.IO.Compression;
 using System.Threading;
+using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
+using Lorvolin.Bus.Asx.Logic.AsServices;
 using Lorvolin.Bus.Asx.Logic.ASMServicesManagerService;
 using Lorvolin.Bus.Asx.Logic.SMRemoteObject;
 using Lorvolin.Tests.AsService;
@@ -77,6 +79,28 @@ namespace Lorvolin.Tests.ASMServicesManager
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// Service control: the manager starts the stopped AsService (the README's lock file), whose
+        /// health check then answers over IPC. The HDD SMART service's program is not in this code.
+        /// </summary>
+        [Fact]
+        public void StoppedServicesAreStartedByTheManager()
+        {
+            using (ASMServicesManagerHost.Start())
+            {
+                try
+                {
+                    SMRemoteObjectManager.Instance.DBMaintenance.CheckAndStartService();
+                    var asService = (ServiceRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient("ServiceRemoteObject");
+                    Assert.True(ASMServicesManagerHost.WaitFor(() => { try { return asService.HealthCheck(); } catch (Exception) { return false; } }));
+                }
+                finally
+                {
+                    ASMServicesManagerHost.Kill("/tmp/asservice.lock");
+                }
             }
         }
     }
