@@ -96,6 +96,10 @@ namespace Lorvolin.Tests.ASMServicesManager
                     SMRemoteObjectManager.Instance.DBMaintenance.CheckAndStartService();
                     var asService = (ServiceRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient("ServiceRemoteObject");
                     Assert.True(ASMServicesManagerHost.WaitFor(() => { try { return asService.HealthCheck(); } catch (Exception) { return false; } }));
+
+                    // The HDD SMART service's program is not beside the manager: its start fails and it stays stopped.
+                    Assert.Equal(-1, SMRemoteObjectManager.Instance.DBMaintenance.StartHDDSmartInfoService());
+                    Assert.True(SMRemoteObjectManager.Instance.DBMaintenance.StopCheckHDDSmartInfoService());
                 }
                 finally
                 {
