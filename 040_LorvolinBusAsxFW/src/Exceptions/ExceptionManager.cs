@@ -4,14 +4,13 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 namespace Lorvolin.Bus.Asx.FW.Exceptions
 {
     /// <summary>
-    /// 補足した例外の通知先（非同期処理・ポーリングスレッドの catch から渡される）。
-    /// 例外はログに記録し、呼び出し元の処理は継続する。
+    /// 例外の集中処理。スレッドの中で捕まえた例外を記録し、呼び出し元の処理（ループ）は続ける。
     /// </summary>
     public sealed class ExceptionManager
     {
         private const string TRACE_FILE_NAME = "ExceptionManager";
+        private static volatile ExceptionManager _instance;
         private static readonly object _syncRoot = new object();
-        private static ExceptionManager _instance;
 
         private ExceptionManager()
         {
@@ -22,20 +21,18 @@ namespace Lorvolin.Bus.Asx.FW.Exceptions
         {
             get
             {
-                lock (_syncRoot)
+                if (_instance == null)
                 {
-                    if (_instance == null)
+                    lock (_syncRoot)
                     {
-                        _instance = new ExceptionManager();
+                        if (_instance == null) _instance = new ExceptionManager();
                     }
-                    return _instance;
                 }
+                return _instance;
             }
         }
 
-        /// <summary>
-        /// 例外を通知する
-        /// </summary>
+        /// <summary>例外を記録する</summary>
         public void ThrowException(Exception ex)
         {
             APLog.Print(TRACE_FILE_NAME, APLog.LogLevel.Error, "ThrowException() " + ex);
