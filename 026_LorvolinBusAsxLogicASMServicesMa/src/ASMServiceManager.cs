@@ -8,6 +8,7 @@ using System.ServiceProcess;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Stubs.ServiceControl;
+using PelleDex;
 
 namespace Lorvolin.Bus.Asx.Logic.ASMServicesManagerService
 {
@@ -15,9 +16,10 @@ namespace Lorvolin.Bus.Asx.Logic.ASMServicesManagerService
     /// ASM サービス管理サービス
     /// </summary>
     /// <remarks>
-    /// Serves SMRemoteObject at ipc://ASMServiceManager/message: the DB jobs (DBMaintenanceJobs)
-    /// and the start, stop and status of the other services. GetStatus() answers 1 once both
-    /// objects are served.
+    /// Serves SMRemoteObject at ipc://ASMServiceManager/message (the DB jobs of DBMaintenanceJobs
+    /// and the start, stop and status of the other services) and PelleDex's plug-in object at
+    /// …/messagePlugin (start, stop and status of a service by name). GetStatus() answers 1 once
+    /// both objects are served.
     /// </remarks>
     public partial class ASMServiceManager : ServiceBase
     {
@@ -32,6 +34,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASMServicesManagerService
 
         private IpcChannel _channel;
         private SMRemoteObject.SMRemoteObject _smRemoteObject;
+        private ASMServiceManagerPluginRemoteObject _pluginRemoteObject;
         private readonly DBMaintenanceJobs _jobs = new DBMaintenanceJobs();
 
         /// <summary>管理ステータス (1: 起動完了)</summary>
@@ -55,6 +58,12 @@ namespace Lorvolin.Bus.Asx.Logic.ASMServicesManagerService
                 AttachHandlers(_smRemoteObject);
                 RemotingServices.Marshal(_smRemoteObject, "message");
 
+                _pluginRemoteObject = new ASMServiceManagerPluginRemoteObject();
+                _pluginRemoteObject.StartServiceRemote = name => StartService(name) == 0;
+                _pluginRemoteObject.StopServiceRemote = name => StopService(name) == 0;
+                _pluginRemoteObject.GetServiceStatusRemote = name => !IsStopped(name);
+                RemotingServices.Marshal(_pluginRemoteObject, "messagePlugin");
+
                 _status = 1;
                 APLog.Print(TRACE_FILE_NAME, APLog.LogLevel.Info, "ipc://" + PortName + "/message served");
             }
@@ -71,6 +80,10 @@ namespace Lorvolin.Bus.Asx.Logic.ASMServicesManagerService
             if (_smRemoteObject != null)
             {
                 RemotingServices.Disconnect(_smRemoteObject);
+            }
+            if (_pluginRemoteObject != null)
+            {
+                RemotingServices.Disconnect(_pluginRemoteObject);
             }
             if (_channel != null)
             {

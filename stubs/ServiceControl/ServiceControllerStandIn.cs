@@ -77,6 +77,8 @@ namespace Lorvolin.Stubs.ServiceControl
             {
                 throw new InvalidOperationException("An instance of the service " + ServiceName + " is already running.");
             }
+            // mono-service refuses to start while its lock file exists: one left by a process that has ended is stale.
+            File.Delete(LockFile);
             var start = new ProcessStartInfo("mono-service", "-d:" + Directory + " -l:" + LockFile + " " + exe) { UseShellExecute = false };
             using (Process process = Process.Start(start))
             {

@@ -9,6 +9,7 @@ using Lorvolin.Bus.Asx.Logic.AsServices;
 using Lorvolin.Bus.Asx.Logic.ASMServicesManagerService;
 using Lorvolin.Bus.Asx.Logic.SMRemoteObject;
 using Lorvolin.Tests.AsService;
+using PelleDex;
 using Xunit;
 
 namespace Lorvolin.Tests.ASMServicesManager
@@ -83,19 +84,25 @@ namespace Lorvolin.Tests.ASMServicesManager
         }
 
         /// <summary>
-        /// Service control: the manager starts the stopped AsService (the README's lock file), whose
-        /// health check then answers over IPC. The HDD SMART service's program is not in this code.
+        /// Service control: AsService (the README's lock file) is started, its status read and
+        /// stopped by a plug-in through the plug-in object, and its health check answers meanwhile.
         /// </summary>
         [Fact]
-        public void StoppedServicesAreStartedByTheManager()
+        public void AServiceIsStartedItsStatusReadAndStopped()
         {
             using (ASMServicesManagerHost.Start())
             {
+                var api = new PluginSDKAPI();
+                var asService = (ServiceRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient("ServiceRemoteObject");
                 try
                 {
-                    SMRemoteObjectManager.Instance.DBMaintenance.CheckAndStartService();
-                    var asService = (ServiceRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient("ServiceRemoteObject");
+                    Assert.False(api.GetServiceStatus("AlarmReceiver"));
+                    Assert.True(api.StartService("AlarmReceiver"));
+                    Assert.True(api.GetServiceStatus("AlarmReceiver"));
                     Assert.True(ASMServicesManagerHost.WaitFor(() => { try { return asService.HealthCheck(); } catch (Exception) { return false; } }));
+
+                    Assert.True(api.StopService("AlarmReceiver"));
+                    Assert.False(api.GetServiceStatus("AlarmReceiver"));
 
                     // The HDD SMART service's program is not beside the manager: its start fails and it stays stopped.
                     Assert.Equal(-1, SMRemoteObjectManager.Instance.DBMaintenance.StartHDDSmartInfoService());
