@@ -1,11 +1,8 @@
 using System;
-using System.ComponentModel;
 using System.IO;
 using System.IO.Compression;
 using System.Threading;
-using Lorvolin.Bus.Asx.FW.RemoteObjects;
 using Lorvolin.Bus.Asx.Gui.GuiLib;
-using Lorvolin.Bus.Asx.Logic.AsServices;
 using Lorvolin.Bus.Asx.Logic.ASMServicesManagerService;
 using Lorvolin.Bus.Asx.Logic.SMRemoteObject;
 using Lorvolin.Tests.AsService;
@@ -85,21 +82,20 @@ namespace Lorvolin.Tests.ASMServicesManager
 
         /// <summary>
         /// Service control: AsService (the README's lock file) is started, its status read and
-        /// stopped by a plug-in through the plug-in object, and its health check answers meanwhile.
+        /// stopped by a plug-in through the plug-in object; it logs beside the manager meanwhile.
         /// </summary>
         [Fact]
         public void AServiceIsStartedItsStatusReadAndStopped()
         {
-            using (ASMServicesManagerHost.Start())
+            using (var host = ASMServicesManagerHost.Start())
             {
                 var api = new PluginSDKAPI();
-                var asService = (ServiceRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient("ServiceRemoteObject");
                 try
                 {
                     Assert.False(api.GetServiceStatus("AlarmReceiver"));
                     Assert.True(api.StartService("AlarmReceiver"));
                     Assert.True(api.GetServiceStatus("AlarmReceiver"));
-                    Assert.True(ASMServicesManagerHost.WaitFor(() => { try { return asService.HealthCheck(); } catch (Exception) { return false; } }));
+                    Assert.True(ASMServicesManagerHost.WaitFor(() => host.Log.Contains("AutoDelete.Execute()")));
 
                     Assert.True(api.StopService("AlarmReceiver"));
                     Assert.False(api.GetServiceStatus("AlarmReceiver"));
