@@ -332,6 +332,25 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
             }
         }
 
+        /// <summary>
+        /// IvmdUserDefinedModelを登録する
+        /// </summary>
+        void msg_AddIvmdUserDefined(IvmdUserDefinedModel iudModel)
+        {
+            new IvmdUserDefinedSetting().AddIvmdUserDefinedSetting(iudModel);
+            DBDataTable.initialize_t_mIvmdUserDefined();
+        }
+
+        /// <summary>
+        /// IvmdUserDefinedModelを削除する
+        /// </summary>
+        /// <param name="deleteNo">削除するIvmdUserDefinedId</param>
+        void msg_DeleteIvmdUserDefined(int deleteNo)
+        {
+            new IvmdUserDefinedSetting().DeleteIvmdUserDefinedSetting(deleteNo);
+            DBDataTable.initialize_t_mIvmdUserDefined();
+        }
+
         protected override void OnStop()
         {
             try

@@ -219,6 +219,11 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
             remote.GetTimeSyncSettingRemote += msg_GetTimeSyncSetting;
             remote.UpdateIvmdUserDefinedRemote += msg_UpdateIvmdUserDefined;
             remote.GetIvmdUserDefinedRemote += msg_GetIvmdUserDefined;
+            remote.AddIvmdUserDefinedRemote += msg_AddIvmdUserDefined;
+            remote.DeleteIvmdUserDefinedRemote += msg_DeleteIvmdUserDefined;
+            remote.PrivacyGuardOnRemote += msg_PrivacyGuardOn;
+            remote.PrivacyGuardOffRemote += msg_PrivacyGuardOff;
+            remote.WriteCsvFilesRemote += WriteCsvFiles;
             remote.GetADConnectInfoRemote += msg_GetADConnectInfoRemote;
             remote.GetAlarmLinkageListRemote += msg_GetAlarmLinkageListRemote;
             remote.GetCameraListRemote += msg_GetCameraListRemote;

@@ -492,6 +492,22 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
             return result;
         }
 
+        /// <summary>
+        /// カメラのAIプライバシーガードを運用ONにする（2：ON。1：OFF、0：非対応）
+        /// </summary>
+        private void msg_PrivacyGuardOn(int cameraId)
+        {
+            new Camera().SetAIPrivacyGuard(cameraId, 2);
+        }
+
+        /// <summary>
+        /// カメラのAIプライバシーガードを運用OFFにする
+        /// </summary>
+        private void msg_PrivacyGuardOff(int cameraId)
+        {
+            new Camera().SetAIPrivacyGuard(cameraId, 1);
+        }
+
         #endregion
 
         #region カメラグループ情報

@@ -46,6 +46,20 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             cameraData = new Collection<CameraModel>(Cameras(0));
             return 0;
         }
+        /// <summary>カメラの AI プライバシーガードの運用状態を保存する</summary>
+        public void SetAIPrivacyGuard(int cameraId, int aiPrivacyGuard)
+        {
+            foreach (EquipmentModel e in EquipmentSetting.All())
+            {
+                foreach (CameraModel c in e.CameraList.Values)
+                {
+                    if (c.CameraId != cameraId) continue;
+                    c.AIPrivacyGuard = aiPrivacyGuard;
+                    SettingStore.Put(EquipmentSetting.Key, e);
+                    return;
+                }
+            }
+        }
         public int GetAllocID(int cameraID)
         {
             // Not kept by the settings store: answers as if nothing is registered or in use.

@@ -1,5 +1,7 @@
 using System;
 using System.ServiceProcess;
+// Mono: ServiceController throws there; the stand-in runs the service with mono-service (BUILD.md, as 026 does).
+using ServiceController = Lorvolin.Stubs.ServiceControl.ServiceControllerStandIn;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {
@@ -26,7 +28,6 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
             catch (Exception)
             {
-                // Under Mono ServiceController throws (BUILD.md): the restart is refused.
                 return -1;
             }
         }

@@ -17,13 +17,27 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     /// </summary>
     public class IvmdUserDefinedSetting
     {
+        private const string Key = "IvmdUserDefinedSetting.IvmdUserDefinedSetting";
+
+        /// <summary>先頭から count 件（0 または件数以上なら全件）</summary>
         public void SelectIvmdUserDefinedSetting(ref List<IvmdUserDefinedModel> ivmdUserDefinedList, int count)
         {
-            SettingStore.Load("IvmdUserDefinedSetting.IvmdUserDefinedSetting" + "#" + count, ref ivmdUserDefinedList);
+            List<IvmdUserDefinedModel> all = new List<IvmdUserDefinedModel>();
+            SettingStore.Load(Key, ref all);
+            ivmdUserDefinedList = count > 0 && count < all.Count ? all.GetRange(0, count) : all;
         }
         public void UpdateIvmdUserDefinedSetting(Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel.IvmdUserDefinedModel[] iudModel)
         {
-            SettingStore.Save("IvmdUserDefinedSetting.IvmdUserDefinedSetting", iudModel);
+            SettingStore.Save(Key, iudModel);
+        }
+        /// <summary>IvmdUserDefinedId が 0 なら登録済みの最大値 + 1 を振って加える</summary>
+        public void AddIvmdUserDefinedSetting(IvmdUserDefinedModel iudModel)
+        {
+            SettingStore.Add(Key, iudModel);
+        }
+        public void DeleteIvmdUserDefinedSetting(int deleteNo)
+        {
+            SettingStore.Remove(Key, new[] { deleteNo });
         }
     }
 }
