@@ -190,6 +190,21 @@ namespace Lorvolin.Tests.ASDBService
         }
 
         [Fact]
+        public void IvmdUserDefinedItemsAreAddedReadByCountAndDeleted()
+        {
+            Asdb.UpdateIvmdUserDefined(new[] { new IvmdUserDefinedModel { IvmdUserDefinedId = 1, ItemName = "fixed" } });
+            Asdb.AddIvmdUserDefined(new IvmdUserDefinedModel { ItemName = "added" });
+            var items = new List<IvmdUserDefinedModel>();
+            Asdb.GetIvmdUserDefined(ref items, 0);
+            Assert.Equal(new[] { "fixed:1", "added:2" }, items.ConvertAll(i => i.ItemName + ":" + i.IvmdUserDefinedId));
+            Asdb.GetIvmdUserDefined(ref items, 1);
+            Assert.Single(items);
+            Asdb.DeleteIvmdUserDefined(1);
+            Asdb.GetIvmdUserDefined(ref items, 0);
+            Assert.Equal("added", Assert.Single(items).ItemName);
+        }
+
+        [Fact]
         public void TheTimelineInterfaceAnswersOverNetTcp()
         {
             // On a thread of its own: Mono's WCF client leaves a completed ambient transaction on its thread,
