@@ -55,6 +55,7 @@ namespace Lorvolin.Tests.LiveMonitorIP
                     {
                         factory.Abort();
                         if (!monitor.HasExited) monitor.Kill();
+                        monitor.WaitForExit();
                     }
                 }
             }
