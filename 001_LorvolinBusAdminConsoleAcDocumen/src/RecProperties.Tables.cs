@@ -237,7 +237,9 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
         public int GetValue(int key, ref string value)
         {
             string v = value;
-            int ret = Invoke(m_fGetValue, key, f => (f as GetValString)?.Invoke(ref v));
+            int n = 0;
+            // 数値のキーは文字列にして返す（ポート番号などの入力欄）
+            int ret = Invoke(m_fGetValue, key, f => (f as GetValString)?.Invoke(ref v) ?? ((f as GetValInt)?.Invoke(ref n) is int r ? Set(ref v, n.ToString(), r) : (int?)null));
             value = v;
             return ret;
         }

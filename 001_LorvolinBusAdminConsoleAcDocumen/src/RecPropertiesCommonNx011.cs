@@ -4,7 +4,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 	/// <summary>
 	/// Adds the ONVIF event retrieval setting as a plain OFF/ON byte on top of the previous level.
 	/// </summary>
-	public class RecPropertiesCommonNx011 : RecPropertiesCommonNx010
+	public partial class RecPropertiesCommonNx011 : RecPropertiesCommonNx010
 	{
 		public enum Nx1MaxValues				// NX1000
 		{
@@ -239,6 +239,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
 		protected override void CreateGetTextPropTable() 
 		{
 			base.CreateGetTextPropTable();
+			l_AddPageKeys();
 		}
 
 

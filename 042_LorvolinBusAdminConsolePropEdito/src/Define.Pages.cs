@@ -476,7 +476,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         public const int WORD_USAGE_CONDITIONS_6040301 = 6040301;
     }
 
-    /// <summary>ネットワーク設定の RecProperties のキー（604 DDNS）</summary>
+    /// <summary>ネットワーク設定の RecProperties のキー（DDNS 604・612～618、メール 619～629 は SetRecProperties の番号）</summary>
     public static class PropKind
     {
         public const int ID_NXR_CAM_MODEL = 1800;
@@ -499,22 +499,22 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         public const int ID_NXR_SIP_SV = 1817;
         public const int ID_NXR_RTP_PORT = 1818;
         public const int ID_NXR_DDNS_MODE = 604;
-        public const int ID_NXR_DDNS_URL = 1819;
-        public const int ID_NXR_DDNS_NAME = 1820;
+        public const int ID_NXR_DDNS_URL = 614;
+        public const int ID_NXR_DDNS_NAME = 618;
         public const int ID_NXR_DDNS_PORTFORWARD = 1821;
         public const int ID_NXR_OBJECT_RTSP_PORT = 1822;
         public const int ID_NXR_DDNS_PORTFORWARD_RTSP = 1823;
         public const int ID_NXR_TO_ADDRESS = 1824;
-        public const int ID_NXR_FROM_ADDRESS = 1825;
+        public const int ID_NXR_FROM_ADDRESS = 626;
         public const int ID_NXR_SUBJECT = 1826;
-        public const int ID_NXR_CONNECTION_MODE = 1827;
-        public const int ID_NXR_MAIL_SERVER = 1828;
-        public const int ID_NXR_MAIL_SERVER_PORT = 1829;
-        public const int ID_NXR_MAIL_POP_SERVER = 1830;
-        public const int ID_NXR_MAIL_POP_AUTH = 1831;
-        public const int ID_NXR_MAIL_HOVER_ADDRESS = 1832;
-        public const int ID_NXR_MAIL_HOVER_ABNORMAL_MOVIE = 1833;
-        public const int ID_NXR_MAIL_HOVER_NO_MOVE_MOVIE = 1834;
+        public const int ID_NXR_CONNECTION_MODE = 621;
+        public const int ID_NXR_MAIL_SERVER = 622;
+        public const int ID_NXR_MAIL_SERVER_PORT = 619;
+        public const int ID_NXR_MAIL_POP_SERVER = 623;
+        public const int ID_NXR_MAIL_POP_AUTH = 620;
+        public const int ID_NXR_MAIL_HOVER_ADDRESS = 627;
+        public const int ID_NXR_MAIL_HOVER_ABNORMAL_MOVIE = 628;
+        public const int ID_NXR_MAIL_HOVER_NO_MOVE_MOVIE = 629;
         public const int ID_NXR_ALARM_URL = 1835;
         public const int ID_NXR_ALARM_RESEND_COUNT = 1836;
         public const int ID_NXR_FLICKER = 1837;

@@ -432,8 +432,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             row.ItemID = ItemID.FROM_ADDRESS;
             row.Title = GetWord((int)MsgN86.label_MAIL_from_mail_address);
             MakeTextProp((int)PropKind.ID_NXR_FROM_ADDRESS, row, recProp);
-            // The sender address passes false where the other mail text rows pass true.
-            MakeTextData((int)PropKind.ID_NXR_FROM_ADDRESS, row, recProp, false);
+            MakeTextData((int)PropKind.ID_NXR_FROM_ADDRESS, row, recProp, true);
             pageDS.PageDataDT.Rows.Add(row);
             //件名
             row = pageDS.PageDataDT.NewPageDataDTRow();

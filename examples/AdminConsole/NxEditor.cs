@@ -8,12 +8,12 @@ using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.PropEditorNX;
-using MailItem = Lorvolin.Bus.AdminConsole.AcCommon.ItemID.ItemIDs;
 
 /// <summary>
 /// The NX property editor's path (042): opens the NX model on an NX100–NX400 settings file and
-/// shows its four pages in tabs, as the editor's (absent) controller would; Save writes the pages
-/// back through the model into the file.
+/// shows its four pages in tabs, filled by the model's page builders (GetPageData_*) as the
+/// editor's (absent) controller would; Save checks the pages through the model and writes them
+/// back into the file.
 /// Usage: mono AdminConsole.exe nx [settings file]   (a missing file is created as an NX400 one)
 /// </summary>
 internal static class NxEditor
@@ -54,23 +54,12 @@ internal static class NxEditor
         Console.WriteLine("{0} {1}: sub-stream recording page {2}, TSL 1.3 {3}", name, model.GetDispVersion(),
             model.IsDisp_SubStreamRecView(), model.IsSupportedExtSecTSL13());
 
-        int extend = 0, emergency = 0, ddns = 0;
-        recProp.GetValue(1031, ref extend);
-        recProp.GetValue(1012, ref emergency);
-        recProp.GetValue(604, ref ddns);
-        List<ComboItemInfo> onOff = new List<ComboItemInfo> { new ComboItemInfo(0, "Off"), new ComboItemInfo(1, "On") };
-
         PageBaseView[] pages =
         {
-            Page(new PageEventAdvancedView(), Row((int)PageDrcItemID.EmgRecTitle, "Emergency recording", null, null),
-                Row((int)PageDrcItemID.EmgRecording, "Emergency recording", emergency, onOff),
-                Row((int)PageDrcItemID.EveRecExtend, "Extend event recording during ONVIF events", extend, null)),
-            Page(new PageEventSubStreamRecView(), Row(231, "Sub-stream recording", null, null), Row(232, "Record the sub stream", 0, onOff)),
-            Page(new PageNetworkDDNSView(), Row(DB_DefineDDNS.Nw_ddns_setup, "DDNS settings", null, null),
-                Row(DB_DefineDDNS.Nw_ddns, "DDNS", ddns, new List<ComboItemInfo> { new ComboItemInfo(0, "Off"), new ComboItemInfo(1, "Dynamic DNS") })),
-            Page(new PageNetworkMailView(), Row((int)MailItem.NETWORK_MAIL_, "Mail", null, null),
-                Row((int)MailItem.SMTPSERVERADDRESS_S, "SMTP server", "mail.example.invalid", null),
-                Row((int)MailItem.SMTP_PORTNUMBER_D, "SMTP port", 25, null)),
+            new PageEventAdvancedView { PageDataDS = model.GetPageData_PageEventAdvancedView(recProp) },
+            new PageEventSubStreamRecView { PageDataDS = model.GetPageData_PageEventSubStreamRecView(recProp) },
+            new PageNetworkDDNSView { PageDataDS = model.GetPageData_PageNetworkDDNSView(recProp) },
+            new PageNetworkMailView { PageDataDS = model.GetPageData_PageNetworkMailView(recProp) },
         };
         string[] titles = { "Event (advanced)", "Sub-stream recording", "DDNS", "Mail" };
 
@@ -88,9 +77,11 @@ internal static class NxEditor
             foreach (PageBaseView page in pages)
             {
                 PageDataDS data = null;
-                if (!page.GetPageData(ref data))
+                int errItemID = 0;
+                if (!page.GetPageData(ref data) || !model.CheckRecProperties(recProp, data, ref errItemID))
                 {
                     MessageBox.Show("An entry is invalid.");
+                    page.SetFocus(errItemID);
                     return;
                 }
                 model.SetRecProperties(ref recProp, data);
@@ -105,28 +96,5 @@ internal static class NxEditor
         }
         Application.Run(form);
         return 0;
-    }
-
-    private static PageBaseView Page(PageBaseView page, params PageDataDS.PageDataDTRow[] rows)
-    {
-        PageDataDS data = new PageDataDS();
-        foreach (PageDataDS.PageDataDTRow row in rows)
-        {
-            PageDataDS.PageDataDTRow copy = data.PageDataDT.NewPageDataDTRow();
-            copy.ItemArray = row.ItemArray;
-            data.PageDataDT.Rows.Add(copy);
-        }
-        page.PageDataDS = data;
-        return page;
-    }
-
-    private static PageDataDS.PageDataDTRow Row(int itemID, string title, object value, List<ComboItemInfo> range)
-    {
-        PageDataDS.PageDataDTRow row = new PageDataDS().PageDataDT.NewPageDataDTRow();
-        row.ItemID = itemID;
-        row.Title = title;
-        row.Value = value;
-        row.SelectedRange = range;
-        return row;
     }
 }

@@ -15,6 +15,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         private const int STATIC_ROUTES = 20;
         private const int CAM_DETECT = 192;
         private const int EXTRA_ALARMS = 8;
+        private const int SEND_MAIL = 4;
 
         /// <summary>登録カメラ数</summary>
         protected abstract int RegCamera { get; }
@@ -27,7 +28,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
 
         protected override List<DataItem> CreateItems()
         {
-            return new List<DataItem>
+            List<DataItem> items = new List<DataItem>
             {
                 // 第 1 世代
                 new DataItem(853, ItemType.Int, 0, 0, 4),       // カメラ台数
@@ -72,6 +73,21 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 new DataItem(1030, ItemType.Int, 0, 0, 4),      // SNMP サブネットのみ
                 new DataItem(1031, ItemType.Int, 0, 0, 4),      // ONVIF イベント録画延長
             };
+            // イベント詳細・サブストリーム録画・DDNS・メール通知（RecPropertiesCommonNx011.PageKeys）
+            foreach (int key in new[] { 563, 564, 565, 936, 937, 938, 939, 980, 981, 982, 983, 1533, 1534, 1535, 612, 616, 1821, 1823, 619, 620, 621 })
+            {
+                items.Add(new DataItem(key, ItemType.Int, 0, 0, 4));
+            }
+            items.Add(new DataItem(628, ItemType.Int, SEND_MAIL, 0, 4));       // 通知先の受信設定（アラーム）
+            items.Add(new DataItem(629, ItemType.Int, SEND_MAIL, 0, 4));       // 通知先の受信設定（障害）
+            foreach (int key in new[] { 614, 615, 618, 1822, 622, 623, 624, 625, 1826 })
+            {
+                items.Add(new DataItem(key, ItemType.String, 0, 0, 128));
+            }
+            items.Add(new DataItem(626, ItemType.String, 0, 0, 257));         // 送信元メールアドレス
+            items.Add(new DataItem(1824, ItemType.String, 0, 0, 257));        // 送信先メールアドレス
+            items.Add(new DataItem(627, ItemType.String, SEND_MAIL, 0, 257)); // 通知先メールアドレス
+            return items;
         }
 
         /// <summary>設定ファイルの項目を並べる（BinaryConvert のテキスト変換用）。</summary>

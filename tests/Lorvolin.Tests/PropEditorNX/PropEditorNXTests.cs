@@ -18,20 +18,6 @@ namespace Lorvolin.Tests.PropEditorNX
             return (T)page.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
         }
 
-        private static PageDataDS Rows(params object[] idAndValue)
-        {
-            PageDataDS ds = new PageDataDS();
-            for (int i = 0; i < idAndValue.Length; i += 2)
-            {
-                PageDataDS.PageDataDTRow row = ds.PageDataDT.NewPageDataDTRow();
-                row.ItemID = (int)idAndValue[i];
-                row.Title = "item " + idAndValue[i];
-                row.Value = idAndValue[i + 1];
-                ds.PageDataDT.Rows.Add(row);
-            }
-            return ds;
-        }
-
         [Fact]
         public void ModelOpensSettingsFileAndAnswersChecksByModelAndVersion()
         {
@@ -50,67 +36,74 @@ namespace Lorvolin.Tests.PropEditorNX
             Assert.False(model.IsSupportedExtSecTSL13());
         }
 
-        [Fact]
-        public void PagesWriteChangesIntoModelAndSavedFileLoadsBack()
+        private static PropEditorNXMainModel Nx400Model()
         {
             PropEditorNXMainModel model = new PropEditorNXMainModel();
+            model.RecType = Define.NvRecType.NX400;
+            model.RecVersion = Define.NvRecVersion.Nx4V430;
+            model.LoadCamData();
+            return model;
+        }
+
+        [Fact]
+        public void PagesBuiltByModelWriteChangesAndSavedFileLoadsBack()
+        {
+            PropEditorNXMainModel model = Nx400Model();
             RecProperties recProp = new RecPropertiesNx4V43x();
 
-            PageEventAdvancedView eventPage = new PageEventAdvancedView();
-            eventPage.PageDataDS = Rows((int)PageDrcItemID.EveRecExtend, 0);
+            PageEventAdvancedView eventPage = new PageEventAdvancedView { PageDataDS = model.GetPageData_PageEventAdvancedView(recProp) };
             Field<CheckBox>(eventPage, "chk_EveRecExtend").Checked = true;
-            PageDataDS eventData = null;
-            Assert.True(eventPage.GetPageData(ref eventData));
+            PageEventSubStreamRecView subPage = new PageEventSubStreamRecView { PageDataDS = model.GetPageData_PageEventSubStreamRecView(recProp) };
+            int raised = 0;
+            subPage.PageBaseViewEvent += (s, e) => raised = e.EventID;
+            Field<ComboBoxExt>(subPage, "cmb_SubStmRec").SetInternalVal(1);
+            PageNetworkDDNSView ddnsPage = new PageNetworkDDNSView { PageDataDS = model.GetPageData_PageNetworkDDNSView(recProp) };
+            Field<ComboBoxExt>(ddnsPage, "cmb_DDNS").SetInternalVal(3);
+            PageNetworkMailView mailPage = new PageNetworkMailView { PageDataDS = model.GetPageData_PageNetworkMailView(recProp) };
+            Field<TextBoxExt>(mailPage, "txt_ToMailAddr1").Text = "alarm@example.invalid";
 
-            PageNetworkDDNSView ddnsPage = new PageNetworkDDNSView();
-            PageDataDS ddnsRows = Rows(DB_DefineDDNS.Nw_ddns, 0);
-            ((PageDataDS.PageDataDTRow)ddnsRows.PageDataDT.Rows[0]).SelectedRange =
-                new System.Collections.Generic.List<ComboItemInfo> { new ComboItemInfo(0, "off"), new ComboItemInfo(1, "on") };
-            ddnsPage.PageDataDS = ddnsRows;
-            Field<ComboBoxExt>(ddnsPage, "cmb_DDNS").SetInternalVal(1);
-            PageDataDS ddnsData = null;
-            Assert.True(ddnsPage.GetPageData(ref ddnsData));
-
-            model.SetRecProperties(ref recProp, eventData);
-            model.SetRecProperties(ref recProp, ddnsData);
+            foreach (PageBaseView page in new PageBaseView[] { eventPage, subPage, ddnsPage, mailPage })
+            {
+                PageDataDS data = null;
+                int errItemID = 0;
+                Assert.True(page.GetPageData(ref data));
+                Assert.True(model.CheckRecProperties(recProp, data, ref errItemID));
+                model.SetRecProperties(ref recProp, data);
+            }
+            Assert.Equal(PropEditorNXEvent.SUB_STREAM_REC_CHANGE, raised);
 
             string path = Path.Combine(Path.GetTempPath(), "nx400_propeditornx_test.bin");
             DataFileCtrl file = new DataFileNx40v43x();
             Assert.True(file.Save(1, path, recProp));
             RecProperties loaded = new RecPropertiesNx4V43x();
             Assert.True(file.Load(1, path, loaded));
-            int extend = -1, ddns = -1;
+            int extend = -1, subStream = -1, ddns = -1;
+            string mailTo = null;
             loaded.GetValue(1031, ref extend);
+            loaded.GetValue(937, ref subStream);
             loaded.GetValue(604, ref ddns);
-            Assert.Equal(1, extend);
-            Assert.Equal(1, ddns);
+            loaded.GetValue(627, 0, ref mailTo);
+            Assert.Equal(new object[] { 1, 1, 3, "alarm@example.invalid" }, new object[] { extend, subStream, ddns, mailTo });
             File.Delete(path);
         }
 
         [Fact]
-        public void MailPageRefusesInvalidPortAndSubStreamPageRaisesChange()
+        public void MailPageRefusesInvalidPortAndOverlongAddress()
         {
-            PageNetworkMailView mailPage = new PageNetworkMailView();
-            mailPage.PageDataDS = Rows((int)MailItem.SMTP_PORTNUMBER_D, 25);
+            PropEditorNXMainModel model = Nx400Model();
+            RecProperties recProp = new RecPropertiesNx4V43x();
+            PageNetworkMailView mailPage = new PageNetworkMailView { PageDataDS = model.GetPageData_PageNetworkMailView(recProp) };
             TextBoxExt port = Field<TextBoxExt>(mailPage, "txt_SMTPPort");
+            Assert.Equal("25", port.Text);
             PageDataDS data = null;
             port.Text = "abc";
             Assert.False(mailPage.GetPageData(ref data));
             port.Text = "587";
+            Field<TextBoxExt>(mailPage, "txt_ToMailAddr1").Text = new string('a', 129) + "@example.invalid";
             Assert.True(mailPage.GetPageData(ref data));
-            Assert.Equal(587, ((PageDataDS.PageDataDTRow)data.PageDataDT.Rows[0]).Value);
-
-            PageEventSubStreamRecView subPage = new PageEventSubStreamRecView();
-            PageDataDS subRows = Rows(232, 0);
-            ((PageDataDS.PageDataDTRow)subRows.PageDataDT.Rows[0]).SelectedRange =
-                new System.Collections.Generic.List<ComboItemInfo> { new ComboItemInfo(0, "off"), new ComboItemInfo(1, "on") };
-            subPage.PageDataDS = subRows;
-            int raised = 0;
-            subPage.PageBaseViewEvent += (s, e) => raised = e.EventID;
-            Field<ComboBoxExt>(subPage, "cmb_SubStmRec").SetInternalVal(1);
-            Assert.True(subPage.GetPageData(ref data));
-            Assert.Equal(PropEditorNXEvent.SUB_STREAM_REC_CHANGE, raised);
-            Assert.Equal(1, ((PageDataDS.PageDataDTRow)data.PageDataDT.Rows[0]).Value);
+            int errItemID = 0;
+            Assert.False(model.CheckRecProperties(recProp, data, ref errItemID));
+            Assert.Equal((int)MailItem.NOTIFICATIONDESTINATION1MAILADDRESS1_S, errItemID);
         }
     }
 }
