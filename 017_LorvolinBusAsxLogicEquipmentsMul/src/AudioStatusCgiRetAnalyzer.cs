@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using System.Net;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
-using Lorvolin.Bus.Asx.FW.Common.Utility;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 {

@@ -1,7 +1,7 @@
 using Lorvolin.Bus.Asx.FW.APLogLib;
+using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera;
 using System;
 using System.Threading;

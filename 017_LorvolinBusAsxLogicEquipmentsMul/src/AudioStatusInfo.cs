@@ -2,8 +2,6 @@ using System;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.Common.ASDBDataAccess;
-using Lorvolin.Bus.Asx.FW.DataAccessLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera

@@ -120,7 +120,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                 this._args,
                 this._equipment.SslFlag,
                 this._equipment.Authentication,
-                out error);
+                ref error);
             // Only the first error after a success calls Certificate_Error.
             if (error != 0 && this._error == 0)
             {
@@ -174,7 +174,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                 this._args,
                 this._equipment.SslFlag,
                 this._equipment.Authentication,
-                out error);
+                ref error);
             if (error != 0 && this._error == 0)
             {
                 this._equipment.Certificate_Error(error, chNo);
@@ -227,7 +227,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                         this._args,
                         this._equipment.SslFlag,
                         this._equipment.Authentication,
-                        out error);
+                        ref error);
                     if (error != 0 && this._error == 0)
                     {
                         this._equipment.Certificate_Error(error, this._chNo);

@@ -516,7 +516,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                                                   _args,
                                                   _equipment.SslFlag,
                                                   _equipment.Authentication,
-                                                  out err);
+                                                  ref err);
                 // A failure is reported only when the previous post succeeded.
                 if (err != 0 && _error == 0)
                 {
@@ -590,7 +590,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                                               _args,
                                               _equipment.SslFlag,
                                               _equipment.Authentication,
-                                              out err);
+                                              ref err);
             if (err != 0 && _error == 0)
             {
                 _equipment.Certificate_Error(err, chNo);
@@ -619,7 +619,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                                               _args,
                                               _equipment.SslFlag,
                                               _equipment.Authentication,
-                                              out err);
+                                              ref err);
             if (err != 0 && _error == 0)
             {
                 _equipment.Certificate_Error(err, chNo);
@@ -670,7 +670,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                                                       _args,
                                                       _equipment.SslFlag,
                                                       _equipment.Authentication,
-                                                      out err);
+                                                      ref err);
                     if (err != 0 && _error == 0)
                     {
                         _equipment.Certificate_Error(err, _chNo);
@@ -769,7 +769,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                                                       _args,
                                                       _equipment.SslFlag,
                                                       _equipment.Authentication,
-                                                      out err);
+                                                      ref err);
                     if (err != 0 && _error == 0)
                     {
                         _equipment.Certificate_Error(err, chNo);
@@ -828,7 +828,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                                                   _args,
                                                   _equipment.SslFlag,
                                                   _equipment.Authentication,
-                                                  out err);
+                                                  ref err);
                 if (err != 0 && _error == 0)
                 {
                     _equipment.Certificate_Error(err, chNo);

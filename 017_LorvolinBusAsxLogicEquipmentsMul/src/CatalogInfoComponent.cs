@@ -4,7 +4,6 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using System.Net;
-using Lorvolin.Bus.Asx.DataModel.AsxCommonStructure;
 
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera

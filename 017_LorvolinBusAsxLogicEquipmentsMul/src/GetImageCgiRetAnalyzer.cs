@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Drawing;
 
-using Lorvolin.Bus.Asx.FW.Exceptions;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 

@@ -4,9 +4,8 @@ using System.Linq;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
+using static Lorvolin.Bus.Asx.FW.Common.LicenceKeyManage;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
-using Account;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 {

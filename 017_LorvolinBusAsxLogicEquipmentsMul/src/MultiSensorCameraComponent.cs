@@ -150,6 +150,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
             get { return _jpegFrameRate; }
         }
 
+        /// <summary>端末全体で受信するフレームレート（定数 AllFrameRate）</summary>
+        public int AllFrameRate
+        {
+            get { return ConstantManager.Instance.GetAsInt("AllFrameRate"); }
+        }
+
         public ResolutionType JpegResolution
         {
             get { return _jpegResolution; }

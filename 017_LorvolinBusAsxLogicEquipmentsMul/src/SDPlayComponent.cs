@@ -7,7 +7,6 @@ using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.HealthCheckLib;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using ConstantManager = Lorvolin.Bus.Asx.FW.Common.ConstantManager;
 
@@ -1418,7 +1417,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 					                                                   _equipment.ProxyPort,
 					                                                   _equipment.HealthCheckResult, MultiSensorCameraConst.SET_DATA_CGI,
 					                                                   _equipment.SslFlag, _equipment.Authentication,
-					                                                   out tryCount);
+					                                                   ref tryCount);
 
 					        // If the CGI reply is missing any of the keys below, the local time is
 					        // sent unchanged, without a time zone or summer time offset.

@@ -1,15 +1,10 @@
 using System;
-using DataModel.Dispatcher.Equipments;
-using DataModel.Dispatcher.Equipments.MultiSensorCamera;
-using Lorvolin.Bus.Asx.DataModel.Common;
 using Lorvolin.Bus.Asx.FW;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera;
-using Lorvolin.Bus.Asx.RegistryAccess;
-using Lorvolin.Bus.Asx.TimeGenerator;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 {

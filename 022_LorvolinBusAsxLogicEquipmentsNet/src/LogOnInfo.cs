@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic
@@ -89,5 +92,75 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic
         /// </summary>
         /// <remarks></remarks>
         ManualUnicast = 3
+    }
+    /// <summary>
+    /// マイク接続時の情報（ログオンCGIの応答）
+    /// </summary>
+    public class LogOnInfo
+    {
+        /// <summary>ユーザID</summary>
+        public string Uid { get; set; } = string.Empty;
+
+        /// <summary>ログオン結果</summary>
+        public LogOnResult Result { get; set; } = LogOnResult.NG;
+
+        /// <summary>配信モード</summary>
+        public Delivery Delivery { get; set; }
+
+        /// <summary>マルチキャストアドレス</summary>
+        public string MulticastAddress { get; set; } = string.Empty;
+
+        /// <summary>マルチキャストポート番号</summary>
+        public int MulticastPort { get; set; }
+
+        /// <summary>ユニキャスト受信ポート番号</summary>
+        public int InPort { get; set; }
+
+        /// <summary>音声ビットレート（kbps）</summary>
+        public int Bitrate { get; set; }
+    }
+
+    /// <summary>
+    /// ログオンCGI（NetworkMic_Getuid_Cgi）の応答解析：key=value 行から LogOnInfo を作る
+    /// </summary>
+    public class LogOnCgiRetAnalyzer : ICgiRetAnalyzer
+    {
+        /// <summary>応答文を解析する</summary>
+        public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
+        {
+            LogOnInfo info = new LogOnInfo();
+            if (authenticationErr)
+            {
+                info.Result = LogOnResult.AuthenticationErr;
+                return info;
+            }
+            if (statusCode != HttpStatusCode.OK || string.IsNullOrEmpty(cgi))
+            {
+                return info;
+            }
+            Dictionary<string, string> values = new Dictionary<string, string>();
+            foreach (string line in cgi.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int eq = line.IndexOf('=');
+                if (eq > 0) values[line.Substring(0, eq).Trim()] = line.Substring(eq + 1).Trim();
+            }
+            string value;
+            if (values.TryGetValue("UID", out value) && value.Length > 0)
+            {
+                info.Uid = value;
+                info.Result = LogOnResult.Ok;
+            }
+            else if (values.TryGetValue("Result", out value) && value == "UserExcess")
+            {
+                info.Result = LogOnResult.UserExcess;
+            }
+            int number;
+            if (values.TryGetValue("Delivery", out value) && int.TryParse(value, out number)) info.Delivery = (Delivery)number;
+            if (values.TryGetValue("MulticastAddress", out value)) info.MulticastAddress = value;
+            if (values.TryGetValue("MulticastPort", out value) && int.TryParse(value, out number)) info.MulticastPort = number;
+            if (values.TryGetValue("InPort", out value) && int.TryParse(value, out number)) info.InPort = number;
+            if (values.TryGetValue("Bitrate", out value) && int.TryParse(value, out number)) info.Bitrate = number;
+            return info;
+        }
     }
 }

@@ -8,11 +8,8 @@ using AxWEBMEDIALib;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.Equipments.CameraEquipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject.OperationManager;
 using  Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.Logic.Authentication;
 using System.Security;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic

@@ -5,7 +5,6 @@ using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.Account;
-using Lorvolin.Bus.Asx.Logic.Authentication;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic
 {
