@@ -12,7 +12,7 @@ using System.Text;
 
 namespace DeviceStandIn
 {
-    public class Device
+    public partial class Device
     {
         private readonly HttpListener _listener = new HttpListener();
         private readonly Dictionary<string, DateTime> _sessions = new Dictionary<string, DateTime>();
@@ -146,7 +146,7 @@ namespace DeviceStandIn
             {
                 string newUid = (_nextUid++).ToString("D10");
                 _sessions[newUid] = DateTime.Now;
-                return Ok("UID=" + newUid + "\r\nResult=OK\r\n");
+                return Ok("UID=" + newUid + "\r\nResult=OK\r\n" + LogOnDetails(name, query));
             }
             if (name.EndsWith("_Logout_Cgi", StringComparison.Ordinal))
             {

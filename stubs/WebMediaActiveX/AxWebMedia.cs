@@ -248,7 +248,10 @@ namespace AxWEBMEDIALib
                 {
                     client.Credentials = new NetworkCredential(_user, _password);
                 }
-                return client.DownloadData(url);
+                // The drivers give the host in the URL and its HTTP port apart (HttpPort).
+                var target = new UriBuilder(url);
+                if (target.Uri.IsDefaultPort && HttpPort > 0) target.Port = HttpPort;
+                return client.DownloadData(target.Uri);
             }
         }
 

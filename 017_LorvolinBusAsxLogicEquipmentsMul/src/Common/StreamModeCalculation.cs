@@ -1,30 +1,24 @@
 namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
 {
     /// <summary>
-    /// 画面分割数に合ったストリームモード（ビットレート、解像度、画質）の計算
+    /// ストリームモードの計算
     /// </summary>
-    public static class StreamModeCalculation
+    public static partial class StreamModeCalculation
     {
         /// <summary>
-        /// 分割数で値を決める。1画面は呼び出し元の値のまま、4画面までは 2048kbps/640、それを超えると 1024kbps/320
+        /// AIプライバシーガード（マスキング）用のストリームへ変換する。H.264/H.265 のストリーム種別 2～5 は
+        /// 2つずつ組になり（2と3、4と5、メニューの「ストリーム1/2」「ストリーム3/4」）、Aチャンネルは組の前、
+        /// Bチャンネル（channelB）は組の後のストリームを使う。それ以外の種別はそのまま返す。
         /// </summary>
-        public static void GetSreamMode(int screenNumber, ref int bitrate, ref int resolution, ref string quality, ref int frameRate)
+        public static StreamType ConvertToStreamTypeUsedInMosaic(StreamType streamType, bool channelB)
         {
-            if (screenNumber <= 1)
+            int type = (int)streamType;
+            if (type < 2 || type > 5)
             {
-                return;
+                return streamType;
             }
-            if (screenNumber <= 4)
-            {
-                bitrate = 2048;
-                resolution = 640;
-            }
-            else
-            {
-                bitrate = 1024;
-                resolution = 320;
-                quality = "normal";
-            }
+            int first = type - (type % 2);
+            return (StreamType)(channelB ? first + 1 : first);
         }
     }
 }

@@ -1,0 +1,50 @@
+// Device stand-in, multi-sensor camera and network microphone part: what their log-on replies add after the UID,
+// computed from the request (codec, channel) and the device's channels, and the CGI the device received.
+// Multi-sensor log-on (MultiSensorCamera…_Getuid_Cgi?vcodec=CODEC&ch=N): JPEG is delivered as dual JPEG, the other
+// codecs by auto unicast on even UDP ports per channel; audio in/out. Network microphone log-on: unicast audio.
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Linq;
+
+namespace DeviceStandIn
+{
+    public partial class Device
+    {
+        private readonly List<string> _logOnRequests = new List<string>();
+
+        /// <summary>The log-on CGI received, "Name?key=value&amp;…" in order.</summary>
+        public List<string> LogOnRequests
+        {
+            get { lock (_state) return new List<string>(_logOnRequests); }
+        }
+
+        /// <summary>The query of the last control CGI of that name the device received (null if none).</summary>
+        public string LastCommand(string name)
+        {
+            lock (_state)
+            {
+                string query;
+                return _lastCommands.TryGetValue(name, out query) ? query : null;
+            }
+        }
+
+        private string LogOnDetails(string name, NameValueCollection query)
+        {
+            _logOnRequests.Add(name + "?" + string.Join("&", query.AllKeys.Select(k => k + "=" + query[k])));
+            int ch;
+            int.TryParse(query["ch"], out ch);
+            if (name.StartsWith("MultiSensorCamera"))
+            {
+                bool jpeg = query["vcodec"] == "jpeg";
+                return "Delivery=" + (jpeg ? "DualJpeg" : "AutoUnicast") + "\r\nUdpPort=" + (30000 + 2 * ch) + "\r\nAudioUdpPort=" + (31000 + 2 * ch)
+                    + "\r\nOutPort=" + (32000 + 2 * ch) + "\r\nAudioMode=In_Out\r\nAudioBitrate=64\r\nAudioCodec=AAC\r\nResolution=" + (jpeg ? 640 : 1920)
+                    + "\r\nRatio=" + (jpeg ? "four_three" : "sixteen_nine") + "\r\n";
+            }
+            if (name.StartsWith("NetworkMic"))
+            {
+                return "Delivery=2\r\nInPort=" + (33000 + 2 * _sessions.Count) + "\r\nBitrate=64\r\n";
+            }
+            return "";
+        }
+    }
+}
