@@ -101,11 +101,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         Stream4 = Fourth, CH4 = Fourth,
         ORG,
         EXTRA_1,
-        Multi2,
-        Multi3,
-        Multi4,
-        Multi5,
-        PrivacyGuardOff,
+        // Multi-sensor log-on (LogOnCgiSender) and live stream types: 2..5 pick the codec's streams 1..4
+        Multi2 = 2,
+        Multi3 = 3,
+        Multi4 = 4,
+        Multi5 = 5,
+        PrivacyGuardOff = 11,
     }
 
     /// <summary>

@@ -67,7 +67,9 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
                 return null;
             }
             Type type = FindType(className);
-            return type == null ? null : Activator.CreateInstance(type, equipment);
+            if (type == null) return null;
+            // A command class without an (IEquipment) constructor (e.g. a catalog reader) is created with its default one.
+            return type.GetConstructor(new[] { typeof(IEquipment) }) != null ? Activator.CreateInstance(type, equipment) : Activator.CreateInstance(type);
         }
 
         /// <summary>

@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.Remoting;
+using System.Threading;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.Equipments;
+using Lorvolin.Bus.Asx.Logic.Equipments.Common;
+using Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera;
+using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
+using Lorvolin.Tests.AsDB;
+using Xunit;
+
+namespace Lorvolin.Tests.MultiSensorCamera
+{
+    /// <summary>
+    /// The multi-sensor camera driver (017) against the device stand-in, its records served by ASDB over IPC
+    /// as the service serves them, loaded through the equipment-type table.
+    /// </summary>
+    public class MultiSensorCameraTests : IDisposable
+    {
+        private const int EquipmentId = 7001;
+        private static readonly object _serial = new object();
+
+        private DeviceStandIn.Device _device;
+        private readonly int _port = FreePort();
+        private readonly AsdbRemoteHost _asdb;
+        private readonly RegistryRemoteObject _registry = new RegistryRemoteObject();
+        private Thread _thread;
+
+        public MultiSensorCameraTests()
+        {
+            Monitor.Enter(_serial);
+            _asdb = new AsdbRemoteHost();
+            _registry.GetIntRegistryRemote += (key, value) => 0;
+            RemotingServices.Marshal(_registry, "messageRegistry");
+            _asdb.Served.GetEquipmentInfoRemote += (int id, ref EquipmentModel model) =>
+            {
+                model = new EquipmentModel { EquipmentId = id, EquipmentLoginId = "admin", EquipmentLoginPass = "pw" };
+                return 0;
+            };
+            _asdb.Served.GetSystemSettingRemote += (ref SystemSettingModel model) => { model = new SystemSettingModel(); return 0; };
+            // Channel 1 JPEG, 2 H.264 and 3 H.265 on the automatic stream (1), 4 H.264 on its second stream.
+            _asdb.Served.GetCameraListRemote += (int id, ref Collection<CameraModel> cameras) =>
+            {
+                int[] formats = { (int)CompressType.Jpeg, (int)CompressType.H264, (int)CompressType.H265, (int)CompressType.H264 };
+                int[] streams = { 0, 1, 1, (int)StreamType.Multi3 };
+                cameras = new Collection<CameraModel>();
+                for (int ch = 1; ch <= 4; ch++)
+                {
+                    cameras.Add(new CameraModel
+                    {
+                        CameraId = id * 10 + ch, ChannelId = ch, IPAddress = "127.0.0.1", HttpPortNo = _port, DispCatalogName = "MS-4",
+                        CompressType = formats[ch - 1], StreamType = streams[ch - 1], FrameRate = 5, ResolutionType = 0,
+                    });
+                }
+                return 0;
+            };
+            StartDevice();
+        }
+
+        public void Dispose()
+        {
+            _device.Stop();
+            RemotingServices.Disconnect(_registry);
+            _asdb.Dispose();
+            Monitor.Exit(_serial);
+        }
+
+        private void StartDevice()
+        {
+            _device = new DeviceStandIn.Device { User = "admin", Password = "pw", Model = "MS-4", Channels = 4 };
+            _device.Start(_port);
+            _thread = new Thread(_device.Run) { IsBackground = true };
+            _thread.Start();
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        private static MultiSensorCameraComponent LoadCamera()
+        {
+            EquipmentManager.AddEquipmentKey(new EquipmentKey(EquipmentId, "MultiSensorCamera", "1.0",
+                new TimeInfo(540, 0, new DateTime?[10], new DateTime?[10], "Tokyo"), new Collection<CameraKey>()));
+            EquipmentManager.Instance.Load();
+            return (MultiSensorCameraComponent)EquipmentManager.Instance.Equipments[EquipmentId];
+        }
+
+        [Fact]
+        public void Job1_LogOnOfEachChannel_SendsItsCodecAndChannel_AndTheRetryLogsOnWhenTheDeviceIsBack()
+        {
+            MultiSensorCameraComponent camera = LoadCamera();
+            Assert.Equal(4, camera.EncoderChDictionary.Count);
+
+            foreach (MultiSensorCameraChInfo ch in camera.EncoderChDictionary.Values)
+            {
+                camera.LogOn(ch);
+                Assert.Equal(LogOnResult.Ok, ch.LogOnInfo.Result);
+            }
+            Assert.Equal(new[]
+            {
+                "MultiSensorCameraMpegJpeg_Getuid_Cgi?vcodec=jpeg&ch=1", "MultiSensorCameraMpegH264_Getuid_Cgi?vcodec=h264&ch=2",
+                "MultiSensorCameraMpegH265_Getuid_Cgi?vcodec=h265&ch=3", "MultiSensorCameraMpegH264_Getuid_Cgi?vcodec=h264_2&ch=4",
+            }, _device.LogOnRequests.Select(r => System.Text.RegularExpressions.Regex.Replace(r, "&r=[^&]*", "")));
+            Assert.Equal(Delivery.DualJpeg, camera.EncoderChDictionary[1].LogOnInfo.Delivery);
+            Assert.Equal(Delivery.AutoUnicast, camera.EncoderChDictionary[2].LogOnInfo.Delivery);
+            Assert.Equal(30004, camera.EncoderChDictionary[2].LogOnInfo.UdpPort);
+            Assert.Equal(AudioMode.In_Out, camera.EncoderChDictionary[3].LogOnInfo.AudioMode);
+
+            // The device goes down: the log-on times out; back up, the retry thread logs on.
+            MultiSensorCameraChInfo first = camera.EncoderChDictionary[1];
+            camera.LogOff(first);
+            _device.Stop();
+            camera.LogOn(first);
+            Assert.Equal(LogOnResult.Timeout, first.LogOnInfo.Result);
+
+            StartDevice();
+            camera.StartLogOnRetry(first.LogOnInfo.Result, first);
+            for (int i = 0; i < 100 && first.LogOnInfo.Result != LogOnResult.Ok; i++) Thread.Sleep(50);
+            Assert.Equal(LogOnResult.Ok, first.LogOnInfo.Result);
+            Assert.Equal("MultiSensorCameraMpegJpeg_Getuid_Cgi_Retry", _device.LogOnRequests.Last().Split('?')[0]);
+            camera.StopLogOnRetry(first);
+        }
+
+        [Fact]
+        public void Job2_StartLive_GivesEachControlItsChannelsStreamUrl_AndTheControlShowsTheDevicesFrames()
+        {
+            LoadCamera();
+            var live = (LiveComponent)EquipmentManager.Instance.QueryCommand(EquipmentId, "Live").Command;
+            var controls = new IVideoActiveX[4];
+            for (int ch = 1; ch <= 4; ch++)
+            {
+                controls[ch - 1] = EquipmentManager.Instance.NewVideoActiveX(EquipmentId, EquipmentId * 10 + ch, "", false);
+                controls[ch - 1].ChannelNo = ch;
+            }
+
+            Assert.True(live.StartLive(controls, 4));
+
+            var jpeg = (WebMediaActiveX)controls[0];
+            var h264 = (WebMediaActiveX)controls[1];
+            var h265 = (WebMediaActiveX)controls[2];
+            var secondStream = (WebMediaActiveX)controls[3];
+            Assert.StartsWith("http://127.0.0.1/cgi-bin/jpeg?connect=start&UID=0000000001&", jpeg.JPEGPushUrl);
+            Assert.StartsWith("http://127.0.0.1/cgi-bin/h264?connect=start&protocol=rtp&UID=0000000002&", h264.H264StartUrl);
+            Assert.EndsWith("&ch=2", h264.H264StartUrl);
+            Assert.StartsWith("http://127.0.0.1/cgi-bin/h265?connect=start&protocol=rtp&UID=0000000003&", h265.H264StartUrl);
+            Assert.EndsWith("&ch=4", secondStream.H264StartUrl);
+            Assert.All(controls, c => Assert.Equal(_port, ((WebMediaActiveX)c).HttpPort));
+            Assert.Equal(VideoActiveXStatus.Live, h264.Status);
+
+            for (int i = 0; i < 100 && controls.Any(c => ((WebMediaActiveX)c).CurrentImage == null); i++) Thread.Sleep(50);
+            Assert.All(controls, c => Assert.Equal(320, ((WebMediaActiveX)c).CurrentImage.Width));
+            live.StopLive(controls, NetworkErrorStatus.LogOnNormal);
+        }
+    }
+}
