@@ -185,7 +185,7 @@ namespace DeviceStandIn
                 }
                 _screen = screen;
             }
-            _lastCommands[name] = query.ToString();
+            _lastCommands[name] = Format(query);
             return Ok("Result=OK\r\n");
         }
 

@@ -28,9 +28,15 @@ namespace DeviceStandIn
             }
         }
 
+        /// <summary>A query as "key=value&amp;…" (Mono's query collection does not print itself so).</summary>
+        private static string Format(NameValueCollection query)
+        {
+            return string.Join("&", query.AllKeys.Select(k => k + "=" + query[k]));
+        }
+
         private string LogOnDetails(string name, NameValueCollection query)
         {
-            _logOnRequests.Add(name + "?" + string.Join("&", query.AllKeys.Select(k => k + "=" + query[k])));
+            _logOnRequests.Add(name + "?" + Format(query));
             int ch;
             int.TryParse(query["ch"], out ch);
             if (name.StartsWith("MultiSensorCamera"))

@@ -54,7 +54,7 @@ namespace Lorvolin.Tests.MultiSensorCamera
                 {
                     cameras.Add(new CameraModel
                     {
-                        CameraId = id * 10 + ch, ChannelId = ch, IPAddress = "127.0.0.1", HttpPortNo = _port, DispCatalogName = "MS-4",
+                        CameraId = id * 10 + ch, ChannelId = ch, IPAddress = "127.0.0.1", HttpPortNo = _port, DispCatalogName = "MultiSensorCamera",
                         CompressType = formats[ch - 1], StreamType = streams[ch - 1], FrameRate = 5, ResolutionType = 0,
                     });
                 }
@@ -162,5 +162,42 @@ namespace Lorvolin.Tests.MultiSensorCamera
             Assert.All(controls, c => Assert.Equal(320, ((WebMediaActiveX)c).CurrentImage.Width));
             live.StopLive(controls, NetworkErrorStatus.LogOnNormal);
         }
-    }
+
+        [Fact]
+        public void Job4_CameraControls_SendTheirCgiWithTheChannel()
+        {
+            LoadCamera();
+            Func<string, object> command = name => EquipmentManager.Instance.QueryCommand(EquipmentId, name).Command;
+            var panTilt = (CameraPanTiltComponent)command("CameraPanTilt");
+            panTilt.Up(3, 0);
+            panTilt.End(3);
+            var direct = (CameraDirectCtrlComponent)command("CameraDirectCtrl");
+            direct.Start(3, 2, -3, 1, "", 0);
+            string directStart = _device.LastCommand("Direct_Ctrl_256_Cgi_CapabilityCamera");
+            direct.End(3);
+            ((CameraZoomComponent)command("CameraZoom")).Tele(3, 0);
+            ((CameraFocusComponent)command("CameraFocus")).Far(3);
+            ((CameraIrisComponent)command("CameraIris")).Open(3);
+            ((CameraWiperComponent)command("CameraWiper")).OneShot(3);
+            ((CameraPresetEntryComponent)command("CameraEntry")).PresetEntry(3, 12, 0, "gate");
+            ((CameraPresetSetComponent)command("CameraSet")).PresetSet(3, 12, 0);
+            ((CameraSuperDynamicComponent)command("CameraSuperDynamic")).CameraSuperDynamic(3, 1);
+            ((CameraCompensationComponent)command("CameraCompensation")).CameraCompensation(3, 1, "40");
+            ((CameraAuxComponent)command("CameraAux")).On(3, 1);
+            ((CameraAutoPanComponent)command("CameraAutoPan")).AutoPan(3, 0);
+            ((CameraAutoBackFocusComponent)command("CameraAutoBackFocus")).CameraAutoBackFocus(3);
+            Assert.Equal("p1=3&p2=87&p3=-89&p4=1", directStart);
+            var expected = new Dictionary<string, string>
+            {
+                { "Pt_Up_Cgi_Multisensor", "p1=0&p2=-4&p3=3" }, { "Direct_Ctrl_256_Cgi_CapabilityCamera", "p1=3&p2=0&p3=0&p4=0" },
+                { "Zoom_Tele_Cgi_CapabilityCamera", "p1=up&p2=3" }, { "Focus_Far_Cgi_Multisensor", "p1=3&p2=3" },
+                { "Iris_Open_Cgi_Multisensor", "p1=up&p2=3" }, { "Wiper_On_Cgi_CapabilityCamera", "p1=1shot" },
+                { "Preset_Entry_Cgi_Multisensor", "p1=12&p2=3" }, { "Preset_Set_Cgi_Multisensor", "p1=12&p2=3" },
+                { "Super_Dynamic_Cgi_Multisensor", "p1=1" }, { "Compensation_Cgi_Multisensor", "p1=1" },
+                { "Aux_On_Cgi_Multisensor", "p1=no" }, { "AutoPan_Cgi_CapabilityCamera", "p1=atpan&p2=3" },
+                { "Auto_Back_Focus_Cgi_Multisensor", "p1=on" },
+            };
+            Assert.Equal(expected, expected.ToDictionary(e => e.Key, e => _device.LastCommand(e.Key)));
+        }
+}
 }
