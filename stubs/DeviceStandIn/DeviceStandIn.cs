@@ -112,16 +112,18 @@ namespace DeviceStandIn
                 if (path.StartsWith("/cgi-bin/", StringComparison.Ordinal) && !path.EndsWith(".cgi", StringComparison.Ordinal))
                 {
                     string stream = path.Substring("/cgi-bin/".Length);
-                    if (uid == null || !_sessions.ContainsKey(uid))
+                    // A snapshot (/cgi-bin/camera?resolution=…&ch=…) needs no session.
+                    if (stream != "camera" && (uid == null || !_sessions.ContainsKey(uid)))
                     {
                         Reply(context, 403, "NG");
                     }
-                    else if ((stream == "jpeg" || stream == "h264" || stream == "h265" || stream == "mpeg4") && query["connect"] == "start")
+                    else if ((stream == "jpeg" || stream == "h264" || stream == "h265" || stream == "mpeg4") && query["connect"] == "start" || stream == "camera")
                     {
                         ReplyJpeg(context, uid);
                     }
                     else
                     {
+                        NoteAudioOut(stream, query, uid);
                         Reply(context, 200, "OK");
                     }
                     return;
@@ -174,7 +176,7 @@ namespace DeviceStandIn
             if (name.EndsWith("_Status_Cgi", StringComparison.Ordinal))
             {
                 return Ok("Model=" + Model + "\r\nChannels=" + Channels + "\r\naEnable=inout\r\nSessions=" + _sessions.Count
-                    + "\r\nCommands=" + _lastCommands.Count + "\r\n");
+                    + "\r\nCommands=" + _lastCommands.Count + "\r\n" + AudioOutStatus());
             }
             if (name.StartsWith("Decoder_ChangeScreen", StringComparison.Ordinal))
             {

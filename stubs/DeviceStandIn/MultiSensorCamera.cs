@@ -11,6 +11,7 @@ namespace DeviceStandIn
     public partial class Device
     {
         private readonly List<string> _logOnRequests = new List<string>();
+        private string _audioOutUid;
 
         /// <summary>The log-on CGI received, "Name?key=value&amp;…" in order.</summary>
         public List<string> LogOnRequests
@@ -32,6 +33,20 @@ namespace DeviceStandIn
         private static string Format(NameValueCollection query)
         {
             return string.Join("&", query.AllKeys.Select(k => k + "=" + query[k]));
+        }
+
+        /// <summary>Audio output (…/cgi-bin/audio?connect=start|stop&amp;mode=out&amp;UID=…): one client at a time.</summary>
+        private void NoteAudioOut(string stream, NameValueCollection query, string uid)
+        {
+            if (stream != "audio" || query["mode"] != "out") return;
+            if (query["connect"] == "start") _audioOutUid = uid;
+            else if (query["connect"] == "stop" && uid == _audioOutUid) _audioOutUid = null;
+        }
+
+        /// <summary>The status lines of the audio output: who holds it, and whether it is on.</summary>
+        private string AudioOutStatus()
+        {
+            return "aOutUID=" + (_audioOutUid ?? "") + "\r\naOutStatus=" + (_audioOutUid == null ? "off" : "on") + "\r\n";
         }
 
         private string LogOnDetails(string name, NameValueCollection query)

@@ -6,6 +6,8 @@ using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Remoting;
 using System.Threading;
+using Lorvolin.Bus.Asx.FW.CgiLib;
+using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
@@ -198,6 +200,38 @@ namespace Lorvolin.Tests.MultiSensorCamera
                 { "Auto_Back_Focus_Cgi_Multisensor", "p1=on" },
             };
             Assert.Equal(expected, expected.ToDictionary(e => e.Key, e => _device.LastCommand(e.Key)));
+        }
+
+        [Fact]
+        public void Job5_AudioStatusPoll_ReadsTheDevicesAudioModeAndOutput_AndTheSnapshotIsTheDevicesJpeg()
+        {
+            MultiSensorCameraComponent camera = LoadCamera();
+            MultiSensorCameraChInfo second = camera.EncoderChDictionary[2], third = camera.EncoderChDictionary[3];
+            camera.LogOn(second);
+            camera.LogOn(third);
+            // Another client (channel 3's session) holds the camera's audio output.
+            using (var client = new WebClient { Credentials = new NetworkCredential("admin", "pw") })
+            {
+                client.DownloadString("http://127.0.0.1:" + _port + "/cgi-bin/audio?connect=start&protocol=http&mode=out&UID=" + third.LogOnInfo.Uid);
+            }
+
+            camera.StartAudioStatus(second);
+            var status = (AudioStatusInfo)EquipmentManager.Instance.QueryCommand(EquipmentId, "CameraStatus").Command;
+            for (int i = 0; i < 100 && status.GetAudioInfo(2).OutUid != third.LogOnInfo.Uid; i++) Thread.Sleep(50);
+            CameraAudioInfo audio = status.GetAudioInfo(2);
+            camera.StopAudioStatus(second);
+            Assert.Equal(CameraAudioResult.OK, audio.Result);
+            Assert.Equal(AudioMode.In_Out, audio.AudioMode);
+            Assert.Equal(OutStatus.On, audio.OutStatus);
+            Assert.Equal(third.LogOnInfo.Uid, audio.OutUid);
+
+            var image = (CameraImageComponent)EquipmentManager.Instance.QueryCommand(EquipmentId, "CameraImage").Command;
+            var connection = new HttpConnection("127.0.0.1", _port, null, 0, false, "admin", SecureStringConverter.Encode("pw"), false, HttpConnection.AuthenticationType.Basic);
+            using (System.Drawing.Bitmap snapshot = image.GetCameraImage(connection, 2, false))
+            {
+                Assert.Equal(320, snapshot.Width);
+            }
+            Assert.Null(image.GetCameraImage(new HttpConnection("127.0.0.1", _port, null, 0, false, "admin", SecureStringConverter.Encode("no"), false, HttpConnection.AuthenticationType.Basic), 2, false));
         }
 }
 }
