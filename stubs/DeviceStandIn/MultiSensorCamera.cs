@@ -63,7 +63,7 @@ namespace DeviceStandIn
             }
             if (name.StartsWith("NetworkMic"))
             {
-                return "Delivery=2\r\nInPort=" + (33000 + 2 * _sessions.Count) + "\r\nBitrate=64\r\n";
+                return "Delivery=3\r\nInPort=" + (33000 + 2 * _sessions.Count) + "\r\nBitrate=64\r\n";
             }
             return "";
         }

@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Remoting;
 using System.Threading;
+using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.FW.Equipments;
@@ -232,6 +233,58 @@ namespace Lorvolin.Tests.MultiSensorCamera
             using (System.Drawing.Bitmap snapshot = image.GetCameraImage(connection, 2, false))
             {
                 Assert.Equal(320, snapshot.Width);
+            }
+        }
+
+        [Fact]
+        public void Job6_NetworkMic_LogsOnSetsUpItsCamerasAudio_AndReportsTheDeviceStoppingAnswering()
+        {
+            const int micId = 7100, cameraId = 7012;
+            var user = new LogOnUserInfo(1);
+            user.EnableCategories.Add("default");
+            PermissionController.Instance.LogOnUserInfo = user;
+            _asdb.Served.GetMicLinkageInfoRemote += (int camId, ref NetworkMicModel link, bool isMic) =>
+            {
+                link = new NetworkMicModel { NetworkMicId = micId, LinkageCameraId = camId };
+                return 0;
+            };
+            _asdb.Served.GetNetworkMicInfoRemote += (int id, ref EquipmentModel mic) =>
+            {
+                mic = new EquipmentModel { EquipmentId = id, EquipmentType = 5, IPAddress = "127.0.0.1", HttpPortNo = _port };
+                mic.CameraList[1] = new CameraModel { CameraId = id + 1 };
+                return 0;
+            };
+            var logged = new List<string>();
+            _asdb.Served.AddNetworkErrorLog2Remote += (time, contents, equipmentId, camId, summer, zone) => logged.Add(contents + " " + equipmentId);
+            var events = new List<NetworkErrorEventArgs>();
+            EventHandler<NetworkErrorEventArgs> onError = (sender, e) => events.Add(e);
+            ErrorEventManager.Instance.NetworkError += onError;
+            try
+            {
+                var mic = new Lorvolin.Bus.Asx.Logic.Equipments.NetworkMic.MicComponent(cameraId, true);
+                Assert.True(mic.CheckNetworkMicLinkageCamera());
+                Assert.True(mic.SendLogOnCgi());
+                Assert.Equal("NetworkMic_Getuid_Cgi", _device.LogOnRequests.Single().Split('?')[0]);
+
+                var control = new WebMediaActiveX();
+                mic.SetNetworkMicCommon(control, mic.LogOnInfo.Uid);
+                Assert.Equal(1, control.AudioMode);
+                Assert.Equal(64, control.VoiceBitRate);
+                Assert.Equal(_port, control.AudioHttpPort);
+                Assert.Equal(mic.LogOnInfo.InPort, control.AudioUDPPort);
+                Assert.Equal("http://127.0.0.1/cgi-bin/mcda?connect=start&protocol=rtp&UID=" + mic.LogOnInfo.Uid, control.RTPUrl);
+                Assert.Empty(events);
+
+                _device.Stop();
+                Assert.False(mic.SendLogOnCgi());
+                Assert.Equal(NetworkErrorStatus.OutOfAudioReception, events.Single().NetworkErrorInfo);
+                Assert.Equal(micId, events.Single().EquipmentId);
+                Assert.Equal(new[] { "NW_LOG_COMMON_TIMEOUT_NG " + micId }, logged);
+            }
+            finally
+            {
+                ErrorEventManager.Instance.NetworkError -= onError;
+                PermissionController.Instance.LogOnUserInfo = null;
             }
         }
 }
