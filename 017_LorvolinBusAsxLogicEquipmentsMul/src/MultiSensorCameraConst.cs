@@ -8,19 +8,20 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
     {
         public const string LOGLABEL = "MultiSensorCamera";
 
+        /// <summary>SD 録画の RTSP パスの部品（/Storage/h264/stream_1/SD1/ch_1）</summary>
         public const string STRING_SLASH = "/";
         public const string STRING_COLON = ":";
         public const string STRING_UID = "UID=";
-        public const string STRING_CH = "ch";
+        public const string STRING_CH = "ch_";
         public const string STRING_PORT = "";
         public const string STRING_FRAMERATE = "framerate";
         public const string STRING_RESOLUTION = "resolution";
-        public const string STRING_STORAGE = "storage";
-        public const string STRING_SD1 = "sd1";
+        public const string STRING_STORAGE = "Storage";
+        public const string STRING_SD1 = "SD1";
         public const string STRING_H264 = "h264";
         public const string STRING_H265 = "h265";
-        public const string STRING_STREAM_1 = "&stream=1";
-        public const string STRING_STREAM_2 = "&stream=2";
+        public const string STRING_STREAM_1 = "stream_1";
+        public const string STRING_STREAM_2 = "stream_2";
 
         /// <summary>CGI のパス</summary>
         public const string MSCSDCG = "/cgi-bin/";
@@ -46,8 +47,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
         public const int RTSP_PORT = 554;
         public const int ZERO = 0;
         public const int SINGLE = 1;
-        /// <summary>SD 再生のストリーム（録画ストリーム）</summary>
-        public const int SD_PLAY_STREAM = 1;
+        /// <summary>SD 再生のストリーム：SD の2本目（RTSP パス …/stream_2/SD1/ch_N、他は stream_1）</summary>
+        public const int SD_PLAY_STREAM = 2;
         /// <summary>SD 再生の送信先：カメラ</summary>
         public const int DstType_camera = 0;
         public const int MULTICASTAUTOSTART_YES = 1;

@@ -287,5 +287,29 @@ namespace Lorvolin.Tests.MultiSensorCamera
                 PermissionController.Instance.LogOnUserInfo = null;
             }
         }
+
+        [Fact]
+        public void Job3_SdPlay_SeeksTheControlToTheDate_AndForcedStopStopsIt()
+        {
+            MultiSensorCameraComponent camera = LoadCamera();
+            var play = (SDPlayComponent)EquipmentManager.Instance.QueryCommand(EquipmentId, "SDPlay").Command;
+            IVideoActiveX control = EquipmentManager.Instance.NewVideoActiveX(EquipmentId, EquipmentId * 10 + 1, "", false);
+            control.ChannelNo = 1;
+            var controls = new[] { control };
+
+            var date = new Lorvolin.Bus.Asx.FW.DateLib.AsDateTime(new DateTime(2026, 3, 1, 3, 0, 0), 540, false);
+            Assert.True(play.GoToDate(controls, date, SdSearchStatus.Still, 1, 1, 0));
+            var media = (WebMediaActiveX)control;
+            Assert.Equal("2026/03/01 03:00:00:000", media.RTSPPlayStartDate);
+            Assert.Equal("/Storage/h264/stream_1/SD1/ch_1", media.RTSPPathName);
+            Assert.StartsWith("http://127.0.0.1/cgi-bin/h264?connect=start&protocol=http&UID=0000000001", media.H264StartUrl);
+            for (int i = 0; i < 100 && media.CurrentImage == null; i++) Thread.Sleep(50);
+            Assert.NotNull(media.CurrentImage);
+
+            var stop = (ForcedStopComponent)EquipmentManager.Instance.QueryCommand(EquipmentId, "ForcedStop").Command;
+            Assert.True(stop.ForcedStop(controls, NetworkErrorStatus.LogOnNormal));
+            Assert.Null(media.CurrentImage);
+            Assert.Equal("", camera.EncoderChDictionary[1].LogOnInfo.Uid);
+        }
 }
 }
