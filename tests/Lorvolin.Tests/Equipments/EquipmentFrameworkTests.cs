@@ -85,7 +85,7 @@ namespace Lorvolin.Tests.Equipments
             string file = Path.Combine(Path.GetTempPath(), "CgiList.StandIn.xml");
             File.WriteAllText(file, "<CgiList><Cgi Name='StandIn_Status_Cgi' Query='ch={0}&amp;r={1}' Analyzer='" + ns
                 + "StandInReplyAnalyzer, Lorvolin.Tests' /><Cgi Name='StandIn_Pt_Up_Cgi' Query='uid={0}' Analyzer='" + ns
-                + "StandInReplyAnalyzer, Lorvolin.Tests' /></CgiList>");
+                + "StandInReplyAnalyzer, Lorvolin.Tests' /><Cgi Name='StandIn_Getuid_Cgi' /></CgiList>");
             CgiSender.Instance.Load(file);
         }
 
@@ -256,7 +256,7 @@ namespace Lorvolin.Tests.Equipments
 
         public override void AfterLogOn(int mode)
         {
-            string reply = (string)CgiSender.Instance.CallCgi(CreateHttpConnection(), "NetworkMic_Getuid_Cgi", CgiSender.GetRandomValue);
+            string reply = (string)CgiSender.Instance.CallCgi(CreateHttpConnection(), "StandIn_Getuid_Cgi", CgiSender.GetRandomValue);
             foreach (string line in reply.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries))
             {
                 if (line.StartsWith("UID=")) Uid = line.Substring(4);
