@@ -72,7 +72,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
     public class DataFileNv30v13x : DataFileNv30v12x { }
     public class DataFileNv30v14x : DataFileNv30v13x { }
 
-    /// <summary>NV250 の設定ファイル：NV300 の項目にメイン表示スポットの 3 項目を足す</summary>
+    /// <summary>NV250 V1.0x の設定ファイル（RecPropertiesNv25V10x）：NV300 の項目にメイン表示スポットの 3 項目を足す</summary>
     public class DataFileNv25v10x : DataFileCtrlNv
     {
         public override string ModelName { get { return "NV250"; } }
@@ -87,7 +87,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             return items;
         }
     }
-    public class DataFileNv25v11x : DataFileNv25v10x { }
+    /// <summary>NV250 V1.1x 以降の設定ファイル：PropEditorNV はこの版から NV300 のプロパティ（RecPropertiesNv3V11x～）を使うので、項目も NV300 と同じ</summary>
+    public class DataFileNv25v11x : DataFileNv30v11x
+    {
+        public override string ModelName { get { return "NV250"; } }
+    }
     public class DataFileNv25v12x : DataFileNv25v11x { }
     public class DataFileNv25v13x : DataFileNv25v12x { }
     public class DataFileNv25v14x : DataFileNv25v13x { }

@@ -58,9 +58,14 @@ namespace Lorvolin.Tests.PropEditorNV
         /// <summary>Opens the editor on the file and runs the steps while it is shown</summary>
         private static PropEditorNVMainController RunEditor(string path, params Func<bool>[] steps)
         {
+            return RunEditor("Nv3V230", path, steps);
+        }
+
+        private static PropEditorNVMainController RunEditor(string version, string path, params Func<bool>[] steps)
+        {
             // The editor loads its own word files when none are loaded.
             SharedInstance.Wording = null;
-            PropEditorNVMainController controller = PropEditorNVMainController.CreateController("Nv3V230", Define.ActionMode.Edit, 0);
+            PropEditorNVMainController controller = PropEditorNVMainController.CreateController(version, Define.ActionMode.Edit, 0);
             controller.Initialize();
             controller.NewSetFilePath = Template;
             controller.InputBinPath = path;
@@ -249,6 +254,43 @@ namespace Lorvolin.Tests.PropEditorNV
             Assert.Equal(new[] { "admin", "save" }, order);
             Assert.Equal(new object[] { 1, 15, "keeper1", "pass123" },
                 new object[] { saved.GetValueInt(848), saved.GetValueInt(849), saved.GetValueString(665, 0), saved.GetValueString(666, 0) });
+        }
+
+        [Fact]
+        public void AnNv250V110FileOpensAndSavesWithTheNv300PropertiesTheEditorPicks()
+        {
+            RecProperties prop = new RecPropertiesNv3V11x();
+            Assert.True(new DataFileNv30v14x().Load(1, Template, prop));
+            prop.SetValue(848, 1);
+            string path = Path.Combine(m_dir, "nv250.bin");
+            Assert.True(new DataFileNv25v11x().Save(1, path, prop));
+            int mode = -1;
+
+            RunEditor("Nv2V110", path,
+                () => Editor != null && EditorScript.CurrentPage(Editor) is PageMonitorLiveSequenceView,
+                () =>
+                {
+                    Control page = EditorScript.CurrentPage(Editor);
+                    mode = EditorScript.Find<ComboBoxExt>(page, "cmb_ActionMode").GetInternalVal();
+                    EditorScript.Find<ComboBoxExt>(page, "cmb_DisplayInterval").SetInternalVal(15);
+                    Editor.Close();
+                    return true;
+                },
+                () =>
+                {
+                    Form box = EditorScript.Window("MessageBoxForm");
+                    if (box == null)
+                    {
+                        return false;
+                    }
+                    EditorScript.Answer(box, DialogResult.Yes);
+                    return true;
+                },
+                () => SaveAs("nv250_saved.bin", new List<string>()));
+
+            RecProperties saved = new RecPropertiesNv3V11x();
+            Assert.True(new DataFileNv25v11x().Load(1, Path.Combine(m_dir, "nv250_saved.bin"), saved));
+            Assert.Equal(new[] { 1, 15 }, new[] { mode, saved.GetValueInt(849) });
         }
 
         [Fact]
