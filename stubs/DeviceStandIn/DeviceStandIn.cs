@@ -112,16 +112,18 @@ namespace DeviceStandIn
                 if (path.StartsWith("/cgi-bin/", StringComparison.Ordinal) && !path.EndsWith(".cgi", StringComparison.Ordinal))
                 {
                     string stream = path.Substring("/cgi-bin/".Length);
-                    if (uid == null || !_sessions.ContainsKey(uid))
+                    // A snapshot (/cgi-bin/camera?resolution=…&ch=…) needs no session.
+                    if (stream != "camera" && (uid == null || !_sessions.ContainsKey(uid)))
                     {
                         Reply(context, 403, "NG");
                     }
-                    else if ((stream == "jpeg" || stream == "h264" || stream == "h265" || stream == "mpeg4") && query["connect"] == "start")
+                    else if ((stream == "jpeg" || stream == "h264" || stream == "h265" || stream == "mpeg4") && query["connect"] == "start" || stream == "camera")
                     {
                         ReplyJpeg(context, uid);
                     }
                     else
                     {
+                        NoteAudioOut(stream, query, uid);
                         Reply(context, 200, "OK");
                     }
                     return;
@@ -167,7 +169,7 @@ namespace DeviceStandIn
             {
                 string newUid = (_nextUid++).ToString("D10");
                 _sessions[newUid] = DateTime.Now;
-                return Ok("UID=" + newUid + "\r\nResult=OK\r\n");
+                return Ok("UID=" + newUid + "\r\nResult=OK\r\n" + LogOnDetails(name, query));
             }
             if (name.EndsWith("_Logout_Cgi", StringComparison.Ordinal))
             {
@@ -181,9 +183,9 @@ namespace DeviceStandIn
             if (name.EndsWith("_Status_Cgi", StringComparison.Ordinal))
             {
                 return Ok("Model=" + Model + "\r\nChannels=" + Channels + "\r\naEnable=inout\r\nSessions=" + _sessions.Count
-                    + "\r\nCommands=" + _lastCommands.Count + "\r\n");
+                    + "\r\nCommands=" + _lastCommands.Count + "\r\n" + AudioOutStatus());
             }
-            _lastCommands[name] = query.ToString();
+            _lastCommands[name] = Format(query);
             return Ok("Result=OK\r\n");
         }
 
