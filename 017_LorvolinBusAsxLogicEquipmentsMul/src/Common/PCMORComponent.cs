@@ -14,7 +14,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     /// <summary>
     /// PC-MOR（PCでの動き検知）の設定。PcMor オプションのライセンスがある場合に有効。値は定数定義（PcMor…）から読む。
     /// </summary>
-    public sealed class PCMORComponent
+    public sealed partial class PCMORComponent
     {
         private static volatile PCMORComponent _instance;
         private static readonly object _syncRoot = new object();

@@ -11,7 +11,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     /// WebMedia 映像コントロール（AxWebMedia）を IVideoActiveX として扱うラッパー。
     /// 表示状態（レイアウト、ドットバイドット、魚眼、MOR…）は画面側が設定・参照する値として保持する。
     /// </summary>
-    public class WebMediaActiveX : AxWebMedia, IVideoActiveX
+    public partial class WebMediaActiveX : AxWebMedia, IVideoActiveX
     {
         public WebMediaActiveX()
         {
