@@ -77,8 +77,31 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
         public int GetGroupList(ref Collection<CameraGroupModel> cameraGroup)
         {
-            SettingStore.Load("Camera.GroupList", ref cameraGroup);
+            // The groups as the group setting saves them, in the operation side's model.
+            Collection<GroupSettingModel> groups = new Collection<GroupSettingModel>();
+            new GroupSetting().GetGroupSetting(ref groups);
+            List<CameraModel> cameras = Cameras(0);
+            cameraGroup = new Collection<CameraGroupModel>();
+            foreach (GroupSettingModel g in groups) cameraGroup.Add(ToCameraGroup(g, cameras));
             return 0;
+        }
+
+        /// <summary>設定側のグループを運用側のカメラグループに写す（カメラの情報は登録済みのカメラから）</summary>
+        internal static CameraGroupModel ToCameraGroup(GroupSettingModel g, List<CameraModel> cameras)
+        {
+            CameraGroupModel group = new CameraGroupModel { GroupSeq = g.CameraGroupSeq, GroupName = g.GroupName, ScreenCount = g.ScreenCount, GroupDetail = g.GroupDetail, CameraGroupData = new Collection<CameraGroupDataModel>() };
+            foreach (GroupSettingInfoModel info in g.SettingInfoCollection)
+            {
+                CameraModel c = cameras.Find(m => m.CameraId == info.CameraId);
+                CameraGroupDataModel data = new CameraGroupDataModel { GroupSeq = g.CameraGroupSeq, GroupInfoSeq = group.CameraGroupData.Count + 1, CameraId = info.CameraId, CameraName = info.CameraName, AreaNo = info.AreaNo, EquipmentId = info.EquipmentId };
+                if (c != null)
+                {
+                    data.ChannelId = c.ChannelId; data.CatalogName = c.CatalogName; data.VersionNo = c.VersionNo;
+                    data.GetTarget = c.GetTarget; data.PanTiltType = c.PanTiltType; data.CompressType = c.CompressType;
+                }
+                group.CameraGroupData.Add(data);
+            }
+            return group;
         }
     }
 }

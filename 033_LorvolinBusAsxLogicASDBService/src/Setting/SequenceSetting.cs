@@ -46,7 +46,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int GetSequenceSettingGroupList(SettingScreenCount screenCount, ref Collection<SettingDataModel.GroupSettingModel> groupList)
         {
-            SettingStore.Load("SequenceSetting.SequenceSettingGroupList", ref groupList);
+            // The groups of the sequence's screen count, as the group setting saves them.
+            Collection<SettingDataModel.GroupSettingModel> groups = new Collection<SettingDataModel.GroupSettingModel>();
+            new GroupSetting().GetGroupSetting(ref groups);
+            groupList = new Collection<SettingDataModel.GroupSettingModel>(new List<SettingDataModel.GroupSettingModel>(groups).FindAll(g => g.ScreenCount == (int)screenCount));
             return 0;
         }
         public int UpdateSequenceInfo(SettingDataModel.SequenceSettingModel sequenceData)
