@@ -19,9 +19,24 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     {
         public int GetHierarchyInfo(int targetID, ref List<HierarchySettingModel> hierarchySetting, ref List<HierarchyCameraModel> hierarchyCamera)
         {
-            SettingStore.Load("HierarchyInfo.HierarchyInfo" + "#" + targetID + ".hierarchySetting", ref hierarchySetting);
-            SettingStore.Load("HierarchyInfo.HierarchyInfo" + "#" + targetID + ".hierarchyCamera", ref hierarchyCamera);
+            hierarchySetting = new List<HierarchySettingModel>();
+            hierarchyCamera = new List<HierarchyCameraModel>();
+            SettingStore.Load("HierarchySetting.HierarchyInfo" + ".hierarchySetting", ref hierarchySetting);
+            SettingStore.Load("HierarchySetting.HierarchyInfo" + ".hierarchyCamera", ref hierarchyCamera);
+            List<int> ids = Subtree(targetID, hierarchySetting);
+            hierarchySetting = hierarchySetting.FindAll(h => ids.Contains(h.HierarchyID));
+            hierarchyCamera = hierarchyCamera.FindAll(c => ids.Contains(c.HierarchyID));
             return 0;
+        }
+
+        /// <summary>階層 targetID とその下の全階層の ID（0 は最上位の親：全階層）</summary>
+        internal static List<int> Subtree(int targetID, List<HierarchySettingModel> hierarchySetting)
+        {
+            List<int> ids = new List<int> { targetID };
+            for (int i = 0; i < ids.Count; i++)
+                foreach (HierarchySettingModel h in hierarchySetting)
+                    if (h.ParentID == ids[i] && !ids.Contains(h.HierarchyID)) ids.Add(h.HierarchyID);
+            return ids;
         }
     }
 }

@@ -19,13 +19,18 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     {
         public int GetAllGroupHierarchyInfo(ref List<HierarchyGroupModel> hierarchyGroup)
         {
-            SettingStore.Load("GroupHierarchySetting.AllGroupHierarchyInfo", ref hierarchyGroup);
+            SettingStore.Load("GroupHierarchySetting.GroupHierarchyInfo" + ".hierarchyGroup", ref hierarchyGroup);
             return 0;
         }
         public int GetGroupHierarchyInfo(int targetID, ref List<HierarchySettingModel> hierarchySetting, ref List<HierarchyGroupModel> hierarchyGroup)
         {
-            SettingStore.Load("GroupHierarchySetting.GroupHierarchyInfo" + "#" + targetID + ".hierarchySetting", ref hierarchySetting);
-            SettingStore.Load("GroupHierarchySetting.GroupHierarchyInfo" + "#" + targetID + ".hierarchyGroup", ref hierarchyGroup);
+            hierarchySetting = new List<HierarchySettingModel>();
+            hierarchyGroup = new List<HierarchyGroupModel>();
+            SettingStore.Load("GroupHierarchySetting.GroupHierarchyInfo" + ".hierarchySetting", ref hierarchySetting);
+            SettingStore.Load("GroupHierarchySetting.GroupHierarchyInfo" + ".hierarchyGroup", ref hierarchyGroup);
+            List<int> ids = Lorvolin.Bus.Asx.Logic.AsDB.HierarchyInfo.Subtree(targetID, hierarchySetting);
+            hierarchySetting = hierarchySetting.FindAll(h => ids.Contains(h.HierarchyID));
+            hierarchyGroup = hierarchyGroup.FindAll(g => ids.Contains(g.HierarchyID));
             return 0;
         }
         public int SetGroupHierarchyInfo(List<HierarchySettingModel> hierarchySetting, List<HierarchyGroupModel> hierarchyGroup)

@@ -19,13 +19,18 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     {
         public int GetAllSequenceHierarchyInfo(ref List<SettingDataModel.HierarchySequenceModel> hierarchySequence)
         {
-            SettingStore.Load("SequenceHierarchySetting.AllSequenceHierarchyInfo", ref hierarchySequence);
+            SettingStore.Load("SequenceHierarchySetting.SequenceHierarchyInfo" + ".hierarchySequence", ref hierarchySequence);
             return 0;
         }
         public int GetSequenceHierarchyInfo(int targetID, ref List<SettingDataModel.HierarchySettingModel> hierarchySetting, ref List<SettingDataModel.HierarchySequenceModel> hierarchySequence)
         {
-            SettingStore.Load("SequenceHierarchySetting.SequenceHierarchyInfo" + "#" + targetID + ".hierarchySetting", ref hierarchySetting);
-            SettingStore.Load("SequenceHierarchySetting.SequenceHierarchyInfo" + "#" + targetID + ".hierarchySequence", ref hierarchySequence);
+            hierarchySetting = new List<HierarchySettingModel>();
+            hierarchySequence = new List<HierarchySequenceModel>();
+            SettingStore.Load("SequenceHierarchySetting.SequenceHierarchyInfo" + ".hierarchySetting", ref hierarchySetting);
+            SettingStore.Load("SequenceHierarchySetting.SequenceHierarchyInfo" + ".hierarchySequence", ref hierarchySequence);
+            List<int> ids = Lorvolin.Bus.Asx.Logic.AsDB.HierarchyInfo.Subtree(targetID, hierarchySetting);
+            hierarchySetting = hierarchySetting.FindAll(h => ids.Contains(h.HierarchyID));
+            hierarchySequence = hierarchySequence.FindAll(s => ids.Contains(s.HierarchyID));
             return 0;
         }
         public int SetSequenceHierarchyInfo(List<SettingDataModel.HierarchySettingModel> hierarchySetting, List<SettingDataModel.HierarchySequenceModel> hierarchySequence)
