@@ -37,17 +37,26 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
         public int GetFMServerIP(Int32 eqID, Int32 svrID, ref string ipAddress)
         {
-            SettingStore.Load("EquipmentInfo.FMServerIP" + "#" + eqID, ref ipAddress);
+            // The FM server's address is the one its equipment is registered with.
+            EquipmentModel found = EquipmentSetting.All().Find(e => e.EquipmentId == eqID);
+            if (found != null) ipAddress = found.IPAddress;
             return 0;
         }
         public int GetFMServerNodeList(Int32 eqID, ref FMServerInfoModel svrInfo)
         {
-            SettingStore.Load("EquipmentInfo.FMServerNodeList" + "#" + eqID, ref svrInfo);
+            // The server nodes and version saved with the FM server's equipment, in the operation side's model.
+            Lorvolin.Bus.Asx.Logic.Equipments.ServerNodeInfoData nodes = null;
+            if (!SettingStore.Load(EquipmentSetting.FMServerKey + eqID, ref nodes)) return 0;
+            if (svrInfo == null) svrInfo = new FMServerInfoModel();
+            svrInfo.ServerVersion = nodes.Version;
+            svrInfo.NodeList = new List<string>();
+            foreach (Lorvolin.Bus.Asx.Logic.Equipments.ServerNodeInfoItem item in nodes.Items) svrInfo.NodeList.Add(item.Name);
             return 0;
         }
         public int GetPOSInfo(Int32 equipmentID, ref List<POSLinkageCameraModel> posLinkCamInfo)
         {
-            SettingStore.Load("EquipmentInfo.POSInfo" + "#" + equipmentID, ref posLinkCamInfo);
+            Dictionary<int, POSLinkageCameraModel> saved = new Dictionary<int, POSLinkageCameraModel>();
+            if (SettingStore.Load(EquipmentSetting.POSKey + equipmentID, ref saved)) posLinkCamInfo = new List<POSLinkageCameraModel>(saved.Values);
             return 0;
         }
     }

@@ -19,6 +19,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     {
         /// <summary>機器一覧の保存名</summary>
         internal const string Key = "EquipmentSetting.EquipmentInfo";
+        /// <summary>オフライン機器一覧、FM-Server のサーバ情報（#機器 ID）、POS の連動カメラ（#機器 ID）の保存名</summary>
+        internal const string OffLineKey = "EquipmentSetting.OffLineEquipmentInfo", FMServerKey = "EquipmentSetting.FMServerInfo#", POSKey = "EquipmentSetting.POSInfo#";
 
         /// <summary>登録済みの機器（機器 ID 順）</summary>
         internal static List<EquipmentModel> All()
@@ -57,34 +59,35 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int AddFMServerInfo(EquipmentModel newEquipment, ServerNodeInfoData svrInfo)
         {
-            SettingStore.Save("EquipmentSetting.FMServerInfo" + ".newEquipment", newEquipment);
-            SettingStore.Save("EquipmentSetting.FMServerInfo" + ".svrInfo", svrInfo);
-            return 0;
+            int result = AddEquipmentInfo(ref newEquipment);
+            if (result == 0) SettingStore.Save(FMServerKey + newEquipment.EquipmentId, svrInfo);
+            return result;
         }
         public int AddIndependentEquipmentInfo(EquipmentModel newEquipment)
         {
-            SettingStore.Save("EquipmentSetting.IndependentEquipmentInfo", newEquipment);
-            return 0;
+            return AddEquipmentInfo(ref newEquipment);
         }
+        /// <summary>単体カメラの機器を登録し、そのカメラの ID を返す</summary>
         public int AddIndependentEquipmentInfo(EquipmentModel newEquipment, ref int cameraId)
         {
-            SettingStore.Save("EquipmentSetting.IndependentEquipmentInfo", newEquipment);
-            return 0;
+            int result = AddEquipmentInfo(ref newEquipment);
+            foreach (CameraModel c in newEquipment.CameraList.Values) cameraId = c.CameraId;
+            return result;
         }
         public int AddOffLineEquipmentInfo(ref EquipmentModel newEquipment)
         {
+            SettingStore.Add(OffLineKey, newEquipment);
             return 0;
         }
         public int AddOffLineIndependentEquipmentInfo(EquipmentModel newEquipment)
         {
-            SettingStore.Save("EquipmentSetting.OffLineIndependentEquipmentInfo", newEquipment);
-            return 0;
+            return AddOffLineEquipmentInfo(ref newEquipment);
         }
         public int AddPOSInfo(EquipmentModel newEquipment, Dictionary<int, POSLinkageCameraModel> posLinkCamList)
         {
-            SettingStore.Save("EquipmentSetting.POSInfo" + ".newEquipment", newEquipment);
-            SettingStore.Save("EquipmentSetting.POSInfo" + ".posLinkCamList", posLinkCamList);
-            return 0;
+            int result = AddEquipmentInfo(ref newEquipment);
+            if (result == 0) SettingStore.Save(POSKey + newEquipment.EquipmentId, posLinkCamList);
+            return result;
         }
         /// <summary>機器を更新する（0:成功、-1:機器 ID が未登録）</summary>
         public int UpdateEquipmentInfo(ref EquipmentModel equipment)
@@ -98,34 +101,35 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int UpdateFMServerInfo(EquipmentModel equipment, ServerNodeInfoData svrInfo)
         {
-            SettingStore.Save("EquipmentSetting.FMServerInfo" + ".equipment", equipment);
-            SettingStore.Save("EquipmentSetting.FMServerInfo" + ".svrInfo", svrInfo);
-            return 0;
+            int result = UpdateEquipmentInfo(ref equipment);
+            if (result == 0) SettingStore.Save(FMServerKey + equipment.EquipmentId, svrInfo);
+            return result;
         }
         public int UpdateIndependentEquipmentInfo(EquipmentModel equipment)
         {
-            SettingStore.Save("EquipmentSetting.IndependentEquipmentInfo", equipment);
-            return 0;
+            return UpdateEquipmentInfo(ref equipment);
         }
+        /// <summary>単体カメラの機器を更新し、そのカメラの ID を返す</summary>
         public int UpdateIndependentEquipmentInfo(EquipmentModel equipment, ref int cameraId)
         {
-            SettingStore.Save("EquipmentSetting.IndependentEquipmentInfo", equipment);
-            return 0;
+            int result = UpdateEquipmentInfo(ref equipment);
+            foreach (CameraModel c in equipment.CameraList.Values) cameraId = c.CameraId;
+            return result;
         }
         public int UpdateOffLineEquipmentInfo(ref EquipmentModel equipment)
         {
+            SettingStore.Put(OffLineKey, equipment);
             return 0;
         }
         public int UpdateOffLineIndependentEquipmentInfo(EquipmentModel equipment)
         {
-            SettingStore.Save("EquipmentSetting.OffLineIndependentEquipmentInfo", equipment);
-            return 0;
+            return UpdateOffLineEquipmentInfo(ref equipment);
         }
         public int UpdatePOSInfo(EquipmentModel equipment, Dictionary<int, POSLinkageCameraModel> posLinkageCameraInfo)
         {
-            SettingStore.Save("EquipmentSetting.POSInfo" + ".equipment", equipment);
-            SettingStore.Save("EquipmentSetting.POSInfo" + ".posLinkageCameraInfo", posLinkageCameraInfo);
-            return 0;
+            int result = UpdateEquipmentInfo(ref equipment);
+            if (result == 0) SettingStore.Save(POSKey + equipment.EquipmentId, posLinkageCameraInfo);
+            return result;
         }
         public int ConfirmCameraInfoUsage(CameraModel camera)
         {
@@ -160,18 +164,20 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int GetFMServerCameraInfo(ref Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel.EquipmentModel eqModel, ref ServerNodeInfoData svrInfo)
         {
-            SettingStore.Load("EquipmentSetting.FMServerCameraInfo" + ".eqModel", ref eqModel);
-            SettingStore.Load("EquipmentSetting.FMServerCameraInfo" + ".svrInfo", ref svrInfo);
+            // The FM server's equipment (by eqModel's id) and the server information saved with it.
+            int id = eqModel.EquipmentId;
+            eqModel = All().Find(e => e.EquipmentId == id) ?? eqModel;
+            SettingStore.Load(FMServerKey + id, ref svrInfo);
             return 0;
         }
         public int GetOffLineEquipmentInfoAllList(ref Collection<EquipmentModel> equipments)
         {
-            SettingStore.Load("EquipmentSetting.OffLineEquipmentInfoAllList", ref equipments);
+            SettingStore.Load(OffLineKey, ref equipments);
             return 0;
         }
         public int GetPOSInfo(int eqID, ref Dictionary<int, POSLinkageCameraModel> posLinkCamList)
         {
-            SettingStore.Load("EquipmentSetting.POSInfo" + "#" + eqID, ref posLinkCamList);
+            SettingStore.Load(POSKey + eqID, ref posLinkCamList);
             return 0;
         }
         public void DeleteCameraUsageFromTable(EquipmentModel equipment)
@@ -184,7 +190,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void DeleteOffLineEquipmentInfo(EquipmentModel equipment)
         {
-            SettingStore.RemoveItem("EquipmentSetting.OffLineEquipmentInfo", equipment);
+            SettingStore.RemoveItem(OffLineKey, equipment);
         }
     }
 }
