@@ -163,22 +163,37 @@ namespace Lorvolin.Tests.ASDBService
         public void GroupsSequencesAndMapsAreCreatedListedAndDeleted()
         {
             string name = "g" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Asdb.AddGroupSetting(new GroupSettingModel { GroupName = name });
+            var added = new GroupSettingModel { GroupName = name, ScreenCount = 1 };
+            added.SettingInfoCollection.Add(new GroupSettingInfoModel { CameraId = 7, CameraName = "gate", AreaNo = 1 });
+            Asdb.AddGroupSetting(added);
             var groups = new Collection<GroupSettingModel>();
             Asdb.GetGroupSetting(ref groups);
             GroupSettingModel group = new List<GroupSettingModel>(groups).Find(g => g.GroupName == name);
             Assert.NotEqual(0, group.CameraGroupSeq);
-            Asdb.DeleteGroupSetting(new Collection<int> { group.CameraGroupSeq });
-            Asdb.GetGroupSetting(ref groups);
-            Assert.DoesNotContain(groups, g => g.GroupName == name);
+            // The operation side (live monitor) reads the same group in its own model.
+            var cameraGroups = new Collection<CameraGroupModel>();
+            Asdb.GetGroupList(ref cameraGroups);
+            CameraGroupModel liveGroup = new List<CameraGroupModel>(cameraGroups).Find(g => g.GroupSeq == group.CameraGroupSeq);
+            Assert.Equal(name, liveGroup.GroupName);
+            Assert.Equal(7, liveGroup.CameraGroupData[0].CameraId);
 
-            Asdb.AddSequenceInfo(new SequenceSettingModel { SequenceName = name });
+            var addedSequence = new SequenceSettingModel { SequenceName = name };
+            addedSequence.ColSequenceSetting.Add(new SequenceSettingInfoModel { CameraGroupSeq = group.CameraGroupSeq, OrderSeq = 1 });
+            Asdb.AddSequenceInfo(addedSequence);
             var sequences = new Collection<SequenceSettingModel>();
             Asdb.GetSequenceListSetting(ref sequences);
             SequenceSettingModel sequence = new List<SequenceSettingModel>(sequences).Find(s => s.SequenceName == name);
+            var liveSequences = new Collection<SequenceListModel>();
+            Asdb.GetSequenceList(ref liveSequences);
+            SequenceListModel liveSequence = new List<SequenceListModel>(liveSequences).Find(s => s.SequenceSeq == sequence.SequenceSeq);
+            Assert.Equal(name, liveSequence.SequenceName);
+            Assert.Equal(7, liveSequence.SeqCameraGroupData[0].CameraGroupData[0].CameraId);
             Asdb.DeleteSequenceInfo(new Collection<SequenceSettingModel> { sequence });
             Asdb.GetSequenceListSetting(ref sequences);
             Assert.DoesNotContain(sequences, s => s.SequenceName == name);
+            Asdb.DeleteGroupSetting(new Collection<int> { group.CameraGroupSeq });
+            Asdb.GetGroupList(ref cameraGroups);
+            Assert.DoesNotContain(cameraGroups, g => g.GroupName == name);
 
             Assert.Equal(0, Asdb.AddMapSetting(new MapSettingModel { MapName = name, MapImage = new byte[] { 1, 2 } }));
             var maps = new Collection<MapSettingModel>();
