@@ -19,17 +19,30 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     {
         public int GetControllerCameraInfo(int controllerCameraId, ref CameraModel cameraModel)
         {
-            SettingStore.Load("ControllerNumberInfo.ControllerCameraInfo" + "#" + controllerCameraId, ref cameraModel);
+            // The camera the controller number setting saved under this number.
+            Collection<ControllerCameraNumberSettingModel> numbers = new Collection<ControllerCameraNumberSettingModel>();
+            new ControllerNumberSetting().GetControllerCamera(ref numbers);
+            foreach (ControllerCameraNumberSettingModel n in numbers) if (n.ControllerCameraId == controllerCameraId) return new Camera().GetCameraInfo(n.CameraId, ref cameraModel);
             return 0;
         }
         public int GetControllerGroupInfo(int controllerGroupId, ref CameraGroupModel cameraGroupModel)
         {
-            SettingStore.Load("ControllerNumberInfo.ControllerGroupInfo" + "#" + controllerGroupId, ref cameraGroupModel);
+            Collection<ControllerGroupNumberSettingModel> numbers = new Collection<ControllerGroupNumberSettingModel>();
+            new ControllerNumberSetting().GetControllerGroup(ref numbers);
+            Collection<CameraGroupModel> groups = new Collection<CameraGroupModel>();
+            new Camera().GetGroupList(ref groups);
+            foreach (ControllerGroupNumberSettingModel n in numbers)
+                foreach (CameraGroupModel g in groups) if (n.ControllerGroupId == controllerGroupId && g.GroupSeq == n.GroupId) cameraGroupModel = g;
             return 0;
         }
         public int GetControllerSequenceInfo(int controllerSequenceId, ref SequenceListModel sequenceListData)
         {
-            SettingStore.Load("ControllerNumberInfo.ControllerSequenceInfo" + "#" + controllerSequenceId, ref sequenceListData);
+            Collection<ControllerSequenceNumberSettingModel> numbers = new Collection<ControllerSequenceNumberSettingModel>();
+            new ControllerNumberSetting().GetControllerSequence(ref numbers);
+            Collection<SequenceListModel> sequences = new Collection<SequenceListModel>();
+            new SequenceList().GetSequenceList(ref sequences);
+            foreach (ControllerSequenceNumberSettingModel n in numbers)
+                foreach (SequenceListModel s in sequences) if (n.ControllerSequenceId == controllerSequenceId && s.SequenceSeq == n.SequenceSeq) sequenceListData = s;
             return 0;
         }
     }
