@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
@@ -19,17 +20,33 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     {
         public int GetMicLinkageInfo(Int32 camID, ref NetworkMicModel micLinkageCamInfo, bool isMic)
         {
-            SettingStore.Load("NetworkMicInfo.MicLinkageInfo" + "#" + camID, ref micLinkageCamInfo);
-            return 0;
+            // The mic whose own camera (isMic) or linked camera is camID (0:成功、-1:無し).
+            Collection<NetworkMicModel> mics = new Collection<NetworkMicModel>();
+            new NetworkMicSetting().GetNetworkMicInfoList(ref mics);
+            foreach (NetworkMicModel mic in mics)
+            {
+                if ((isMic ? mic.CameraId : mic.LinkageCameraId) != camID) continue;
+                micLinkageCamInfo = mic;
+                return 0;
+            }
+            return -1;
         }
         public int GetMicLinkageInfo(ref Dictionary<int, NetworkMicModel> micLinkageCamInfo)
         {
-            SettingStore.Load("NetworkMicInfo.MicLinkageInfo", ref micLinkageCamInfo);
+            Collection<NetworkMicModel> mics = new Collection<NetworkMicModel>();
+            new NetworkMicSetting().GetNetworkMicInfoList(ref mics);
+            micLinkageCamInfo = new Dictionary<int, NetworkMicModel>();
+            foreach (NetworkMicModel mic in mics) micLinkageCamInfo[mic.NetworkMicId] = mic;
             return 0;
         }
         public int GetNetworkMicInfo(Int32 networkMicID, ref EquipmentModel micInfo)
         {
-            SettingStore.Load("NetworkMicInfo.NetworkMicInfo" + "#" + networkMicID, ref micInfo);
+            // The equipment that holds the mic's own camera (0:成功、-1:無し).
+            NetworkMicModel mic = null;
+            new NetworkMicSetting().GetSelectNetworkMicSetting(networkMicID, ref mic);
+            EquipmentModel found = mic == null ? null : EquipmentSetting.All().Find(e => e.CameraList.Values.Any(c => c.CameraId == mic.CameraId));
+            if (found == null) return -1;
+            micInfo = found;
             return 0;
         }
     }

@@ -17,6 +17,9 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     /// </summary>
     public class NetworkMicSetting
     {
+        /// <summary>ネットワークマイク一覧（マイク ID ごと）の保存名</summary>
+        internal const string Key = "NetworkMicSetting.NetworkMicSetting";
+
         public int CheckCamId(int camId)
         {
             // Not kept by the settings store: answers as if nothing is registered or in use.
@@ -29,17 +32,18 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int GetCameraInfo(int cameraId, ref OperationDataModel.CameraModel cameraInfo)
         {
-            SettingStore.Load("NetworkMicSetting.CameraInfo" + "#" + cameraId, ref cameraInfo);
-            return 0;
+            return new Lorvolin.Bus.Asx.Logic.AsDB.Camera().GetCameraInfo(cameraId, ref cameraInfo);
         }
         public int GetNetworkMicInfoList(ref Collection<OperationDataModel.NetworkMicModel> networkMicsData)
         {
-            SettingStore.Load("NetworkMicSetting.NetworkMicInfoList", ref networkMicsData);
+            SettingStore.Load(Key, ref networkMicsData);
             return 0;
         }
         public int GetSelectNetworkMicSetting(int networkMicId, ref OperationDataModel.NetworkMicModel NetworkMicInfo)
         {
-            SettingStore.Load("NetworkMicSetting.SelectNetworkMicSetting" + "#" + networkMicId, ref NetworkMicInfo);
+            Collection<OperationDataModel.NetworkMicModel> mics = new Collection<OperationDataModel.NetworkMicModel>();
+            GetNetworkMicInfoList(ref mics);
+            foreach (OperationDataModel.NetworkMicModel mic in mics) if (mic.NetworkMicId == networkMicId) NetworkMicInfo = mic;
             return 0;
         }
         public void InitializeCameraIdSpecifiedCamera(int cameraId)
@@ -52,11 +56,11 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void SetNetworkMicSetting(OperationDataModel.NetworkMicModel networkMic)
         {
-            SettingStore.Save("NetworkMicSetting.NetworkMicSetting", networkMic);
+            SettingStore.Put(Key, networkMic);
         }
         public void UpdateNetworkMicSetting(OperationDataModel.NetworkMicModel networkMic)
         {
-            SettingStore.Save("NetworkMicSetting.NetworkMicSetting", networkMic);
+            SettingStore.Put(Key, networkMic);
         }
     }
 }
