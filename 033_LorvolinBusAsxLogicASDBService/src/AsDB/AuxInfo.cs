@@ -24,17 +24,17 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
         public int DeleteAuxInfo(int cameraID)
         {
-            SettingStore.Remove("AuxInfo.AuxInfo");
+            SettingStore.Remove("AuxInfo.AuxList", new[] { cameraID });
             return 0;
         }
         public int GetAuxInfoList(int cameraID, ref List<AuxInfoModel> auxInfo)
         {
-            SettingStore.Load("AuxInfo.AuxInfoList" + "#" + cameraID, ref auxInfo);
+            auxInfo = SettingStore.ItemsOf<AuxInfoModel>("AuxInfo.AuxList", cameraID);
             return 0;
         }
         public int SetAuxList(List<AuxInfoModel> auxInfo)
         {
-            SettingStore.Save("AuxInfo.AuxList", auxInfo);
+            SettingStore.Replace("AuxInfo.AuxList", auxInfo);
             return 0;
         }
     }

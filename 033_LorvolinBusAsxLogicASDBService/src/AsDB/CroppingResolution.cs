@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     {
         public bool JudgeAndGetCroppingType(int cameraId, ref int croppingType)
         {
-            SettingStore.Load("CroppingResolution.AndGetCroppingType" + "#" + cameraId, ref croppingType);
+            foreach (CroppingResolutionModel c in SettingStore.ItemsOf<CroppingResolutionModel>("CroppingResolution.CroppingType", cameraId)) croppingType = c.CroppingType;
             return true;
         }
         public bool JudgeCroppingResolutionExist(int camId, int resolutionWidth, int resolutionHeight)
@@ -34,7 +34,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
         public int SetCroppingType(CroppingResolutionModel croppingResolutionInfo)
         {
-            SettingStore.Save("CroppingResolution.CroppingType", croppingResolutionInfo);
+            SettingStore.Put("CroppingResolution.CroppingType", croppingResolutionInfo);
             return 0;
         }
     }

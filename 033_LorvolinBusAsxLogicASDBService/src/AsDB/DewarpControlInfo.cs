@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
@@ -25,12 +26,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         public int GetDewarpControlInfoForCameraID(out DewarpControlInfoModel dewarpControlInfoModel, int cameraId)
         {
             dewarpControlInfoModel = default(DewarpControlInfoModel);
-            SettingStore.Load("DewarpControlInfo.DewarpControlInfoForCameraID" + "#" + cameraId, ref dewarpControlInfoModel);
+            dewarpControlInfoModel = SettingStore.ItemsOf<DewarpControlInfoModel>("DewarpControlInfo.DewarpControlInfo", cameraId).FirstOrDefault();
             return 0;
         }
         public int SetDewarpControlInfo(DewarpControlInfoModel dewarpControlInfoModel)
         {
-            SettingStore.Save("DewarpControlInfo.DewarpControlInfo", dewarpControlInfoModel);
+            SettingStore.Put("DewarpControlInfo.DewarpControlInfo", dewarpControlInfoModel);
             return 0;
         }
     }

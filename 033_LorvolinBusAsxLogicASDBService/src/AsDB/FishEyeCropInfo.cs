@@ -24,17 +24,17 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
         public int DeleteFishEyeCropInfo(int cameraID)
         {
-            SettingStore.Remove("FishEyeCropInfo.FishEyeCropInfo");
+            SettingStore.Remove("FishEyeCropInfo.FishEyeCropInfoList", new[] { cameraID });
             return 0;
         }
         public int GetFishEyeCropInfoList(int cameraID, ref List<FishEyeCropInfoModel> fisheyeCropInfo)
         {
-            SettingStore.Load("FishEyeCropInfo.FishEyeCropInfoList" + "#" + cameraID, ref fisheyeCropInfo);
+            fisheyeCropInfo = SettingStore.ItemsOf<FishEyeCropInfoModel>("FishEyeCropInfo.FishEyeCropInfoList", cameraID);
             return 0;
         }
         public int SetFishEyeCropInfoList(List<FishEyeCropInfoModel> fisheyeCropInfo)
         {
-            SettingStore.Save("FishEyeCropInfo.FishEyeCropInfoList", fisheyeCropInfo);
+            SettingStore.Replace("FishEyeCropInfo.FishEyeCropInfoList", fisheyeCropInfo);
             return 0;
         }
     }

@@ -19,12 +19,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     {
         public int GetPresetInfoList(int cameraID, ref List<PresetInfoModel> presetInfo)
         {
-            SettingStore.Load("PresetInfo.PresetInfoList" + "#" + cameraID, ref presetInfo);
+            presetInfo = SettingStore.ItemsOf<PresetInfoModel>("PresetInfo.PresetList", cameraID);
             return 0;
         }
         public int SetPresetList(List<PresetInfoModel> presetInfo)
         {
-            SettingStore.Save("PresetInfo.PresetList", presetInfo);
+            SettingStore.Replace("PresetInfo.PresetList", presetInfo);
             return 0;
         }
     }

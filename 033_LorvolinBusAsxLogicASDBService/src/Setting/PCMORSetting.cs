@@ -19,17 +19,17 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     {
         public int DeletePCMORSettingData(int cameraId)
         {
-            SettingStore.Remove("PCMORSetting.PCMORSettingData");
+            SettingStore.Remove("PCMORSetting.PCMORSettingData", new[] { cameraId });
             return 0;
         }
         public int GetPCMORSettingData(ref List<SettingDataModel.PCMORSettingModel> pcMORsetting, int cameraID)
         {
-            SettingStore.Load("PCMORSetting.PCMORSettingData" + "#" + cameraID, ref pcMORsetting);
+            pcMORsetting = SettingStore.ItemsOf<SettingDataModel.PCMORSettingModel>("PCMORSetting.PCMORSettingData", cameraID);
             return 0;
         }
         public int SetPCMORSettingData(List<SettingDataModel.PCMORSettingModel> pcMORsetting)
         {
-            SettingStore.Save("PCMORSetting.PCMORSettingData", pcMORsetting);
+            SettingStore.Replace("PCMORSetting.PCMORSettingData", pcMORsetting);
             return 0;
         }
     }

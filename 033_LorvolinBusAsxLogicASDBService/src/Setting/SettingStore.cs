@@ -125,6 +125,22 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             Save(key, list);
         }
 
+        /// <summary>一覧のうち items と識別子（カメラ ID など）が同じ項目を items で置き換える</summary>
+        public static void Replace(string key, IEnumerable items)
+        {
+            List<object> list = Items(key), added = new List<object>();
+            foreach (object o in items) added.Add(o);
+            list.RemoveAll(o => added.Exists(a => SameId(o, a)));
+            list.AddRange(added);
+            Save(key, list);
+        }
+
+        /// <summary>一覧のうち識別子が id の項目</summary>
+        public static List<T> ItemsOf<T>(string key, int id)
+        {
+            return Items(key).FindAll(o => Id(o) == id).ConvertAll(o => (T)o);
+        }
+
         private static List<object> Items(string key)
         {
             object stored = Read(key);
