@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     {
         public int GetADConnectInfo(ref ADConnectModel adConnectSetting)
         {
-            SettingStore.Load("ADConnectInfo.ADConnectInfo", ref adConnectSetting);
+            SettingStore.Load("ADSetting.ADSetting", ref adConnectSetting);
             return 0;
         }
     }

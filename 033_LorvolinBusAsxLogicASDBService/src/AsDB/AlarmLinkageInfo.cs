@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     {
         public int GetAlarmLinkageList(ref Collection<AlarmLinkageModel> alInfoData)
         {
-            SettingStore.Load("AlarmLinkageInfo.AlarmLinkageList", ref alInfoData);
+            SettingStore.Load("AlarmLinkageSetting.AlarmLinkageSetting", ref alInfoData);
             return 0;
         }
     }

@@ -19,8 +19,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     {
         public int GetCategoryInfoList(ref SortedList<int, string> categoryList, ref SortedList<int, int[]> colorList)
         {
-            SettingStore.Load("FMServerCameraInfo.CategoryInfoList" + ".categoryList", ref categoryList);
-            SettingStore.Load("FMServerCameraInfo.CategoryInfoList" + ".colorList", ref colorList);
+            new CategorySetting().GetCategorySetting(ref categoryList, ref colorList);
             return 0;
         }
         public int GetFMServerCameraList(int equipmentId, ref Collection<FMServerCameraInfoModel.FMSERVER_CAMERA_INFO> fmsCamInfoData)

@@ -29,7 +29,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
         public int DeleteAllTimeLineInfo()
         {
-            SettingStore.Remove("TimeLineInfo.AllTimeLineInfo");
+            SettingStore.Remove("TimeLineInfo.TimeLineInfo");
             return 0;
         }
     }
