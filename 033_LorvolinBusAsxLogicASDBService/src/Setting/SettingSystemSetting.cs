@@ -104,7 +104,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void UpdateAutoFSMonitor(int managementSeq, int starterNum, int ageGenderEnable, int cautionFaceEnable, int alarmDeleteDialogEnable)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
+            SettingStore.Save("SettingSystemSetting.AutoFSMonitor" + ".starterFlg", starterNum);
+            SettingStore.Save("SettingSystemSetting.AutoFSMonitor" + ".ageGenderEnable", ageGenderEnable);
+            SettingStore.Save("SettingSystemSetting.AutoFSMonitor" + ".cautionFaceListEnable", cautionFaceEnable);
+            SettingStore.Save("SettingSystemSetting.AutoFSMonitor" + ".alarmDeleteDialogEnable", alarmDeleteDialogEnable);
         }
         public void UpdateControllerInfo(SettingDataModel.ControllerSettingModel contInfo)
         {
@@ -112,7 +115,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void UpdateDBSyncDt(DateTime syncDBDt)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
+            SettingStore.Save("SettingSystemSetting.DBSyncDt", syncDBDt);
         }
         public void UpdateErrorInfo(SettingDataModel.ErrorSettingModel errorInfo)
         {
