@@ -72,7 +72,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
         public int GetCatalogNameList(ref Collection<CatalogNameModel> catalogName)
         {
-            SettingStore.Load("Camera.CatalogNameList", ref catalogName);
+            // The models (catalog name and version) of the registered cameras, each once.
+            List<CatalogNameModel> names = new List<CatalogNameModel>();
+            foreach (CameraModel c in Cameras(0))
+                if (!names.Exists(n => n.CatalogName == c.CatalogName && n.VersionNo == c.VersionNo))
+                    names.Add(new CatalogNameModel { CatalogName = c.CatalogName, DispCatalogName = c.DispCatalogName, VersionNo = c.VersionNo });
+            catalogName = new Collection<CatalogNameModel>(names);
             return 0;
         }
         public int GetGroupList(ref Collection<CameraGroupModel> cameraGroup)
