@@ -24,13 +24,20 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
         public int GetFMServerCameraList(int equipmentId, ref Collection<FMServerCameraInfoModel.FMSERVER_CAMERA_INFO> fmsCamInfoData)
         {
-            SettingStore.Load("FMServerCameraInfo.FMServerCameraList" + "#" + equipmentId, ref fmsCamInfoData);
+            // The cameras of the FM server equipment (all FM servers: those saved with server information).
+            fmsCamInfoData = new Collection<FMServerCameraInfoModel.FMSERVER_CAMERA_INFO>();
+            foreach (EquipmentModel e in EquipmentSetting.All())
+            {
+                object server = null;
+                if (equipmentId != 0 ? e.EquipmentId != equipmentId : !SettingStore.Load(EquipmentSetting.FMServerKey + e.EquipmentId, ref server)) continue;
+                foreach (CameraModel c in e.CameraList.Values)
+                    fmsCamInfoData.Add(new FMServerCameraInfoModel.FMSERVER_CAMERA_INFO { EquipmentId = e.EquipmentId, CameraNo = c.ChannelId, CameraName = c.CameraName });
+            }
             return 0;
         }
         public int GetFMServerCameraList(ref Collection<FMServerCameraInfoModel.FMSERVER_CAMERA_INFO> fmsCamInfoData)
         {
-            SettingStore.Load("FMServerCameraInfo.FMServerCameraList", ref fmsCamInfoData);
-            return 0;
+            return GetFMServerCameraList(0, ref fmsCamInfoData);
         }
     }
 }

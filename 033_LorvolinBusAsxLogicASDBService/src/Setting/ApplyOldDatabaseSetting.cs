@@ -19,7 +19,9 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     {
         public int DeleteCroppingInfoAndResolutionInfo()
         {
-            SettingStore.Remove("ApplyOldDatabaseSetting.CroppingInfoAndResolutionInfo");
+            SettingStore.Remove("CroppingInfo.CroppingSettingInfoList");
+            SettingStore.Remove("CroppingResolution.CroppingResolution");
+            SettingStore.Remove("CroppingResolution.CroppingType");
             return 0;
         }
         public int UpdateCapabilityToFishEye()
