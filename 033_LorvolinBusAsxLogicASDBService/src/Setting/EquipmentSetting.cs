@@ -182,7 +182,11 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void DeleteCameraUsageFromTable(EquipmentModel equipment)
         {
-            SettingStore.RemoveItem("EquipmentSetting.CameraUsageFromTable", equipment);
+            // The equipment's cameras leave the camera hierarchy (layout) the hierarchy setting saves.
+            List<HierarchyCameraModel> hierarchyCamera = new List<HierarchyCameraModel>();
+            SettingStore.Load("HierarchySetting.HierarchyInfo" + ".hierarchyCamera", ref hierarchyCamera);
+            foreach (CameraModel c in equipment.CameraList.Values) hierarchyCamera.RemoveAll(h => h.CameraID == c.CameraId);
+            SettingStore.Save("HierarchySetting.HierarchyInfo" + ".hierarchyCamera", hierarchyCamera);
         }
         public void DeleteEquipmentInfo(EquipmentModel equipment)
         {
