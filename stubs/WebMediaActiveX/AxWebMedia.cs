@@ -165,7 +165,11 @@ namespace AxWEBMEDIALib
         {
             StopTimers();
             int interval = 1000 / (MaxViewRate > 0 ? MaxViewRate : 5);
-            _frameTimer = new System.Threading.Timer(_ => FetchFrame(), null, 0, interval);
+            // One fetch at a time: the timer is re-armed when a frame has come (blocked pool threads would starve the listener).
+            System.Threading.Timer timer = null;
+            timer = new System.Threading.Timer(_ => { if (FetchFrame()) { try { timer.Change(interval, Timeout.Infinite); } catch (ObjectDisposedException) { } } }, null, Timeout.Infinite, Timeout.Infinite);
+            _frameTimer = timer;
+            timer.Change(0, Timeout.Infinite);
             if (!string.IsNullOrEmpty(HealthCheckUrl) && HealthCheckTime > 0)
             {
                 _healthTimer = new System.Threading.Timer(_ => CheckHealth(), null, HealthCheckTime * 1000, HealthCheckTime * 1000);
@@ -210,7 +214,7 @@ namespace AxWEBMEDIALib
             get { return _image; }
         }
 
-        private void FetchFrame()
+        private bool FetchFrame()
         {
             string url = string.IsNullOrEmpty(JPEGPushUrl) ? H264StartUrl : JPEGPushUrl;
             try
@@ -219,11 +223,13 @@ namespace AxWEBMEDIALib
                 {
                     SetImage(new Bitmap(ms));
                 }
+                return true;
             }
             catch (Exception ex) when (ex is WebException || ex is ArgumentException)
             {
                 StopTimers();
                 RaiseErr(ERR_HTTP_START);
+                return false;
             }
         }
 
@@ -242,13 +248,23 @@ namespace AxWEBMEDIALib
 
         private byte[] Get(string url)
         {
-            using (var client = new WebClient())
+            // The drivers give the host in the URL and its HTTP port apart (HttpPort).
+            var target = new UriBuilder(url);
+            if (target.Uri.IsDefaultPort && HttpPort > 0) target.Port = HttpPort;
+            var request = (HttpWebRequest)WebRequest.Create(target.Uri);
+            // One connection per frame: pooled keep-alive connections stall under Mono when several controls poll one device.
+            request.KeepAlive = false;
+            request.Timeout = 10000;
+            if (!string.IsNullOrEmpty(_user))
             {
-                if (!string.IsNullOrEmpty(_user))
-                {
-                    client.Credentials = new NetworkCredential(_user, _password);
-                }
-                return client.DownloadData(url);
+                request.Credentials = new NetworkCredential(_user, _password);
+            }
+            using (var response = request.GetResponse())
+            using (var stream = response.GetResponseStream())
+            using (var ms = new MemoryStream())
+            {
+                stream.CopyTo(ms);
+                return ms.ToArray();
             }
         }
 
