@@ -1721,6 +1721,14 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
 
         #region 機器状態ログ登録
         //------------------------------------------------------------
+        // 機器警告ログ登録処理（HDD SMART 情報サービスの呼び出し形式：メッセージID・カテゴリ区分なし）
+        //------------------------------------------------------------
+        public void AddHardwareErrorLog(DateTime outbreakTime, string logContents, int equipmentId, int equipmentType, bool isDST, int timeZone)
+        {
+            AddHardwareErrorLog(outbreakTime, logContents, equipmentId, equipmentType, isDST, timeZone, 0, 0);
+        }
+
+        //------------------------------------------------------------
         // 機器警告ログ登録処理
         //------------------------------------------------------------
         public void AddHardwareErrorLog(DateTime outbreakTime,  // 検査装置起動時刻

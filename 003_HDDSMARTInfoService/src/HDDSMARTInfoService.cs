@@ -6,7 +6,6 @@ using System.Management;
 using System.ServiceProcess;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.ExceptionLib;
 using System.Diagnostics;
 
 using System.Configuration.Install;
@@ -17,6 +16,7 @@ using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.FW.RegistryLib;
 
 using Lorvolin.Bus.Asx.FW.CgiLib;
+using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 
 namespace HDDSMARTInfoService
 {
@@ -163,14 +163,21 @@ namespace HDDSMARTInfoService
 
             // DBファイル復旧
             DBDatafileRecovery dbDatafileRecovery = new DBDatafileRecovery(DBDatafileRecovery.DBFileType.HDDInfo);
+
+            // テーブル作成（aplxml\db\ashddInfo.sql、作成済みの表はそのまま）
+            string schema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "aplxml", "db", "ashddInfo.sql"));
+            SQLiteDBConnection.ExecTransCommand(HDDSmartInfo.CONNECTION_NAME, conn => conn.ExecCommand(schema));
         }
     }
 
     //HDDSMARTInfoServiceの現在のサービスの状態情報
     internal static class NativeMethods
     {
-        [DllImport("advapi32.dll", SetLastError = true)]
-        internal static extern bool SetServiceStatus(IntPtr handle, ref ServiceStatus serviceStatus);
+        [DllImport("advapi32.dll", EntryPoint = "SetServiceStatus", SetLastError = true)]
+        private static extern bool SetServiceStatusWin32(IntPtr handle, ref ServiceStatus serviceStatus);
+
+        // Mono has no advapi32 (mono-service keeps the service state itself): the call is made on Windows only.
+        internal static bool SetServiceStatus(IntPtr handle, ref ServiceStatus serviceStatus) => Environment.OSVersion.Platform != PlatformID.Win32NT || SetServiceStatusWin32(handle, ref serviceStatus);
 
         public enum ServiceState
         {

@@ -32,12 +32,18 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             bool found = false;
             SQLiteDBConnection.ExecTransCommandCallback read = conn =>
             {
-                using (SQLiteDataReader reader = conn.ExecQuery(new SQLiteCommand("SELECT LOG_AUTO_DEL_FLAG, LOG_SAVE_DAYS FROM T_SYSTEM_SETTING LIMIT 1")))
+                using (SQLiteDataReader reader = conn.ExecQuery(new SQLiteCommand("SELECT * FROM T_SYSTEM_SETTING LIMIT 1")))
                 {
                     if (reader.Read())
                     {
                         model.LogAutoDelFlag = Convert.ToInt32(reader["LOG_AUTO_DEL_FLAG"]) != 0;
                         model.LogSaveDays = Convert.ToInt32(reader["LOG_SAVE_DAYS"]);
+                        // HDD information (003); a database made before these columns keeps the model's defaults.
+                        for (int i = 0; i < reader.FieldCount; i++)
+                        {
+                            if (reader.GetName(i) == "HDD_GET_INFO") model.HDDGetInfo = Convert.ToInt32(reader[i]);
+                            if (reader.GetName(i) == "HDD_RETENTION_PERIOD") model.HDDRetentionPeriod = Convert.ToInt32(reader[i]);
+                        }
                         found = true;
                     }
                 }
