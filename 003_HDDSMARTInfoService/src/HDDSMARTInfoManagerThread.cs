@@ -353,7 +353,7 @@ namespace HDDSMARTInfoService
                 else
                 {
                     // 停止要求条件に該当するためサービス停止
-                    Task.Run(() => { _parent.Stop(); });
+                    Task.Run(() => { StopService(); });
                 }
             }
             catch (OperationCanceledException)
@@ -365,7 +365,7 @@ namespace HDDSMARTInfoService
             catch (Exception ex)
             {
                 APLog.Print("HDDSMARTInfoService.HddSMARTInfoManagerThreadFunc()", APLog.LogLevel.ERR, ex.Message);
-                Task.Run(() => { _parent.Stop(); });
+                Task.Run(() => { StopService(); });
             }
             finally
             {
@@ -373,6 +373,19 @@ namespace HDDSMARTInfoService
             }
         }
 
+
+        /// <summary>
+        /// サービス停止
+        /// </summary>
+        private void StopService()
+        {
+            _parent.Stop();
+            // Under mono-service, ServiceBase.Stop only runs OnStop (the host ends on a signal), so the process exits here.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                Environment.Exit(0);
+            }
+        }
 
         /// <summary>
         /// 情報取得リスト生成

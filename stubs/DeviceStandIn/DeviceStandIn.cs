@@ -1,7 +1,7 @@
 // Stand-in for the network devices (cameras, recorders, decoders, microphones) that the equipment drivers
 // reach over HTTP CGI. It is not the devices' firmware: a small HTTP server on 127.0.0.1 whose answers are
 // computed from the request and its own state (sessions, last commands, screen layout). Drivers' helpers
-// extend Answer() for their CGI. Start: mono DeviceStandIn.exe PORT [--user NAME --password PASS] [--model NAME] [--channels N]
+// extend Answer() for their CGI. Start: mono DeviceStandIn.exe PORT [--user NAME --password PASS] [--model NAME] [--channels N] [--disks N]
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -37,6 +37,7 @@ namespace DeviceStandIn
                     case "--password": device.Password = args[i + 1]; break;
                     case "--model": device.Model = args[i + 1]; break;
                     case "--channels": device.Channels = int.Parse(args[i + 1]); break;
+                    case "--disks": device.AddNxDisks(int.Parse(args[i + 1])); break;
                 }
             }
             device.Start(int.Parse(args[0]));
@@ -162,6 +163,10 @@ namespace DeviceStandIn
             if (name.StartsWith("EvApi_", StringComparison.Ordinal) || name.StartsWith("Asr500_", StringComparison.Ordinal))
             {
                 return AnswerAsr500(name, query);
+            }
+            if (name.StartsWith("HDDSmart_", StringComparison.Ordinal))
+            {
+                return AnswerHddSmart(name, query);
             }
             if (name.Contains("_Getuid_Cgi") || name.EndsWith("_Start_Cgi", StringComparison.Ordinal) || name.EndsWith("_Login_Cgi", StringComparison.Ordinal))
             {
