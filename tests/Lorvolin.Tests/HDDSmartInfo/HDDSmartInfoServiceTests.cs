@@ -29,7 +29,7 @@ namespace Lorvolin.Tests.HDDSmartInfo
         private readonly DeviceStandIn.Device _otherDevice = new DeviceStandIn.Device { User = "admin", Password = "other", Model = "NX400" };
         private readonly ServiceRun _service;
 
-        public int EquipmentId { get; }
+        public int EquipmentId { get; private set; }
 
         /// <summary>An NX400 whose password the device refuses.</summary>
         public int RefusedId { get; }
@@ -40,6 +40,25 @@ namespace Lorvolin.Tests.HDDSmartInfo
         public HddSmartServiceFixture()
         {
             _asdb = new AsdbServiceHost();
+            try
+            {
+                Setup(out int equipmentId, out int refusedId, out int oldFirmwareId);
+                EquipmentId = equipmentId;
+                RefusedId = refusedId;
+                OldFirmwareId = oldFirmwareId;
+                _service = new ServiceRun();
+                Assert.True(AsdbServiceHost.WaitFor(() => Count("T_HDD_RECORDING_INFO") > 0, 60), "no recording period stored");
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+        }
+
+        private void Setup(out int equipmentId, out int refusedId, out int oldFirmwareId)
+        {
+            Assert.True(AsdbServiceHost.WaitFor(() => { try { return ASDBRemoteObjectManager.Instance.ASDB.GetStatus() == 1; } catch (Exception) { return false; } }, 60), "ASDB service not up");
             int port = FreePort(), otherPort = FreePort();
             _device.AddNxDisks(2);
             _device.NxDisks[0].Attributes[194] = 60;
@@ -50,18 +69,17 @@ namespace Lorvolin.Tests.HDDSmartInfo
             _otherDevice.Start(otherPort);
             new Thread(_otherDevice.Run) { IsBackground = true }.Start();
 
-            EquipmentId = AddNx400("3.10", port);
-            RefusedId = AddNx400("3.10", otherPort);
-            OldFirmwareId = AddNx400("3.00", FreePort());
+            equipmentId = AddNx400("3.10", port);
+            refusedId = AddNx400("3.10", otherPort);
+            oldFirmwareId = AddNx400("3.00", FreePort());
             // The advanced HDD settings by disk model, in the form the service reads them from ASDB.
             SettingStore.Save("HDDAdvancedSetting.HDDAdvancedSetting", new Dictionary<string, List<HDDAdvancedSettingModel>>
             {
                 { DiskModel, new List<HDDAdvancedSettingModel> { new HDDAdvancedSettingModel { ModelName = DiskModel, ID = 194, Warning1 = true, Threshold1 = 55, Threshold2 = 70 } } },
             });
             SetHddGetInfo(1);
+            EquipmentId = equipmentId;
             Exec("insert into T_HDD_SMART_INFO (EQUIPMENT_ID, ITEM_NAME, GET_INFO_TIME) values (@id, 'expired', @time)", DateTime.Now.AddDays(-91));
-            _service = new ServiceRun();
-            Assert.True(AsdbServiceHost.WaitFor(() => Count("T_HDD_RECORDING_INFO") > 0, 60), "no recording period stored");
         }
 
         private static int FreePort()
@@ -132,7 +150,7 @@ namespace Lorvolin.Tests.HDDSmartInfo
 
         public void Dispose()
         {
-            _service.Stop();
+            _service?.Stop();
             _device.Stop();
             _otherDevice.Stop();
             _asdb.Dispose();
@@ -221,13 +239,14 @@ namespace Lorvolin.Tests.HDDSmartInfo
         public void TheServiceStopsItselfWhenHddGetInfoIsOff()
         {
             HddSmartServiceFixture.SetHddGetInfo(0);
+            var run = new ServiceRun();
             try
             {
-                var run = new ServiceRun();
                 Assert.True(AsdbServiceHost.WaitFor(() => !run.Running, 30), "still running");
             }
             finally
             {
+                run.Stop();
                 HddSmartServiceFixture.SetHddGetInfo(1);
             }
         }
