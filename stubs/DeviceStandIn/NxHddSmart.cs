@@ -33,7 +33,7 @@ namespace DeviceStandIn
         /// <summary>The recorder's disks.</summary>
         public List<NxDisk> NxDisks { get; } = new List<NxDisk>();
 
-        /// <summary>Adds disks HDD1..HDDn recording from now; power-on hours (ID 9) count from now.</summary>
+        /// <summary>Adds disks HDD1..HDDn recording from now (power-on hours, ID 9, count from then unless set).</summary>
         public void AddNxDisks(int count)
         {
             for (int i = 1; i <= count; i++)

@@ -212,8 +212,10 @@ namespace Lorvolin.Tests.HDDSmartInfo
         [Fact]
         public void AnAttributePastItsThresholdWritesAHardwareErrorLog()
         {
-            Assert.True(AsdbServiceHost.WaitFor(() => _fixture.Rows("T_TLOG_INFO", "LogInfo", "LOG_STATUS = 1 and LOG_EQUIPMENT_SEQ = @id").Count > 0));
-            var logs = _fixture.Rows("T_TLOG_INFO", "LogInfo", "LOG_STATUS = 1 and LOG_EQUIPMENT_SEQ = @id");
+            // Other tests' hardware logs may name the same equipment id: only the threshold ones are looked at.
+            const string where = "LOG_STATUS = 1 and LOG_EQUIPMENT_SEQ = @id and LOG_CONTENTS like '%EXCEEDED'";
+            Assert.True(AsdbServiceHost.WaitFor(() => _fixture.Rows("T_TLOG_INFO", "LogInfo", where).Count > 0));
+            var logs = _fixture.Rows("T_TLOG_INFO", "LogInfo", where);
             Assert.Equal(new[] { "Temperature THRESHOLD 1 EXCEEDED" }, logs.ConvertAll(r => (string)r["LOG_CONTENTS"]).ToArray());
         }
 
