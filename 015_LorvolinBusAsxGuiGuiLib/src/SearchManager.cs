@@ -713,9 +713,8 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                 {
                     if (timeZoneInfos[i].RegistIdx == tmpEquipment.TimeZone)
                     {
-                        // FindSystemTimeZoneById throws if this Windows installation does not know
-                        // the ID.
-                        tmpTimeZone = TimeZoneInfo.FindSystemTimeZoneById(timeZoneInfos[i].TimeZoneID);
+                        // Windows time-zone IDs: Mono on Linux knows only IANA ids, TimeZoneConverter finds them (an unknown ID throws).
+                        tmpTimeZone = TimeZoneConverter.TZConvert.GetTimeZoneInfo(timeZoneInfos[i].TimeZoneID);
                         break;
                     }
                 }
@@ -821,7 +820,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         }
         /// <summary>
         /// RegistIdx is compared with the device model's TimeZone value, and the first match wins.
-        /// The IDs must be Windows time-zone IDs for FindSystemTimeZoneById.
+        /// The IDs must be Windows time-zone IDs (looked up through TimeZoneConverter).
         /// </summary>
         public timeZoneInfoItem[] timeZoneInfos = new timeZoneInfoItem[]
         {

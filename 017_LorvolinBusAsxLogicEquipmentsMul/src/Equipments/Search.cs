@@ -121,20 +121,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
     }
 
     /// <summary>
-    /// 検索対象の機器の一覧
-    /// </summary>
-    [Serializable]
-    public class SearchTargetEquipmentInfoCollection : Collection<SearchTargetEquipmentInfo>, ICloneable
-    {
-        public object Clone()
-        {
-            var copy = new SearchTargetEquipmentInfoCollection();
-            foreach (var item in this) copy.Add(item);
-            return copy;
-        }
-    }
-
-    /// <summary>
     /// 検索結果1件（録画）
     /// </summary>
     [Serializable]

@@ -5,6 +5,7 @@ using System.Xml;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.Logic.Equipments;
 
 namespace Lorvolin.Bus.Asx.FW.Account
 {
@@ -80,7 +81,7 @@ namespace Lorvolin.Bus.Asx.FW.Account
 
         /// <summary>
         /// 権限を確認してコマンドを取得する。パラメータ（機器ID）があればその機器のコマンドを、
-        /// なければ権限の結果だけを返す。
+        /// なければ権限の結果と、機器によらないコマンド（"EquipmentInfo"）を返す。
         /// </summary>
         public bool QueryCommand(string commandName, object param, out CommandInfo commandInfo)
         {
@@ -90,7 +91,8 @@ namespace Lorvolin.Bus.Asx.FW.Account
                 return false;
             }
             var parameter = param as QueryCommandParameter;
-            commandInfo = parameter == null ? new CommandInfo(CommandStatus.OK, null) : CommandManager.Instance.QueryCommand(commandName, parameter);
+            commandInfo = parameter != null ? CommandManager.Instance.QueryCommand(commandName, parameter)
+                : new CommandInfo(CommandStatus.OK, commandName == EquipmentInfoCommand.COMMAND_NAME ? new EquipmentInfoCommand() : null);
             return commandInfo.CommandStatus == CommandStatus.OK;
         }
     }
