@@ -2,6 +2,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 {
     using Lorvolin.Bus.Asx.FW.APLogLib;
     using Lorvolin.Bus.Asx.FW.CgiLib;
+    using TextCgiRet = Lorvolin.Bus.Asx.Logic.Equipments.Asr500.TextCgiRet;
     using System;
     using System.Net;
     using System.Text;

@@ -3,6 +3,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
     using System;
     using Lorvolin.Bus.Asx.FW.APLogLib;
     using Lorvolin.Bus.Asx.FW.CgiLib;
+    using TextCgiRet = Lorvolin.Bus.Asx.Logic.Equipments.Asr500.TextCgiRet;
     using Lorvolin.Bus.Asx.FW.DateLib;
     using Lorvolin.Bus.Asx.FW.Equipments;
     using Lorvolin.Bus.Asx.Logic.Equipments.Common;
