@@ -24,7 +24,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int SetControllerCustomizaKeySetting(List<ControllerCustomizeKeySettingModel> controllercustomizeKeySettingModel)
         {
-            SettingStore.Save("ControllerCustomizeKeySetting.ControllerCustomizaKeySetting", controllercustomizeKeySettingModel);
+            SettingStore.Save("ControllerCustomizeKeySetting.ControllerCustomizeKeySetting", controllercustomizeKeySettingModel);
             return 0;
         }
     }
