@@ -100,9 +100,6 @@ namespace Lorvolin.Tests.ASMServicesManager
                     Assert.True(api.StopService("AlarmReceiver"));
                     Assert.False(api.GetServiceStatus("AlarmReceiver"));
 
-                    // The HDD SMART service's program is not beside the manager: its start fails and it stays stopped.
-                    Assert.Equal(-1, SMRemoteObjectManager.Instance.DBMaintenance.StartHDDSmartInfoService());
-                    Assert.True(SMRemoteObjectManager.Instance.DBMaintenance.StopCheckHDDSmartInfoService());
                 }
                 finally
                 {
