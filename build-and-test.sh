@@ -12,10 +12,9 @@ TESTS="xvfb-run -a mono $RUNNER tests/Lorvolin.Tests/bin/Debug/Lorvolin.Tests.dl
 LOG=$(mktemp)
 set +e
 if unshare -m -n true 2>/dev/null; then
-    # The code's data folder (/usr/share/Lorvolin), its IPC sockets (/tmp), loopback ports and the
-    # Mono registry are fixed: the tests get private, empty ones, apart from this machine's own.
+    # The code's data folder (/usr/share/Lorvolin), loopback ports and the Mono registry are fixed:
+    # the tests get private, empty ones, apart from this machine's own.
     unshare -m -n bash -c "ip link set lo up
-        mount -t tmpfs none /tmp
         mkdir -p /usr/share/Lorvolin /etc/mono/registry \$HOME/.mono
         mount -t tmpfs none /usr/share/Lorvolin
         mount -t tmpfs none /etc/mono/registry
