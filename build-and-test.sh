@@ -10,6 +10,8 @@ export MONO_IOMAP=all
 RUNNER="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 TESTS="xvfb-run -a mono $RUNNER tests/Lorvolin.Tests/bin/Debug/Lorvolin.Tests.dll -parallel none -noshadow"
 LOG=$(mktemp)
+# Mono's IPC sockets and the services' lock files go to TMPDIR: a fresh one for this run.
+export TMPDIR=$(mktemp -d)
 set +e
 if unshare -m -n true 2>/dev/null; then
     # The code's data folder (/usr/share/Lorvolin), loopback ports and the Mono registry are fixed:
@@ -28,5 +30,5 @@ rc=${PIPESTATUS[0]}
 awk '/Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+/ {
     gsub(",", ""); for (i = 1; i <= NF; i++) { v[$i] = $(i + 1) }
     printf "%d passed, %d failed, %d skipped\n", v["Total:"] - v["Failed:"] - v["Errors:"] - v["Skipped:"], v["Failed:"] + v["Errors:"], v["Skipped:"] }' "$LOG"
-rm -f "$LOG"
+rm -rf "$LOG" "$TMPDIR"
 exit $rc

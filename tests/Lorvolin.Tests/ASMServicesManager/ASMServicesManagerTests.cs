@@ -103,7 +103,7 @@ namespace Lorvolin.Tests.ASMServicesManager
                 }
                 finally
                 {
-                    ASMServicesManagerHost.Kill("/tmp/asservice.lock");
+                    ASMServicesManagerHost.Kill(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "asservice.lock"));
                 }
             }
         }
