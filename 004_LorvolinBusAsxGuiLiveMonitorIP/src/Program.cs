@@ -1,7 +1,13 @@
 using System;
+using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 {
@@ -10,6 +16,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
     /// </summary>
     static class Program
     {
+        /// <summary>管理者に許す操作カテゴリ（コマンド権限表とライブ監視画面が問い合わせるもの）</summary>
+        private static readonly string[] ADMIN_CATEGORIES = { "default", "control", "audio", "download", "manualRecording", "faceOperation", "particularPersonSearch" };
+
         /// <param name="args">モニタ番号、プロセス番号、WCFのURL（net.tcp://…）、ログオンユーザ番号（省略時は 1: 管理者）</param>
         [STAThread]
         static int Main(string[] args)
@@ -26,11 +35,82 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
             ConstantManager.Instance.Load();
             SettingData.Instance.ReadSettingData();
-            PermissionController.Instance.LogOnUserInfo = new LogOnUserInfo(userSeq);
+            bool admin = LoadLogOnUser(userSeq);
+            LoadEquipments(admin);
 
             Application.EnableVisualStyles();
             Application.Run(new LiveMainFormIP(liveMonitorIdx, liveMonitorIPIdx, liveMonitorUrl));
             return 0;
+        }
+
+        /// <summary>
+        /// ログオンユーザの操作カテゴリとカメラ表示権限をASDBのユーザ設定から読み込む。管理者ならtrue
+        /// </summary>
+        private static bool LoadLogOnUser(int userSeq)
+        {
+            LogOnUserInfo user = new LogOnUserInfo(userSeq);
+            PermissionController.Instance.LogOnUserInfo = user;
+            Collection<UserSettingDataModel> users = null;
+            if (ASDBRemoteObjectManager.Instance.ASDB.GetUserList(ref users, ConstantManager.Instance.GetAsInt("MaxUser")) != 0)
+            {
+                return false;
+            }
+            UserSettingDataModel setting = users.FirstOrDefault(u => u.UserSeq == userSeq);
+            if (setting == null)
+            {
+                return false;
+            }
+            bool admin = setting.AdminFlag == 1;
+            // 管理者はすべて、その他のユーザは表示と、ライブ操作が許されていればカメラ操作
+            foreach (string category in admin ? ADMIN_CATEGORIES : setting.AllEnabledFlag ? new[] { "default", "control" } : new[] { "default" })
+            {
+                user.EnableCategories.Add(category);
+            }
+            // カメラ表示権限：機器は 0、カメラは 1（管理者は読み込んだ全機器）
+            foreach (UserDataCameraPartition part in admin || setting.CameraPartInfo == null ? new Collection<UserDataCameraPartition>() : setting.CameraPartInfo)
+            {
+                user.CameraPartition.EnableCameras.Add(0, part.CameraPartEquip);
+                foreach (int cameraId in part.CameraPartCameraID)
+                {
+                    user.CameraPartition.EnableCameras.Add(1, cameraId);
+                }
+            }
+            return admin;
+        }
+
+        /// <summary>
+        /// ASDBに登録された機器とカメラを機材管理に読み込む（HDDSMARTInfoService の EquipmentCollector と同じキー）
+        /// </summary>
+        private static void LoadEquipments(bool admin)
+        {
+            Collection<EquipmentModel> equipments = new Collection<EquipmentModel>();
+            if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentList(ref equipments) == 0)
+            {
+                foreach (EquipmentModel e in equipments)
+                {
+                    DateTime?[] summerOn = { e.SummerOnDateTime1, e.SummerOnDateTime2, e.SummerOnDateTime3, e.SummerOnDateTime4, e.SummerOnDateTime5,
+                        e.SummerOnDateTime6, e.SummerOnDateTime7, e.SummerOnDateTime8, e.SummerOnDateTime9, e.SummerOnDateTime10 };
+                    DateTime?[] summerOff = { e.SummerOffDateTime1, e.SummerOffDateTime2, e.SummerOffDateTime3, e.SummerOffDateTime4, e.SummerOffDateTime5,
+                        e.SummerOffDateTime6, e.SummerOffDateTime7, e.SummerOffDateTime8, e.SummerOffDateTime9, e.SummerOffDateTime10 };
+                    Collection<CameraModel> cameras = new Collection<CameraModel>();
+                    Collection<CameraKey> cameraKeys = new Collection<CameraKey>();
+                    if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(e.EquipmentId, ref cameras) == 0)
+                    {
+                        foreach (CameraModel c in cameras)
+                        {
+                            if (e.FourStreamMode == 0 || e.FourStreamMode == 1 || c.EncChannelId == 1)
+                            {
+                                cameraKeys.Add(new CameraKey(c.CameraId, Convert.ToInt16(c.ChannelId), c.GetTarget == 2, c.TimeZone));
+                                if (admin) PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Add(1, c.CameraId);
+                            }
+                        }
+                    }
+                    if (admin) PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Add(0, e.EquipmentId);
+                    EquipmentManager.AddEquipmentKey(new EquipmentKey(e.EquipmentId, e.CatalogName, e.VersionNo,
+                        new TimeInfo(e.TimeZone, Convert.ToByte(e.TimeZoneType), summerOn, summerOff, e.TimeZoneArea), cameraKeys));
+                }
+            }
+            EquipmentManager.Instance.Load();
         }
     }
 }

@@ -241,6 +241,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
             WebMediaActiveX newActiveX = (WebMediaActiveX)_equipmentType.NewControl(type);
             newActiveX.EquipmentId = _equipmentId;
             newActiveX.CameraId = cameraId;
+            CameraKey camera = EquipmentManager.GetCameraKeyFromId(_equipmentId, cameraId);
+            newActiveX.ChannelNo = camera == null ? 0 : camera.ChannelNo;
 
             // In debug mode the debug mode value itself turns on the stream status display, with a
             // fixed colour. Otherwise both the display and its colour come from the registry.

@@ -7,17 +7,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
     /// </summary>
     public class ScreenComponent : IDisposable
     {
-        private readonly int _maxScreenNumber;
-
+        /// <param name="maxScreenNumber">最大分割数（レイアウトのエリア番号は変えない）</param>
         public ScreenComponent(int maxScreenNumber)
         {
-            _maxScreenNumber = maxScreenNumber;
         }
 
         public int[] GetAreaNo(int layoutCode)
         {
-            int count = layoutCode > 100 ? layoutCode / 100 + 1 : layoutCode;
-            count = Math.Max(1, Math.Min(count, _maxScreenNumber));
+            // 201→2、403→4、999→9：百の位以上がエリア数
+            int count = Math.Max(1, layoutCode > 100 ? layoutCode / 100 : layoutCode);
             int[] areaNo = new int[count];
             for (int i = 0; i < count; i++)
             {

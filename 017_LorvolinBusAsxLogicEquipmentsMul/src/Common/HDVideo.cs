@@ -22,7 +22,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         /// <summary>黒画像の通知</summary>
         public event EventHandler BlackImage;
 
-        public UserControl UserControl { get { return this; } }
+        public UserControl UserControl { get { return null; } }
         public Control AxHost { get { return this; } }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         int CameraId { get; set; }
         /// <summary>状態</summary>
         VideoActiveXStatus Status { get; set; }
-        /// <summary>表示するコントロール</summary>
+        /// <summary>EvAPI/VIApi の再生コントロール（ActiveX を包むものは null で、AxHost を配置する）</summary>
         UserControl UserControl { get; }
         /// <summary>包んでいる機器のActiveX</summary>
         Control AxHost { get; }

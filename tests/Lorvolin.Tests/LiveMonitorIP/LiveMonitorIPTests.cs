@@ -7,6 +7,7 @@ using Lorvolin.Bus.Asx.FW.Common;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server;
+using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using Lorvolin.Tests.ASDBService;
 using Lorvolin.Tests.LiveMonitorLib;
 using Xunit;
@@ -19,45 +20,31 @@ namespace Lorvolin.Tests.LiveMonitorIP
     /// </summary>
     public class LiveMonitorIPTests
     {
-        private static string ExePath => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-            "../../../../004_LorvolinBusAsxGuiLiveMonitorIP/bin/Debug/LiveMonitorIP.exe"));
-
         [Fact]
         public void StartOpensTheWindowAndItsWcfHostAnswersInitialize()
         {
-            SynchronizationContext.SetSynchronizationContext(null);
-            string url = WcfLiveIPTests.FreeTcpUrl("LiveMonitorIP");
-            using (new AsdbServiceHost())
+            using (var session = new LiveMonitorSession())
             {
-                var start = new ProcessStartInfo("mono", "\"" + ExePath + "\" 0 0 " + url) { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(ExePath) };
-                start.EnvironmentVariables["MONO_IOMAP"] = "all";
-                using (Process monitor = Process.Start(start))
-                {
-                    var client = new ClientImpl();
-                    var checkedIn = new ManualResetEventSlim();
-                    ClCheckExclusionControlNtyData exclusion = null;
-                    client.ClCheckExclusionControlNtyEvent += data => { exclusion = data; checkedIn.Set(); return true; };
-                    var factory = new DuplexChannelFactory<IServer>(new InstanceContext(client), new NetTcpBinding(SecurityMode.None), url);
-                    try
-                    {
-                        // The host opens on a task of the form's constructor: retry the connection until it listens.
-                        bool initialized = AsdbServiceHost.WaitFor(() =>
-                        {
-                            try { factory.CreateChannel().Initialize(); return true; }
-                            catch (Exception) { return false; }
-                        }, 30);
-                        Assert.True(initialized, "the live monitor's WCF host did not answer Initialize");
-                        Assert.True(checkedIn.Wait(10000), "Initialize's exclusion-control callback did not reach the client");
-                        Assert.Equal(ConstantManager.CallControls.START, exclusion.callControl);
-                        Assert.False(monitor.HasExited, "the live monitor window closed");
-                    }
-                    finally
-                    {
-                        factory.Abort();
-                        if (!monitor.HasExited) monitor.Kill();
-                        monitor.WaitForExit();
-                    }
-                }
+                object[] exclusion = session.WaitForCallback("ClCheckExclusionControlNtyEvent");
+                Assert.NotNull(exclusion);
+                Assert.Equal(ConstantManager.CallControls.START, ((ClCheckExclusionControlNtyData)exclusion[0]).callControl);
+                Assert.False(session.Monitor.HasExited, "the live monitor window closed");
+            }
+        }
+
+        [Fact]
+        public void LiveStartShowsTheCameraAndImageInfoReLaysTheGrid()
+        {
+            using (var session = new LiveMonitorSession())
+            {
+                session.Server.SvImageInfoNty(session.ImageInfo(0, session.CameraIds[0]));
+                session.Server.SvLiveStartNty(SvLiveStartNtyData.LiveType.SingleType, new SvLiveStartNtyData { equipmentID = session.EquipmentId, cameraID = session.CameraIds[0] });
+                Assert.True(AsdbServiceHost.WaitFor(() => session.LogOnsOfChannel(1) > 0, 30), "the camera's live log-on did not reach the device stand-in");
+                Assert.StartsWith("MultiSensorCameraMpegJpeg_Getuid_Cgi?vcodec=jpeg", session.Device.LogOnRequests[0]);
+                // Four areas (4A layout), one channel each.
+                session.Server.SvImageInfoNty(session.ImageInfo(1, session.CameraIds));
+                Assert.True(AsdbServiceHost.WaitFor(() => session.LogOnsOfChannel(4) > 0, 30), "the four-area layout did not start the fourth channel");
+                Assert.False(session.Monitor.HasExited, "the live monitor window closed");
             }
         }
     }
