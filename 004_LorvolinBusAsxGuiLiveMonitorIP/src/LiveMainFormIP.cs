@@ -279,6 +279,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             // NoticeEventMutex has one fixed name, so a single lock on event notification is
             // shared by all viewer processes.
             ErrorEventManager.Instance.NoticeEventMutex = m_NoticeEventMutex;
+            ErrorEventManager.Instance.NetworkError += NetworkErrorEventHandler;
 
             // ----- IPプロセス再起動タイムアウト時間 -----
             if (CheckXMLIntDataExist("IPRestartProcTimeout") == true)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.Common;
@@ -39,7 +40,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             LoadEquipments(admin);
 
             Application.EnableVisualStyles();
-            Application.Run(new LiveMainFormIP(liveMonitorIdx, liveMonitorIPIdx, liveMonitorUrl));
+            // The image areas open the click mutex by name; the main application that holds it is not here.
+            using (new Mutex(false, FromMain.ImageAreaUC.ON_CLICK_TIMER_MUTEX_NAME))
+            {
+                Application.Run(new LiveMainFormIP(liveMonitorIdx, liveMonitorIPIdx, liveMonitorUrl));
+            }
             return 0;
         }
 

@@ -125,6 +125,7 @@ namespace DeviceStandIn
                     else
                     {
                         NoteAudioOut(stream, query, uid);
+                        _lastCommands[stream] = Format(query);
                         Reply(context, 200, "OK");
                     }
                     return;

@@ -19,7 +19,7 @@ namespace DeviceStandIn
             get { lock (_state) return new List<string>(_logOnRequests); }
         }
 
-        /// <summary>The query of the last control CGI of that name the device received (null if none).</summary>
+        /// <summary>The query of the last control CGI, or stream request (jpeg, keep_alive…), of that name the device received (null if none).</summary>
         public string LastCommand(string name)
         {
             lock (_state)

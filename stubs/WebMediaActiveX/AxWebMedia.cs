@@ -227,7 +227,7 @@ namespace AxWEBMEDIALib
             }
             catch (Exception ex) when (ex is WebException || ex is ArgumentException)
             {
-                StopTimers();
+                // The frame timer is not re-armed; the keep-alive check goes on and reports a lost device.
                 RaiseErr(ERR_HTTP_START);
                 return false;
             }

@@ -131,6 +131,14 @@ namespace Lorvolin.Tests.LiveMonitorIP
             return Device.LogOnRequests.Count(r => r.Contains("ch=" + ch));
         }
 
+        /// <summary>Places the window as the main application does (0,0, 800x600) and runs xdotool commands on it, e.g. "mousemove 400 300 click 3".</summary>
+        public void Xdotool(string commands)
+        {
+            Process.Start("xdotool", "search --name \"Live Monitor\" windowmap windowmove 0 0 windowsize 800 600").WaitForExit();
+            Thread.Sleep(2000);
+            Process.Start("xdotool", commands).WaitForExit();
+        }
+
         public void Dispose()
         {
             _factory.Abort();
