@@ -146,6 +146,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         }
         #endregion
 
+        /// <summary>クリック判定タイマーの排他</summary>
+        private static Mutex m_clickTimerMutex = null;
+
         /// <summary>共有メモリの排他を取る</summary>
         private static bool WaitMutex(Mutex mutex, int timeout)
         {

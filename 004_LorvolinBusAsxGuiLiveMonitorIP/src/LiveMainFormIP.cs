@@ -279,6 +279,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             // NoticeEventMutex has one fixed name, so a single lock on event notification is
             // shared by all viewer processes.
             ErrorEventManager.Instance.NoticeEventMutex = m_NoticeEventMutex;
+            // The click timer's mutex (ImageAreaUC.OnClick_Timer opens it by name): Mono's named mutexes don't cross processes, so this process holds it.
+            m_clickTimerMutex = new Mutex(false, ImageAreaUC.ON_CLICK_TIMER_MUTEX_NAME);
 
             // ----- IPプロセス再起動タイムアウト時間 -----
             if (CheckXMLIntDataExist("IPRestartProcTimeout") == true)

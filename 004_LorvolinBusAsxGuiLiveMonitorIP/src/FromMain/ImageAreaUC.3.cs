@@ -428,8 +428,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             }
 
             // The sender is told apart by the suffix of its type name. Any sender that matches
-            // none of the four suffixes is cast to AxHost. An unexpected control type, or a Tag
-            // that is not a boxed int, throws InvalidCastException, which OnClick_Timer catches
+            // none of the four suffixes is read as a Control. A Tag that is not a boxed int
+            // throws InvalidCastException, which OnClick_Timer catches
             // and logs.
             if (sender.GetType().ToString().EndsWith(CTRNAME_PANEL))
             {
@@ -449,7 +449,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             }
             else
             {
-                tmpNewPosition = (int)((AxHost)sender).Tag;
+                // Mono hosts no ActiveX: the video control stands in as a plain Control.
+                tmpNewPosition = (int)((Control)sender).Tag;
             }
 
             if (tmpPosition != tmpNewPosition)

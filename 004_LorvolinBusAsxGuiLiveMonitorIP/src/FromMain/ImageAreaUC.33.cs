@@ -710,13 +710,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             PlaySD,
             /// <summary> シーケンスライブ状態 </summary>
             SequenceLive,
-            LIVE = Live,
             None,
-            PLAY = Play,
             PlayLive,
-            Playing,
             STOPPING,
             Stop,
+            LIVE = Live,
+            PLAY = Play,
+            Playing = Live,
         }
 
         /// <summary>

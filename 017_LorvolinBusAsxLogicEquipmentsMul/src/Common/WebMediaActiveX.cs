@@ -104,8 +104,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public int StreamType { get; set; }
         public bool Thinning { get; set; }
         public int TraceLineValid { get; set; }
-        public int ViewHeight { get; set; }
-        public int ViewWidth { get; set; }
+        /// <summary>映像の表示領域の大きさ（映像はコントロール全体に描く）</summary>
+        public int ViewHeight { get { return ClientSize.Height; } set { } }
+        public int ViewWidth { get { return ClientSize.Width; } set { } }
         public bool VisibilityEnhancementDtccEnable { get; set; }
         public bool VisibilityEnhancementFrmsynEnable { get; set; }
         public bool VisibilityEnhancementSettingMode { get; set; }
