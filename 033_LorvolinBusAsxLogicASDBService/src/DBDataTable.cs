@@ -74,6 +74,11 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
                     }
                 }
             });
+            // The monitors' maximum screen counts, as the max monitor setting saves them.
+            MaxMonitorSettingModel max = new MaxMonitorSettingModel();
+            new MaxMonitorSetting().GetMaxMonitorSetting(ref max);
+            model.OpeMonitorMax = max.OpeMonitorMax; model.LiveMonitorMax = max.LiveMonitorMax;
+            model.LiveMonitor1Max = max.Live1MonitorMax; model.LiveMonitor2Max = max.Live2MonitorMax; model.LiveMonitor3Max = max.Live3MonitorMax;
             systemSettingModel = model;
             return result;
         }

@@ -41,7 +41,8 @@ namespace Lorvolin.Tests.LiveMonitorIP
         public int EquipmentId { get; }
         public int[] CameraIds { get; }
 
-        public LiveMonitorSession()
+        /// <param name="registered">Runs once the camera is registered, before the program starts (e.g. to add its groups).</param>
+        public LiveMonitorSession(Action<LiveMonitorSession> registered = null)
         {
             SynchronizationContext.SetSynchronizationContext(null);
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -62,6 +63,7 @@ namespace Lorvolin.Tests.LiveMonitorIP
             var cameras = new Collection<CameraModel>();
             ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(EquipmentId, ref cameras);
             CameraIds = cameras.OrderBy(c => c.ChannelId).Select(c => c.CameraId).ToArray();
+            registered?.Invoke(this);
 
             string url = WcfLiveIPTests.FreeTcpUrl("LiveMonitorIP");
             var start = new ProcessStartInfo("mono", "\"" + ExePath + "\" 0 0 " + url) { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(ExePath) };
