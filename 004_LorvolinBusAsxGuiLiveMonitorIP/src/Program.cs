@@ -17,7 +17,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
     static class Program
     {
         /// <summary>管理者に許す操作カテゴリ（コマンド権限表とライブ監視画面が問い合わせるもの）</summary>
-        private static readonly string[] ADMIN_CATEGORIES = { "default", "control", "audio", "download", "manualRecording", "faceOperation", "particularPersonSearch" };
+        private static readonly string[] ADMIN_CATEGORIES = { "default", "control", "audio", "download", "print", "manualRecording", "faceOperation", "particularPersonSearch" };
 
         /// <param name="args">モニタ番号、プロセス番号、WCFのURL（net.tcp://…）、ログオンユーザ番号（省略時は 1: 管理者）</param>
         [STAThread]
@@ -39,7 +39,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             LoadEquipments(admin);
 
             Application.EnableVisualStyles();
-            Application.Run(new LiveMainFormIP(liveMonitorIdx, liveMonitorIPIdx, liveMonitorUrl));
+            // The image area's click timer opens this named mutex; Mono shares named mutexes only within one process.
+            using (new System.Threading.Mutex(false, FromMain.ImageAreaUC.ON_CLICK_TIMER_MUTEX_NAME))
+            {
+                Application.Run(new LiveMainFormIP(liveMonitorIdx, liveMonitorIPIdx, liveMonitorUrl));
+            }
             return 0;
         }
 

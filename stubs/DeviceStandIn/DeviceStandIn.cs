@@ -25,6 +25,8 @@ namespace DeviceStandIn
         public string Password { get; set; }
         public string Model { get; set; } = "DeviceStandIn";
         public int Channels { get; set; } = 1;
+        /// <summary>JPEG frames served so far.</summary>
+        public int Frames => _frame;
 
         public static void Main(string[] args)
         {

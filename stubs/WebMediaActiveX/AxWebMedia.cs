@@ -1,8 +1,9 @@
 // Stand-in for the vendor WebMedia ActiveX video control (AxWEBMEDIALib.AxWebMedia) that the camera and
 // microphone drivers wrap behind IVideoActiveX. It is not the vendor control: a plain UserControl that, once
 // StartLive is called, fetches JPEG frames from the URL it was given (JPEGPushUrl, else H264StartUrl) and shows
-// them, polls HealthCheckUrl, and raises Err with the codes the drivers handle (2013 start failed, 2011
-// keep-alive lost). Settings it does not use are kept as plain properties. Members: those the drivers call.
+// them (the middle 1/EleZoom when electronically zoomed), polls HealthCheckUrl, and raises Err with the codes
+// the drivers handle (2013 start failed, 2011 keep-alive lost). Settings it does not use are kept as plain
+// properties. Members: those the drivers call.
 using System;
 using System.Drawing;
 using System.IO;
@@ -208,10 +209,24 @@ namespace AxWEBMEDIALib
             SetImage(null);
         }
 
-        /// <summary>表示中の画像（なければnull）</summary>
+        /// <summary>表示中の画像（電子ズーム EleZoom 倍なら中央を拡大したもの。なければnull）</summary>
         public Image CurrentImage
         {
-            get { return _image; }
+            get
+            {
+                Image image = _image;
+                if (image == null || EleZoom <= 1) return image;
+                var view = new Bitmap(image.Width, image.Height);
+                using (var g = Graphics.FromImage(view)) g.DrawImage(image, new Rectangle(Point.Empty, image.Size), ZoomView(image), GraphicsUnit.Pixel);
+                return view;
+            }
+        }
+
+        /// <summary>電子ズームで表示する画像の範囲：中央の 1/EleZoom</summary>
+        private Rectangle ZoomView(Image image)
+        {
+            int zoom = Math.Max(1, EleZoom);
+            return new Rectangle(image.Width * (zoom - 1) / (2 * zoom), image.Height * (zoom - 1) / (2 * zoom), image.Width / zoom, image.Height / zoom);
         }
 
         private bool FetchFrame()
@@ -293,7 +308,7 @@ namespace AxWEBMEDIALib
         {
             base.OnPaint(e);
             var image = _image;
-            if (image != null) e.Graphics.DrawImage(image, ClientRectangle);
+            if (image != null) e.Graphics.DrawImage(image, ClientRectangle, ZoomView(image), GraphicsUnit.Pixel);
         }
 
         protected override void Dispose(bool disposing)

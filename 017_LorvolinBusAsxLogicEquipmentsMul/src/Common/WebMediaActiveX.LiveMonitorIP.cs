@@ -35,7 +35,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             }
         }
         public IMAGE_TYPES? DewarpImageType { get; set; }
-        public ElectronicZoomValue ElectronicZoom { get; set; }
+        /// <summary>電子ズーム：コントロールの EleZoom（倍率 1, 2, 4, 8）を等倍 None から一段ずつの値で</summary>
+        public ElectronicZoomValue ElectronicZoom
+        {
+            get { return (ElectronicZoomValue)(EleZoom / 2); }
+            set { EleZoom = value > ElectronicZoomValue.None ? 2 * (int)value : 1; }
+        }
         public int FishEyeCropMode { get; set; }
         public double FishEyeDoublePanoramaStartAngle { get; set; }
         public bool RightClickOnDrawingArea { get; set; }

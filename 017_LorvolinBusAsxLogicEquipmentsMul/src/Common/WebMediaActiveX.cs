@@ -69,7 +69,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public int FisyEyeCropMoveMode { get; set; }
         public bool FixedEleZoomEnable { get; set; }
         public bool FrameBorder { get; set; }
-        public AsDateTime FrameDate { get; set; }
+        /// <summary>表示中のフレームの時刻：設定された値、なければライブ中は今（ライブのフレームは届いたばかり）</summary>
+        public AsDateTime FrameDate
+        {
+            get { return _frameDate ?? (Status == VideoActiveXStatus.Live ? AsDateTime.FromNow() : null); }
+            set { _frameDate = value; }
+        }
+        private AsDateTime _frameDate;
         public int H264ColorRangeMode { get; set; }
         public int HalfTone { get; set; }
         public int ImageDecodeHeight { get; set; }

@@ -92,21 +92,21 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         int VisibilityEnhancement(bool enable, bool setMode);
     }
 
-    /// <summary>電子ズーム倍率（同じ倍率の綴りは同じ値）</summary>
+    /// <summary>電子ズーム倍率：None が等倍、OneTimes から一段ずつ 2倍、4倍、8倍（ImageAreaUC.SelectAreaElectronicZoom の読み替え）</summary>
     public enum ElectronicZoomValue
     {
         INVALID = -1,
         None = 0,
         OFF = None,
         ElectronicZoomDisable = None,
+        EleZoomValue_1 = None,
         OneTimes = 1,
-        EleZoomValue_1 = OneTimes,
+        EleZoomValue_2 = OneTimes,
         TwoTimes = 2,
-        EleZoomValue_2 = TwoTimes,
+        EleZoomValue_4 = TwoTimes,
         FourTimes = 4,
-        EleZoomValue_4 = FourTimes,
+        EleZoomValue_8 = FourTimes,
         EightTimes = 8,
-        EleZoomValue_8 = EightTimes,
     }
 
     /// <summary>映像コントロール操作の結果</summary>

@@ -55,7 +55,7 @@ namespace Lorvolin.Tests.LiveMonitorIP
             var camera = new EquipmentModel { EquipmentName = "MS", CatalogName = "MultiSensorCamera", VersionNo = "1.0", IPAddress = "127.0.0.1", HttpPortNo = port, EquipmentLoginId = "admin", EquipmentLoginPass = "pw" };
             for (int ch = 1; ch <= 4; ch++)
             {
-                camera.CameraList[ch] = new CameraModel { CameraName = "cam" + ch, ChannelId = ch, IPAddress = "127.0.0.1", HttpPortNo = port, DispCatalogName = "MultiSensorCamera", CompressType = (int)CompressType.Jpeg, FrameRate = 5 };
+                camera.CameraList[ch] = new CameraModel { CameraName = "cam" + ch, ChannelId = ch, CatalogName = "MultiSensorCamera", VersionNo = "1.0", IPAddress = "127.0.0.1", HttpPortNo = port, DispCatalogName = "MultiSensorCamera", CompressType = (int)CompressType.Jpeg, FrameRate = 5 };
             }
             ASDBRemoteObjectManager.Instance.ASDB.AddEquipmentInfo(ref camera);
             EquipmentId = camera.EquipmentId;
