@@ -2,8 +2,8 @@
 # Installs what is missing (Mono, Xvfb, gcc), builds every project and runs the tests under Mono.
 set -e
 cd "$(dirname "$0")"
-if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v gcc >/dev/null; then
-    apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete xvfb xauth gcc
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v gcc >/dev/null || ! command -v xdotool >/dev/null; then
+    apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete xvfb xauth gcc xdotool
 fi
 dotnet build Lorvolin.sln -c Debug
 export MONO_IOMAP=all

@@ -767,7 +767,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             // to reach ContextMenuStrip.
                             if (childCtrl.AxHost != null)
                             {
-                                ((AxHost)childCtrl).ContextMenuStrip = null;
+                                // Mono hosts no ActiveX: the video controls reach their host control through IVideoActiveX.AxHost, not a cast to AxHost.
+                                childCtrl.AxHost.ContextMenuStrip = null;
                             }
                             else
                             {
@@ -808,7 +809,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                         childCtrl.AxHost.Name = "";
                                     }
                                 }
-                                ((AxHost)childCtrl).Dispose();
+                                // Mono hosts no ActiveX: the video controls reach their host control through IVideoActiveX.AxHost, not a cast to AxHost.
+                                childCtrl.AxHost.Dispose();
                             }
                             // OCX化した部品以外の場合
                             else
@@ -932,9 +934,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 // Unlike the other delete paths, svClose is not called here before Dispose.
                 if (video.AxHost != null)
                 {
-                    ((AxHost)video).ContextMenuStrip = null;
+                    // Mono hosts no ActiveX: the video controls reach their host control through IVideoActiveX.AxHost, not a cast to AxHost.
+                    video.AxHost.ContextMenuStrip = null;
                     // 破棄
-                    ((AxHost)video).Dispose();
+                    video.AxHost.Dispose();
                 }
                 else
                 {

@@ -839,10 +839,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
                                 if (activeX.AxHost != null)
                                 {
-                                    ((AxHost)activeX).ContextMenuStrip = null;
+                                    // Mono hosts no ActiveX: the video controls reach their host control through IVideoActiveX.AxHost, not a cast to AxHost.
+                                    activeX.AxHost.ContextMenuStrip = null;
 
                                     // Dispose
-                                    ((AxHost)activeX).Dispose();
+                                    activeX.AxHost.Dispose();
                                 }
                                 else
                                 {

@@ -449,7 +449,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             }
             else
             {
-                tmpNewPosition = (int)((AxHost)sender).Tag;
+                // Mono hosts no ActiveX: the clicked video control is a Control, not an AxHost.
+                tmpNewPosition = (int)((Control)sender).Tag;
             }
 
             if (tmpPosition != tmpNewPosition)
