@@ -17,7 +17,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
     static class Program
     {
         /// <summary>管理者に許す操作カテゴリ（コマンド権限表とライブ監視画面が問い合わせるもの）</summary>
-        private static readonly string[] ADMIN_CATEGORIES = { "default", "control", "audio", "download", "manualRecording", "faceOperation", "particularPersonSearch" };
+        private static readonly string[] ADMIN_CATEGORIES = { "default", "control", "audio", "download", "print", "manualRecording", "faceOperation", "particularPersonSearch" };
 
         /// <param name="args">モニタ番号、プロセス番号、WCFのURL（net.tcp://…）、ログオンユーザ番号（省略時は 1: 管理者）</param>
         [STAThread]
