@@ -40,10 +40,12 @@ namespace Lorvolin.Tests.LiveMonitorIP
                 // The main application put the window in full screen: the menu item is checked, so its click leaves it.
                 // (The right-click opens the area's menu at the pointer; "All Screen" is its seventh item.)
                 session.Server.SvFullScreenNty(1);
-                session.Xdotool("mousemove 400 300 click 3 sleep 1 mousemove 470 444 click 1");
+                LiveMonitorSession.PlaceWindow();
+                LiveMonitorSession.Xdo("mousemove 400 300 click 3 sleep 1 mousemove 470 444 click 1");
                 Assert.NotNull(session.WaitForCallback("ClFullScreenNtyEvent", args => !((ClFullScreenNtyData)args[0]).fullScreenFlg));
                 session.Server.SvFullScreenNty(0);
-                session.Xdotool("mousemove 400 300 click 3 sleep 1 mousemove 470 444 click 1");
+                LiveMonitorSession.PlaceWindow();
+                LiveMonitorSession.Xdo("mousemove 400 300 click 3 sleep 1 mousemove 470 444 click 1");
                 Assert.NotNull(session.WaitForCallback("ClFullScreenNtyEvent", args => ((ClFullScreenNtyData)args[0]).fullScreenFlg));
             }
         }

@@ -8,6 +8,7 @@ using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data;
 using Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data;
 using Lorvolin.Tests.ASDBService;
 using Xunit;
+using static Lorvolin.Tests.LiveMonitorIP.LiveMonitorSession;
 
 namespace Lorvolin.Tests.LiveMonitorIP
 {
@@ -32,8 +33,7 @@ namespace Lorvolin.Tests.LiveMonitorIP
                 session.Server.SvAreaRefleshNty(true);
                 session.Server.SvSetContextMenuNty(SvSetContextMenuNtyData.ContextMenuType.Normal);
                 Thread.Sleep(1000);
-                Xdo("search --name \"Live Monitor\" windowmap %@ windowmove %@ 0 0 windowsize %@ 800 600");
-                Thread.Sleep(2000);
+                PlaceWindow();
 
                 // Download: the request goes to the client with the area's camera.
                 ClickMenu(MenuDownload);
@@ -98,7 +98,7 @@ namespace Lorvolin.Tests.LiveMonitorIP
             Xdo("search --onlyvisible --name \"^Save As$\" windowfocus");
             Xdo("key ctrl+a");
             Xdo("type --delay 20 " + file);
-            string[] geometry = XdoOutput("search --onlyvisible --name \"^Save As$\" getwindowgeometry --shell").Split('\n');
+            string[] geometry = Xdo("search --onlyvisible --name \"^Save As$\" getwindowgeometry --shell").Split('\n');
             Func<string, int> value = key => int.Parse(geometry.First(l => l.StartsWith(key + "=")).Substring(key.Length + 1));
             // A first click may only close the file name box's completion list (the path typed matches files).
             for (int i = 0; i < 3 && !File.Exists(file); i++)
@@ -114,24 +114,6 @@ namespace Lorvolin.Tests.LiveMonitorIP
         private static int BrightPixels(Bitmap image)
         {
             return Enumerable.Range(0, image.Width * image.Height).Count(i => image.GetPixel(i % image.Width, i / image.Width).GetBrightness() > 0.7f);
-        }
-
-        private static string XdoOutput(string args)
-        {
-            using (var xdotool = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true }))
-            {
-                string output = xdotool.StandardOutput.ReadToEnd();
-                xdotool.WaitForExit();
-                return output;
-            }
-        }
-
-        private static void Xdo(string args)
-        {
-            using (var xdotool = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false }))
-            {
-                xdotool.WaitForExit();
-            }
         }
     }
 }

@@ -133,12 +133,22 @@ namespace Lorvolin.Tests.LiveMonitorIP
             return Device.LogOnRequests.Count(r => r.Contains("ch=" + ch));
         }
 
-        /// <summary>Places the window as the main application does (0,0, 800x600) and runs xdotool commands on it, e.g. "mousemove 400 300 click 3".</summary>
-        public void Xdotool(string commands)
+        /// <summary>Places the window as the main application does (0,0, 800x600).</summary>
+        public static void PlaceWindow()
         {
-            Process.Start("xdotool", "search --name \"Live Monitor\" windowmap windowmove 0 0 windowsize 800 600").WaitForExit();
+            Xdo("search --name \"Live Monitor\" windowmap %@ windowmove %@ 0 0 windowsize %@ 800 600");
             Thread.Sleep(2000);
-            Process.Start("xdotool", commands).WaitForExit();
+        }
+
+        /// <summary>Runs xdotool (under the tests' Xvfb) with these arguments, e.g. "mousemove 400 300 click 3"; returns what it printed.</summary>
+        public static string Xdo(string args)
+        {
+            using (var xdotool = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string output = xdotool.StandardOutput.ReadToEnd();
+                xdotool.WaitForExit();
+                return output;
+            }
         }
 
         public void Dispose()
