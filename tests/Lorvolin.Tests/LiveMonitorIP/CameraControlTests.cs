@@ -15,9 +15,7 @@ namespace Lorvolin.Tests.LiveMonitorIP
         {
             using (var session = new LiveMonitorSession())
             {
-                session.Server.SvImageInfoNty(session.ImageInfo(0, session.CameraIds[1]));
-                session.Server.SvLiveStartNty(SvLiveStartNtyData.LiveType.SingleType, new SvLiveStartNtyData { equipmentID = session.EquipmentId, cameraID = session.CameraIds[1] });
-                Assert.True(AsdbServiceHost.WaitFor(() => session.LogOnsOfChannel(2) > 0, 30), "the camera's live log-on did not reach the device stand-in");
+                Assert.True(session.StartLive(1), "the camera's live log-on did not reach the device stand-in");
 
                 // Pan/tilt and zoom act on the selected area's camera (channel 2: the last argument).
                 session.Server.SvCamPantiltNty(SvCamPantiltNtyData.PantiltPantiltType.Type_Up, new SvCamPantiltNtyData { areaMode = 0, selectArea = 0 });

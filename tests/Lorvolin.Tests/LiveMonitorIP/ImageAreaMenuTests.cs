@@ -27,9 +27,7 @@ namespace Lorvolin.Tests.LiveMonitorIP
         {
             using (var session = new LiveMonitorSession())
             {
-                session.Server.SvImageInfoNty(session.ImageInfo(0, session.CameraIds[0]));
-                session.Server.SvLiveStartNty(SvLiveStartNtyData.LiveType.SingleType, new SvLiveStartNtyData { equipmentID = session.EquipmentId, cameraID = session.CameraIds[0] });
-                Assert.True(AsdbServiceHost.WaitFor(() => session.LogOnsOfChannel(1) > 0, 30), "the live did not start");
+                Assert.True(session.StartLive(0), "the live did not start");
                 session.Server.SvAreaRefleshNty(true);
                 session.Server.SvSetContextMenuNty(SvSetContextMenuNtyData.ContextMenuType.Normal);
                 Thread.Sleep(1000);

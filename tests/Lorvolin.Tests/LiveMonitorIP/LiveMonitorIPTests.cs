@@ -37,9 +37,7 @@ namespace Lorvolin.Tests.LiveMonitorIP
         {
             using (var session = new LiveMonitorSession())
             {
-                session.Server.SvImageInfoNty(session.ImageInfo(0, session.CameraIds[0]));
-                session.Server.SvLiveStartNty(SvLiveStartNtyData.LiveType.SingleType, new SvLiveStartNtyData { equipmentID = session.EquipmentId, cameraID = session.CameraIds[0] });
-                Assert.True(AsdbServiceHost.WaitFor(() => session.LogOnsOfChannel(1) > 0, 30), "the camera's live log-on did not reach the device stand-in");
+                Assert.True(session.StartLive(0), "the camera's live log-on did not reach the device stand-in");
                 Assert.StartsWith("MultiSensorCameraMpegJpeg_Getuid_Cgi?vcodec=jpeg", session.Device.LogOnRequests[0]);
                 // Four areas (4A layout), one channel each.
                 session.Server.SvImageInfoNty(session.ImageInfo(1, session.CameraIds));

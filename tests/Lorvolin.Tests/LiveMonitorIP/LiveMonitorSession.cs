@@ -127,6 +127,14 @@ namespace Lorvolin.Tests.LiveMonitorIP
             return info;
         }
 
+        /// <summary>Starts one camera (index 0–3) live in the single-area layout, as the main application does, and waits for its log-on at the device.</summary>
+        public bool StartLive(int camera)
+        {
+            Server.SvImageInfoNty(ImageInfo(0, CameraIds[camera]));
+            Server.SvLiveStartNty(SvLiveStartNtyData.LiveType.SingleType, new SvLiveStartNtyData { equipmentID = EquipmentId, cameraID = CameraIds[camera] });
+            return AsdbServiceHost.WaitFor(() => LogOnsOfChannel(camera + 1) > 0, 30);
+        }
+
         /// <summary>Log-on requests of each channel (1–4) the device stand-in received.</summary>
         public int LogOnsOfChannel(int ch)
         {
