@@ -193,6 +193,11 @@ namespace AxWEBMEDIALib
             }
         }
 
+        /// <summary>音声送信（このコントロールはマイク音声を扱わない）</summary>
+        public void StartSend()
+        {
+        }
+
         public void StopSend()
         {
         }
