@@ -58,7 +58,19 @@ namespace Lorvolin.Tests.LiveMonitorIP
             {
                 camera.CameraList[ch] = new CameraModel { CameraName = "cam" + ch, ChannelId = ch, CatalogName = "MultiSensorCamera", VersionNo = "1.0", IPAddress = "127.0.0.1", HttpPortNo = port, DispCatalogName = "MultiSensorCamera", CompressType = (int)CompressType.Jpeg, FrameRate = 5 };
             }
-            ASDBRemoteObjectManager.Instance.ASDB.AddEquipmentInfo(ref camera);
+            // An earlier test's device on this port (ASDB refuses a second one at the same address and port).
+            var equipments = new Collection<EquipmentModel>();
+            ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentList(ref equipments);
+            foreach (EquipmentModel stale in equipments.Where(e => e.IPAddress == "127.0.0.1" && e.HttpPortNo == port))
+            {
+                ASDBRemoteObjectManager.Instance.ASDB.DeleteEquipmentInfo(stale);
+            }
+            if (ASDBRemoteObjectManager.Instance.ASDB.AddEquipmentInfo(ref camera) != 0)
+            {
+                _asdb.Dispose();
+                Device.Stop();
+                throw new InvalidOperationException("the camera could not be registered in ASDB");
+            }
             EquipmentId = camera.EquipmentId;
             var cameras = new Collection<CameraModel>();
             ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(EquipmentId, ref cameras);
