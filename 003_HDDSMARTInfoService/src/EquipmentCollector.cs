@@ -101,63 +101,19 @@ namespace HDDSMARTInfoService
                     // 機器情報数分に対し、機器情報をクラスメンバにセット
                     foreach (EquipmentModel equipmentModel in equipments)
                     {
-                        // 機器情報セット
-                        DateTime?[] summerOnDateTime = new DateTime?[10];
-                        // TimeInfo takes ten daylight-saving start and end pairs, one per index.
-                        DateTime?[] summerOffDateTime = new DateTime?[10];
-                        summerOnDateTime[0] = equipmentModel.SummerOnDateTime1;
-                        summerOnDateTime[1] = equipmentModel.SummerOnDateTime2;
-                        summerOnDateTime[2] = equipmentModel.SummerOnDateTime3;
-                        summerOnDateTime[3] = equipmentModel.SummerOnDateTime4;
-                        summerOnDateTime[4] = equipmentModel.SummerOnDateTime5;
-                        summerOnDateTime[5] = equipmentModel.SummerOnDateTime6;
-                        summerOnDateTime[6] = equipmentModel.SummerOnDateTime7;
-                        summerOnDateTime[7] = equipmentModel.SummerOnDateTime8;
-                        summerOnDateTime[8] = equipmentModel.SummerOnDateTime9;
-                        summerOnDateTime[9] = equipmentModel.SummerOnDateTime10;
-                        summerOffDateTime[0] = equipmentModel.SummerOffDateTime1;
-                        summerOffDateTime[1] = equipmentModel.SummerOffDateTime2;
-                        summerOffDateTime[2] = equipmentModel.SummerOffDateTime3;
-                        summerOffDateTime[3] = equipmentModel.SummerOffDateTime4;
-                        summerOffDateTime[4] = equipmentModel.SummerOffDateTime5;
-                        summerOffDateTime[5] = equipmentModel.SummerOffDateTime6;
-                        summerOffDateTime[6] = equipmentModel.SummerOffDateTime7;
-                        summerOffDateTime[7] = equipmentModel.SummerOffDateTime8;
-                        summerOffDateTime[8] = equipmentModel.SummerOffDateTime9;
-                        summerOffDateTime[9] = equipmentModel.SummerOffDateTime10;
-                        // Convert.ToByte throws if TimeZoneType is outside 0..255.
-                        TimeInfo timeInfo = new TimeInfo(equipmentModel.TimeZone,
-                            Convert.ToByte(equipmentModel.TimeZoneType), summerOnDateTime, summerOffDateTime, equipmentModel.TimeZoneArea);
-
                         // カメラ情報セット
-                        Collection<CameraKey> cameraKeys = new Collection<CameraKey>();
                         using (Lorvolin.Bus.Asx.Logic.AsDB.Camera camera =
                             new Lorvolin.Bus.Asx.Logic.AsDB.Camera())
                         {
-                            if (camera.GetCameraList(equipmentModel.EquipmentId, out cameras) == 0)
+                            if (camera.GetCameraList(equipmentModel.EquipmentId, out cameras) != 0)
                             {
-                                foreach (CameraModel cameraModel in cameras)
-                                {
-                                    // In stream mode 0 or 1 every camera is registered. In any
-                                    // other mode only cameras with EncChannelId 1 are kept.
-                                    if (equipmentModel.FourStreamMode == 0 || // Main
-                                        equipmentModel.FourStreamMode == 1 || // Sub
-                                        cameraModel.EncChannelId == 1)        // EncChannelIdが1は無条件に追加
-                                    {
-                                        // GetTarget of 2 is passed as true.
-                                        cameraKeys.Add(new CameraKey(cameraModel.CameraId,
-                                            Convert.ToInt16(cameraModel.ChannelId),
-                                            (cameraModel.GetTarget == 2),
-                                            cameraModel.TimeZone));
-                                    }
-                                }
+                                cameras = new Collection<CameraModel>();
                             }
                         }
 
                         // Added even when the camera query fails, so a recorder can be registered
                         // with no cameras.
-                        EquipmentManager.AddEquipmentKey(new EquipmentKey(equipmentModel.EquipmentId, equipmentModel.CatalogName,
-                            equipmentModel.VersionNo, timeInfo, cameraKeys));
+                        EquipmentManager.AddEquipmentKey(equipmentModel.ToEquipmentKey(cameras));
                     }
                 }
             }

@@ -79,7 +79,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         }
 
         /// <summary>
-        /// ASDBに登録された機器とカメラを機材管理に読み込む（HDDSMARTInfoService の EquipmentCollector と同じキー）
+        /// ASDBに登録された機器とカメラを機材管理に読み込む（キーは EquipmentModel.ToEquipmentKey）
         /// </summary>
         private static void LoadEquipments(bool admin)
         {
@@ -88,26 +88,21 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             {
                 foreach (EquipmentModel e in equipments)
                 {
-                    DateTime?[] summerOn = { e.SummerOnDateTime1, e.SummerOnDateTime2, e.SummerOnDateTime3, e.SummerOnDateTime4, e.SummerOnDateTime5,
-                        e.SummerOnDateTime6, e.SummerOnDateTime7, e.SummerOnDateTime8, e.SummerOnDateTime9, e.SummerOnDateTime10 };
-                    DateTime?[] summerOff = { e.SummerOffDateTime1, e.SummerOffDateTime2, e.SummerOffDateTime3, e.SummerOffDateTime4, e.SummerOffDateTime5,
-                        e.SummerOffDateTime6, e.SummerOffDateTime7, e.SummerOffDateTime8, e.SummerOffDateTime9, e.SummerOffDateTime10 };
                     Collection<CameraModel> cameras = new Collection<CameraModel>();
-                    Collection<CameraKey> cameraKeys = new Collection<CameraKey>();
-                    if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(e.EquipmentId, ref cameras) == 0)
+                    if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(e.EquipmentId, ref cameras) != 0)
                     {
-                        foreach (CameraModel c in cameras)
+                        cameras = new Collection<CameraModel>();
+                    }
+                    EquipmentKey key = e.ToEquipmentKey(cameras);
+                    if (admin)
+                    {
+                        PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Add(0, e.EquipmentId);
+                        foreach (CameraKey camera in key.CameraKeys)
                         {
-                            if (e.FourStreamMode == 0 || e.FourStreamMode == 1 || c.EncChannelId == 1)
-                            {
-                                cameraKeys.Add(new CameraKey(c.CameraId, Convert.ToInt16(c.ChannelId), c.GetTarget == 2, c.TimeZone));
-                                if (admin) PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Add(1, c.CameraId);
-                            }
+                            PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Add(1, camera.CameraId);
                         }
                     }
-                    if (admin) PermissionController.Instance.LogOnUserInfo.CameraPartition.EnableCameras.Add(0, e.EquipmentId);
-                    EquipmentManager.AddEquipmentKey(new EquipmentKey(e.EquipmentId, e.CatalogName, e.VersionNo,
-                        new TimeInfo(e.TimeZone, Convert.ToByte(e.TimeZoneType), summerOn, summerOff, e.TimeZoneArea), cameraKeys));
+                    EquipmentManager.AddEquipmentKey(key);
                 }
             }
             EquipmentManager.Instance.Load();

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using Lorvolin.Bus.Asx.FW.Equipments;
 using static Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection;
 namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
 {
@@ -93,6 +95,37 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
                     CameraList.Add(pair.Key, pair.Value == null ? null : new CameraModel(pair.Value));
                 }
             }
+        }
+
+        /// <summary>
+        /// 機材管理に登録するキー：時刻情報（サマータイム開始／終了の10組）と、取得対象のカメラ
+        /// </summary>
+        public EquipmentKey ToEquipmentKey(IEnumerable<CameraModel> cameras)
+        {
+            // TimeInfo takes ten daylight-saving start and end pairs, one per index.
+            DateTime?[] summerOnDateTime = { SummerOnDateTime1, SummerOnDateTime2, SummerOnDateTime3, SummerOnDateTime4, SummerOnDateTime5,
+                SummerOnDateTime6, SummerOnDateTime7, SummerOnDateTime8, SummerOnDateTime9, SummerOnDateTime10 };
+            DateTime?[] summerOffDateTime = { SummerOffDateTime1, SummerOffDateTime2, SummerOffDateTime3, SummerOffDateTime4, SummerOffDateTime5,
+                SummerOffDateTime6, SummerOffDateTime7, SummerOffDateTime8, SummerOffDateTime9, SummerOffDateTime10 };
+            // Convert.ToByte throws if TimeZoneType is outside 0..255.
+            TimeInfo timeInfo = new TimeInfo(TimeZone, Convert.ToByte(TimeZoneType), summerOnDateTime, summerOffDateTime, TimeZoneArea);
+
+            // カメラ情報セット
+            Collection<CameraKey> cameraKeys = new Collection<CameraKey>();
+            foreach (CameraModel cameraModel in cameras)
+            {
+                // In stream mode 0 or 1 every camera is registered. In any other mode only cameras
+                // with EncChannelId 1 are kept.
+                if (FourStreamMode == 0 || // Main
+                    FourStreamMode == 1 || // Sub
+                    cameraModel.EncChannelId == 1)        // EncChannelIdが1は無条件に追加
+                {
+                    // GetTarget of 2 is passed as true.
+                    cameraKeys.Add(new CameraKey(cameraModel.CameraId, Convert.ToInt16(cameraModel.ChannelId),
+                        (cameraModel.GetTarget == 2), cameraModel.TimeZone));
+                }
+            }
+            return new EquipmentKey(EquipmentId, CatalogName, VersionNo, timeInfo, cameraKeys);
         }
 
         public object Clone()
