@@ -84,6 +84,12 @@ namespace Lorvolin.Tests.ASDBService
             if (_pid == 0) return true;
             Process.Start("kill", _pid.ToString()).WaitForExit();
             bool exited = WaitFor(() => !Directory.Exists("/proc/" + _pid));
+            if (!exited)
+            {
+                // Still shutting down: the next test serves ipc://ASDBRemote itself, so the process may not outlive this one.
+                Process.Start("kill", "-9 " + _pid).WaitForExit();
+                WaitFor(() => !Directory.Exists("/proc/" + _pid));
+            }
             _pid = 0;
             File.Delete(_dir + "/lock");
             return exited;
