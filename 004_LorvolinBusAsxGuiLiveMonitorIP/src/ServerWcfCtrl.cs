@@ -177,8 +177,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 // NetTcpBinding.
                 _sHost.AddServiceEndpoint(
                     typeof(IServer),
-                    // Mono's WCF has no Transport security on net.tcp (BUILD.md); the host listens on 127.0.0.1 only.
-                    new NetTcpBinding(SecurityMode.None)
+                    // Mono's WCF has no Transport security on net.tcp: None there (the main application connects on 127.0.0.1).
+                    new NetTcpBinding(Type.GetType("Mono.Runtime") == null ? SecurityMode.Transport : SecurityMode.None)
                     {
                         ReceiveTimeout = TimeSpan.MaxValue
                     },

@@ -1,6 +1,6 @@
 using System;
 using System.ServiceProcess;
-// Mono: ServiceController throws there; the stand-in runs the service with mono-service (BUILD.md, as 026 does).
+// Mono: ServiceController throws there; the stand-in runs the service with mono-service (as 026 does).
 using ServiceController = Lorvolin.Stubs.ServiceControl.ServiceControllerStandIn;
 
 namespace Lorvolin.Bus.Asx.Logic.Setting

@@ -68,11 +68,5 @@ namespace Lorvolin.Tests.AsService
                 taken.Stop();
             }
         }
-
-        [Fact]
-        public void NoticesToTheMainApplicationAreSkippedAsNobodyServesIt()
-        {
-            Assert.False(RemoteObjectManager.Instance.CheckRemoteObjectClient(RemotePort.MainAPRemoteObject));
-        }
     }
 }

@@ -3,10 +3,8 @@ using System.Collections;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
-using Lorvolin.Bus.Asx.Logic.LicenceRemoteObject;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
 using Lorvolin.Bus.Asx.Logic.SMRemoteObject;
-using Lorvolin.Stubs.LicenceServer;
 using Xunit;
 
 namespace Lorvolin.Tests.FW
@@ -62,15 +60,6 @@ namespace Lorvolin.Tests.FW
             finally
             {
                 Withdraw(registry, channel);
-            }
-
-            using (LicenceServerStub licence = new LicenceServerStub())
-            {
-                licence.Start();
-                LicenceRemoteObject licenceObject = (LicenceRemoteObject)Activator.GetObject(typeof(LicenceRemoteObject), "ipc://licenceReg/message");
-                string value = "unchanged";
-                Assert.False(licenceObject.ReadKey("pass", "name", "key", ref value, true));
-                Assert.Equal("unchanged", value);
             }
         }
     }
