@@ -39,6 +39,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
             Initialized = true;
         }
 
+        // Reloads of a cached table after a write: every read below goes to the database, so there is nothing to reload.
         public static void initialize_T_MCamera() { }
         public static void initialize_T_MEquipment() { }
         public static void initialize_T_MHIERARCHY() { }

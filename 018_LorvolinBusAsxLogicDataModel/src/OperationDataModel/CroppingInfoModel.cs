@@ -11,6 +11,9 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
         public int CameraID { get; set; }
         /// <summary>切り出し種別</summary>
         public int CroppingType { get; set; }
+        /// <summary>カメラ元画像の解像度（幅、高さ）</summary>
+        public int ResolutionWidth { get; set; }
+        public int ResolutionHeight { get; set; }
     }
 
     /// <summary>

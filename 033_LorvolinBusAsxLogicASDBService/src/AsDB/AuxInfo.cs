@@ -17,10 +17,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// </summary>
     public class AuxInfo
     {
+        /// <summary>カメラにその番号の AUX 設定があれば true</summary>
         public bool CheckAuxInfo(int cameraID, int auxID)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return false;
+            List<AuxInfoModel> auxInfo = null;
+            GetAuxInfoList(cameraID, ref auxInfo);
+            return auxInfo.Exists(a => a.AuxNo == auxID);
         }
         public int DeleteAuxInfo(int cameraID)
         {

@@ -60,15 +60,17 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                 }
             }
         }
+        /// <summary>カメラの配置 ID（カメラが無ければ 0）</summary>
         public int GetAllocID(int cameraID)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return 0;
+            CameraModel camera = Cameras(0).Find(c => c.CameraId == cameraID);
+            return camera == null ? 0 : camera.AllocID;
         }
+        /// <summary>配置 ID のカメラの ID（カメラが無ければ 0）</summary>
         public int GetCameraID(int allocID)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return 0;
+            CameraModel camera = Cameras(0).Find(c => c.AllocID == allocID);
+            return camera == null ? 0 : camera.CameraId;
         }
         public int GetCatalogNameList(ref Collection<CatalogNameModel> catalogName)
         {

@@ -22,14 +22,14 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             foreach (CroppingResolutionModel c in SettingStore.ItemsOf<CroppingResolutionModel>("CroppingResolution.CroppingType", cameraId)) croppingType = c.CroppingType;
             return true;
         }
+        /// <summary>カメラの元画像解像度としてその解像度が保存されていれば true</summary>
         public bool JudgeCroppingResolutionExist(int camId, int resolutionWidth, int resolutionHeight)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return false;
+            return SettingStore.ItemsOf<CroppingResolutionModel>("CroppingResolution.CroppingResolution", camId).Exists(c => c.ResolutionWidth == resolutionWidth && c.ResolutionHeight == resolutionHeight);
         }
         public int SetCroppingResolution(CroppingResolutionModel croppingResolutionInfo)
         {
-            SettingStore.Save("CroppingResolution.CroppingResolution", croppingResolutionInfo);
+            SettingStore.Put("CroppingResolution.CroppingResolution", croppingResolutionInfo);
             return 0;
         }
         public int SetCroppingType(CroppingResolutionModel croppingResolutionInfo)

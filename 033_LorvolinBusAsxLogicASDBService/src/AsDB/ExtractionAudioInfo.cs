@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Data;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -17,10 +18,15 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// </summary>
     public class ExtractionAudioInfo
     {
+        /// <summary>グループ（grpSeqId）の抽出音声情報にグループ設定のカメラが登録されていれば 1、いなければ 0</summary>
         public int CheckExtractionAudioInfo(int grpSeqId, Collection<GroupSettingModel> groupSettingModel)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return 0;
+            Dictionary<int, Dictionary<int, ExtractionAudioModel>> exAudioInfo = new Dictionary<int, Dictionary<int, ExtractionAudioModel>>();
+            GetExtractionAudioInfo(ref exAudioInfo);
+            Dictionary<int, ExtractionAudioModel> group;
+            if (!exAudioInfo.TryGetValue(grpSeqId, out group)) return 0;
+            List<int> cameraIds = groupSettingModel.SelectMany(g => g.SettingInfoCollection).Select(i => i.CameraId).ToList();
+            return group.Values.Any(a => cameraIds.Contains(a.CameraId)) ? 1 : 0;
         }
         public int DeleteExtractionAudioInfo(Collection<GroupSettingModel> groupSettingModel)
         {

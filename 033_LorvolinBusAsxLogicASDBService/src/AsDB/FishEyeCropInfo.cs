@@ -17,10 +17,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// </summary>
     public class FishEyeCropInfo
     {
+        /// <summary>カメラの魚眼切出し情報があれば true</summary>
         public bool CheckFishEyeCropInfo(int cameraID)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return false;
+            List<FishEyeCropInfoModel> fisheyeCropInfo = null;
+            GetFishEyeCropInfoList(cameraID, ref fisheyeCropInfo);
+            return fisheyeCropInfo.Count > 0;
         }
         public int DeleteFishEyeCropInfo(int cameraID)
         {

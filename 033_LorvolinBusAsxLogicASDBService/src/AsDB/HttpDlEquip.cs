@@ -17,14 +17,18 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// </summary>
     public class HttpDlEquip
     {
+        /// <summary>機器（保留機器データの一覧）の保存名</summary>
+        private const string Key = "HttpDlEquip.EquipList";
+
+        /// <summary>機器が一覧に登録されていれば true</summary>
         public bool CheckHttpDlEquip(int eqId)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return false;
+            return SettingStore.ItemsOf<HttpDlEquipDataModel>(Key, eqId).Count > 0;
         }
+        /// <summary>機器を一覧に登録する</summary>
         public int SetEquipList(int equipId)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
+            SettingStore.Put(Key, new HttpDlEquipDataModel { EquiipmentId = equipId });
             return 0;
         }
     }

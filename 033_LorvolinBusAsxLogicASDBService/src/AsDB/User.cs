@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
+using Lorvolin.Bus.Asx.Logic.Setting;
 
 namespace Lorvolin.Bus.Asx.Logic.AsDB
 {
@@ -95,10 +97,22 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             return 0;
         }
 
-        /// <summary>自動ログオンの利用者（登録の仕組みが無いので常に 0：該当なし）</summary>
+        /// <summary>自動ログオンの利用者（システム設定）と起動時モニターの表示（ライブモニター設定）。1:あり、0:自動ログオンなし</summary>
         public int GetAutoLogOnUserInfo(ref string userId, ref int adminFlag, ref int startMonitorStatus, ref int startGroupSeq, ref int startSequenceSeq)
         {
-            return 0;
+            BasicSettingModel basic;
+            UserDataModel user = null;
+            SettingSystemSetting setting = new SettingSystemSetting();
+            setting.GetSystemInfo(out basic);
+            if (basic == null || !basic.AutoLogOnFlag || GetUserInfo(basic.AutoLogOnUserSeq, ref user) != 0) return 0;
+            LiveMonitorSettingModel live = new LiveMonitorSettingModel();
+            setting.GetLiveMonitorInfo(ref live);
+            userId = user.UserId;
+            adminFlag = user.AdminFlag;
+            startMonitorStatus = live.StartMonitorStatus;
+            startGroupSeq = live.StartGroupSeq;
+            startSequenceSeq = live.StartSequenceSeq;
+            return 1;
         }
 
         public int GetAllUserInfo(ref List<UserDataModel> userList)

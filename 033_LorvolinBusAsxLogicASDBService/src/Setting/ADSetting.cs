@@ -17,10 +17,12 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     /// </summary>
     public class ADSetting
     {
+        /// <summary>Active Directory 連携を使う設定なら true</summary>
         public bool CheckActiveDirectoryEnable()
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return false;
+            ADConnectModel adConnect = null;
+            GetADSetting(ref adConnect);
+            return adConnect != null && adConnect.DirectroryServiceFlag;
         }
         public int GetADSetting(ref ADConnectModel adConnect)
         {

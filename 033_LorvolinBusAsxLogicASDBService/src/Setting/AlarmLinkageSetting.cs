@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Data;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -32,9 +33,14 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             SettingStore.Put("AlarmLinkageSetting.AlarmLinkageSetting", groupData);
             return 0;
         }
+        /// <summary>登録されていないカメラ（カメラ ID 0 なら機器）のアラーム連動を削除する</summary>
         public void CleanupAlarmLinkageSetting()
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
+            Collection<AlarmLinkageModel> linkages = new Collection<AlarmLinkageModel>();
+            GetAlarmLinkageSetting(ref linkages);
+            List<EquipmentModel> equipments = EquipmentSetting.All();
+            Func<AlarmLinkageModel, bool> registered = l => equipments.Any(e => l.CameraID == 0 ? e.EquipmentId == l.EquipmentID : e.CameraList.Values.Any(c => c.CameraId == l.CameraID));
+            DeleteAlarmLinkageSetting(new Collection<int>(linkages.Where(l => !registered(l)).Select(l => l.AlarmLinkageID).ToList()));
         }
         public void DeleteAlarmLinkageSetting(Collection<int> cameraGroupSeq)
         {

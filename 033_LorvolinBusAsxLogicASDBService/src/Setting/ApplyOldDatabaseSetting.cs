@@ -26,7 +26,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int UpdateCapabilityToFishEye()
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
+            // The cameras the service keeps carry no capability to update: capabilities are in the files WriteCapabilityInfo writes.
             return 0;
         }
         /// <summary>旧データベースの設定値を最大モニタ数の設定に移す</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Data;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -32,17 +33,22 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             return list;
         }
 
-        /// <summary>カメラに機器 ID と、未採番ならカメラ ID（全機器で一意）を振る</summary>
+        /// <summary>カメラに機器 ID と、未採番ならカメラ ID と配置 ID（どちらも全機器で一意、登録済みのカメラは前の配置 ID）を振る</summary>
         private static void NumberCameras(EquipmentModel equipment, List<EquipmentModel> all)
         {
-            int maxCameraId = 0;
-            foreach (EquipmentModel e in all)
-                foreach (CameraModel c in e.CameraList.Values)
-                    maxCameraId = Math.Max(maxCameraId, c.CameraId);
+            int maxCameraId = 0, maxAllocId = 0;
+            List<CameraModel> stored = all.SelectMany(e => e.CameraList.Values).ToList();
+            foreach (CameraModel c in stored)
+            {
+                maxCameraId = Math.Max(maxCameraId, c.CameraId);
+                maxAllocId = Math.Max(maxAllocId, c.AllocID);
+            }
             foreach (CameraModel c in equipment.CameraList.Values)
             {
                 c.EquipmentId = equipment.EquipmentId;
                 if (c.CameraId == 0) c.CameraId = ++maxCameraId;
+                if (c.AllocID == 0) c.AllocID = stored.Where(o => o.CameraId == c.CameraId).Select(o => o.AllocID).FirstOrDefault(a => a != 0);
+                if (c.AllocID == 0) c.AllocID = ++maxAllocId;
             }
         }
 
@@ -131,20 +137,37 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             if (result == 0) SettingStore.Save(POSKey + equipment.EquipmentId, posLinkageCameraInfo);
             return result;
         }
+        /// <summary>カメラがグループ、アラーム連動、マップ配置のどれかに使われていれば -7（削除不可）、いなければ 0</summary>
+        internal static int CamerasUsage(ICollection<int> cameraIds)
+        {
+            Collection<GroupSettingModel> groups = new Collection<GroupSettingModel>();
+            new GroupSetting().GetGroupSetting(ref groups);
+            Collection<AlarmLinkageModel> linkages = new Collection<AlarmLinkageModel>();
+            new AlarmLinkageSetting().GetAlarmLinkageSetting(ref linkages);
+            Collection<MapSettingModel> maps = new Collection<MapSettingModel>();
+            new MapSetting().GetMapSetting(ref maps);
+            bool used = groups.Any(g => g.SettingInfoCollection.Any(i => cameraIds.Contains(i.CameraId)))
+                || linkages.Any(l => cameraIds.Contains(l.CameraID))
+                || maps.Any(m => m.CameraSettingInfoCollection.Any(c => cameraIds.Contains(c.OriginCameraId)));
+            return used ? -7 : 0;
+        }
         public int ConfirmCameraInfoUsage(CameraModel camera)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return 0;
+            return CamerasUsage(new[] { camera.CameraId });
         }
+        /// <summary>機器のカメラ（登録されているもの）が使われていれば -7（削除不可）、いなければ 0</summary>
         public int ConfirmEquipmentInfoUsage(EquipmentModel equipment)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return 0;
+            EquipmentModel stored = All().Find(e => e.EquipmentId == equipment.EquipmentId) ?? equipment;
+            return CamerasUsage(stored.CameraList.Values.Select(c => c.CameraId).ToList());
         }
+        /// <summary>登録されている機器のカメラのうち、編集した機器（equipment）に無いものが使われていれば -7（削除不可）、いなければ 0</summary>
         public int ConfirmEquipmentInfoUsageFromPart(EquipmentModel equipment)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return 0;
+            EquipmentModel stored = All().Find(e => e.EquipmentId == equipment.EquipmentId);
+            if (stored == null) return 0;
+            List<int> kept = equipment.CameraList.Values.Select(c => c.CameraId).ToList();
+            return CamerasUsage(stored.CameraList.Values.Select(c => c.CameraId).Where(id => !kept.Contains(id)).ToList());
         }
         public int GetEquipmentInfoAllList(ref Collection<EquipmentModel> equipments)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Data.SQLite;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
@@ -38,10 +39,12 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             return 0;
         }
 
-        /// <summary>マップを配置しているものは記録していない：使用中なし（0）</summary>
+        /// <summary>マップが（削除しない）ほかのマップに配置されていれば 1、いなければ 0</summary>
         public int ConfirmMapArangeUsage(Collection<int> mapSeq)
         {
-            return 0;
+            Collection<MapSettingModel> maps = null;
+            GetMapSetting(ref maps);
+            return maps.Any(m => !mapSeq.Contains(m.MapSeq) && m.MapSettingInfoCollection.Any(i => mapSeq.Contains(i.OriginMapSeq))) ? 1 : 0;
         }
 
         /// <summary>配置カメラのアイコン画像（T_MMAP_CAMERA）</summary>
@@ -90,23 +93,31 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         public int GetMapSetting(ref Collection<MapSettingModel> mapData)
         {
             Collection<MapSettingModel> maps = new Collection<MapSettingModel>();
+            List<object[]> rows = new List<object[]>();
             SQLiteDBConnection.ExecTransCommand(conn =>
             {
                 using (SQLiteDataReader reader = conn.ExecQuery(new SQLiteCommand("select MAP_SEQ, MAP_NAME, MAP_ORDER, MAP_IMAGE from T_MMAP order by MAP_ORDER, MAP_SEQ")))
                 {
                     while (reader.Read())
                     {
-                        int seq = Convert.ToInt32(reader[0]);
-                        MapSettingModel map = new MapSettingModel();
-                        SettingStore.Load(Key(seq), ref map);
-                        map.MapSeq = seq;
-                        map.MapName = Convert.ToString(reader[1]);
-                        map.MapOrder = Convert.ToInt32(reader[2]);
-                        map.MapImage = reader.IsDBNull(3) ? null : (byte[])reader[3];
-                        maps.Add(map);
+                        object[] row = new object[4];
+                        reader.GetValues(row);
+                        rows.Add(row);
                     }
                 }
             });
+            // The stored models are read once the table's transaction is over: the store's connection can't open inside it.
+            foreach (object[] row in rows)
+            {
+                int seq = Convert.ToInt32(row[0]);
+                MapSettingModel map = new MapSettingModel();
+                SettingStore.Load(Key(seq), ref map);
+                map.MapSeq = seq;
+                map.MapName = Convert.ToString(row[1]);
+                map.MapOrder = Convert.ToInt32(row[2]);
+                map.MapImage = row[3] as byte[];
+                maps.Add(map);
+            }
             mapData = maps;
             return 0;
         }

@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void LiveMonitorMaxCompensation()
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
+            // The service keeps no live monitor count to correct: the setting holds the screen maxima as UpdateMaxMonitorSetting saves them.
         }
         public void UpdateMaxMonitorSetting(MaxMonitorSettingModel maxMonitorSettingModel)
         {
@@ -31,7 +31,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void UpdateMonitorUseFlg()
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
+            // The service keeps no use flag of this function: the setting holds the screen maxima only.
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Data;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -20,15 +21,21 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         /// <summary>ネットワークマイク一覧（マイク ID ごと）の保存名</summary>
         internal const string Key = "NetworkMicSetting.NetworkMicSetting";
 
+        private Collection<OperationDataModel.NetworkMicModel> Mics()
+        {
+            Collection<OperationDataModel.NetworkMicModel> mics = new Collection<OperationDataModel.NetworkMicModel>();
+            GetNetworkMicInfoList(ref mics);
+            return mics;
+        }
+        /// <summary>カメラに連動しているマイクがあれば 1、無ければ 0</summary>
         public int CheckCamId(int camId)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return 0;
+            return Mics().Any(m => m.LinkageCameraId == camId) ? 1 : 0;
         }
+        /// <summary>マイクが登録されていれば 1、無ければ 0</summary>
         public int CheckMicId(int micId)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return 0;
+            return Mics().Any(m => m.NetworkMicId == micId) ? 1 : 0;
         }
         public int GetCameraInfo(int cameraId, ref OperationDataModel.CameraModel cameraInfo)
         {
@@ -46,13 +53,23 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             foreach (OperationDataModel.NetworkMicModel mic in mics) if (mic.NetworkMicId == networkMicId) NetworkMicInfo = mic;
             return 0;
         }
+        /// <summary>カメラに連動しているマイクの連動を解く</summary>
         public void InitializeCameraIdSpecifiedCamera(int cameraId)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
+            Unlink(m => m.LinkageCameraId == cameraId);
         }
+        private void Unlink(Func<OperationDataModel.NetworkMicModel, bool> linked)
+        {
+            foreach (OperationDataModel.NetworkMicModel mic in Mics().Where(linked))
+            {
+                mic.LinkageCameraId = 0;
+                UpdateNetworkMicSetting(mic);
+            }
+        }
+        /// <summary>マイクの連動を解く</summary>
         public void InitializeCameraIdSpecifiedMic(int micId)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
+            Unlink(m => m.NetworkMicId == micId);
         }
         public void SetNetworkMicSetting(OperationDataModel.NetworkMicModel networkMic)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Data;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -25,18 +26,20 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public int ConfirmSystemSettingSequenceASE201InfoUsage(Collection<SettingDataModel.SequenceSettingModel> sequenceData)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
+            // The service keeps one live monitor setting, no ASE201 one: ConfirmSystemSettingSequenceInfoUsage checks it.
             return 0;
         }
         public int ConfirmSystemSettingSequenceASE202InfoUsage(Collection<SettingDataModel.SequenceSettingModel> sequenceData)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
+            // The service keeps one live monitor setting, no ASE202 one: ConfirmSystemSettingSequenceInfoUsage checks it.
             return 0;
         }
+        /// <summary>シーケンスが起動時モニター（ライブモニター設定）に使われていれば 1、いなければ 0</summary>
         public int ConfirmSystemSettingSequenceInfoUsage(Collection<SettingDataModel.SequenceSettingModel> sequenceData)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return 0;
+            LiveMonitorSettingModel live = null;
+            new SettingSystemSetting().GetLiveMonitorInfo(ref live);
+            return live != null && sequenceData.Any(s => new[] { live.StartSequenceSeq, live.StartSequenceSeq1, live.StartSequenceSeq2, live.StartSequenceSeq3 }.Contains(s.SequenceSeq)) ? 1 : 0;
         }
         public int GetSequenceList(ref Collection<SettingDataModel.SequenceSettingModel> sequenceList)
         {

@@ -84,9 +84,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             _mBasicInfo = default(BasicSettingModel);
             SettingStore.Load("SettingSystemSetting.SystemInfo", ref _mBasicInfo);
         }
+        /// <summary>アラーム削除時の確認表示の設定だけを更新する（GetAutoFSMonitor が読む）</summary>
         public void UpdateAlarmDeleteDialog(int managementSeq, int alarmDeleteDialogEnable)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
+            SettingStore.Save("SettingSystemSetting.AutoFSMonitor" + ".alarmDeleteDialogEnable", alarmDeleteDialogEnable);
         }
         public void UpdateAlarmInfo(SettingDataModel.AlarmSettingModel alarmInfo)
         {

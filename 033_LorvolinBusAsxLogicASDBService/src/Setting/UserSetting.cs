@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Data;
 using System.Data.SQLite;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
@@ -80,15 +81,19 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             command.Parameters.AddWithValue("@password", user.Password);
             conn.ExecCommand(command);
         }
+        /// <summary>機器を表示権限に選んでいる利用者（全カメラを許可された利用者を除く）がいれば 1、いなければ 0</summary>
         public int ConfirmEquipmentInfoUsageFromEnableCamera(OperationDataModel.EquipmentModel equipment)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return 0;
+            Collection<UserSettingDataModel> users = null;
+            GetUserList(ref users, int.MaxValue);
+            return users.Any(u => !u.AllEnabledFlag && u.CameraPartInfo != null && u.CameraPartInfo.Any(p => p.CameraPartEquip == equipment.EquipmentId)) ? 1 : 0;
         }
+        /// <summary>利用者が自動ログオンの利用者（システム設定）なら 1、でなければ 0</summary>
         public int ConfirmUserInfoUsage(Collection<SettingDataModel.UserSettingDataModel> deleteUsers)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
-            return 0;
+            BasicSettingModel basic;
+            new SettingSystemSetting().GetSystemInfo(out basic);
+            return basic != null && basic.AutoLogOnFlag && deleteUsers.Any(u => u.UserSeq == basic.AutoLogOnUserSeq) ? 1 : 0;
         }
         /// <summary>利用者一覧（maxUser 件まで）</summary>
         public int GetUserList(ref Collection<OperationDataModel.UserDataModel> colAllUserDataModel, int maxUser)
@@ -131,9 +136,18 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         {
             SettingStore.Save("UserSetting.FishEyeCameraChannelOne", equipment);
         }
+        /// <summary>全カメラを許可された利用者の表示権限に、機器とそのカメラを入れる</summary>
         public void CheckAllEnable(OperationDataModel.EquipmentModel equipment)
         {
-            // Not kept by the settings store: answers as if nothing is registered or in use.
+            Collection<UserSettingDataModel> users = null;
+            GetUserList(ref users, int.MaxValue);
+            foreach (UserSettingDataModel user in users.Where(u => u.AllEnabledFlag))
+            {
+                List<UserDataCameraPartition> parts = (user.CameraPartInfo ?? new Collection<UserDataCameraPartition>()).Where(p => p.CameraPartEquip != equipment.EquipmentId).ToList();
+                parts.Add(new UserDataCameraPartition { CameraPartEquip = equipment.EquipmentId, CameraPartCameraID = new Collection<int>(equipment.CameraList.Values.Select(c => c.CameraId).ToList()) });
+                user.CameraPartInfo = new Collection<UserDataCameraPartition>(parts);
+                SettingStore.Save(Key(user.UserSeq), user);
+            }
         }
         public void DeleteEnableFishEyeCameraFromTable(OperationDataModel.EquipmentModel equipment)
         {

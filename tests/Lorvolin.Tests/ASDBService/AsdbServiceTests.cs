@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Data.SQLite;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
 using System.Threading;
@@ -157,6 +158,77 @@ namespace Lorvolin.Tests.ASDBService
             var read = new TimelineServerSettingModel();
             Asdb.GetTimelineServerSetting(ref read);
             Assert.Equal(8081, read.PortNo);
+
+            int starter = 0, ageGender = 0, cautionFace = 0, alarmDeleteDialog = 0;
+            foreach (int enable in new[] { 1, 0 })
+            {
+                Asdb.UpdateAlarmDeleteDialog(1, enable);
+                Asdb.GetAutoFSMonitor(ref starter, ref ageGender, ref cautionFace, ref alarmDeleteDialog);
+                Assert.Equal(enable, alarmDeleteDialog);
+            }
+        }
+
+        [Fact]
+        public void UsageChecksReportTheGroupsUsersCamerasAndMapsThatOtherSettingsUse()
+        {
+            string name = "use" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var recorder = new EquipmentModel { EquipmentName = name, EquipmentType = 3, IPAddress = "127.0.0.1", HttpPortNo = 40000 + new Random().Next(20000) };
+            recorder.CameraList[1] = new CameraModel { CameraName = "gate", ChannelId = 1 };
+            recorder.CameraList[2] = new CameraModel { CameraName = "yard", ChannelId = 2 };
+            Assert.Equal(0, Asdb.AddEquipmentInfo(ref recorder));
+            var cameras = new Collection<CameraModel>();
+            Asdb.GetCameraList(recorder.EquipmentId, ref cameras);
+            CameraModel gate = cameras[0], yard = cameras[1];
+            // Stored cameras get allocation ids of their own, which lead back to them.
+            Assert.NotEqual(gate.AllocID, yard.AllocID);
+            Assert.Equal(yard.AllocID, Asdb.GetAllocID(yard.CameraId));
+            Assert.Equal(yard.CameraId, Asdb.GetCameraID(yard.AllocID));
+            Assert.Equal(0, Asdb.ConfirmEquipmentInfoUsage(recorder));
+
+            // A group showing the gate camera uses it and its recorder; a sequence uses the group until it is deleted.
+            var group = new GroupSettingModel { GroupName = name, ScreenCount = 1 };
+            group.SettingInfoCollection.Add(new GroupSettingInfoModel { CameraId = gate.CameraId, EquipmentId = recorder.EquipmentId, AreaNo = 1 });
+            Asdb.AddGroupSetting(group);
+            var groups = new Collection<GroupSettingModel>();
+            Asdb.GetGroupSetting(ref groups);
+            var groupSeq = new Collection<int> { groups.First(g => g.GroupName == name).CameraGroupSeq };
+            Assert.Equal(new[] { -7, 0, -7 }, new[] { Asdb.ConfirmCameraInfoUsage(gate), Asdb.ConfirmCameraInfoUsage(yard), Asdb.ConfirmEquipmentInfoUsage(recorder) });
+            Assert.Equal(0, Asdb.ConfirmSequenceUsage(groupSeq));
+            var sequence = new SequenceSettingModel { SequenceName = name };
+            sequence.ColSequenceSetting.Add(new SequenceSettingInfoModel { CameraGroupSeq = groupSeq[0], OrderSeq = 1 });
+            Asdb.AddSequenceInfo(sequence);
+            Assert.Equal(1, Asdb.ConfirmSequenceUsage(groupSeq));
+            var sequences = new Collection<SequenceSettingModel>();
+            Asdb.GetSequenceListSetting(ref sequences);
+            Asdb.DeleteSequenceInfo(new Collection<SequenceSettingModel>(sequences.Where(s => s.SequenceName == name).ToList()));
+            Assert.Equal(0, Asdb.ConfirmSequenceUsage(groupSeq));
+
+            // The user the system logs on automatically is in use.
+            Asdb.AddUserInfo(new UserSettingDataModel { UserId = name, Password = "pw" });
+            var users = new Collection<UserSettingDataModel>();
+            Asdb.GetUserList(ref users, 1000);
+            var user = new Collection<UserSettingDataModel> { users.First(u => u.UserId == name) };
+            Assert.Equal(0, Asdb.ConfirmUserInfoUsage(user));
+            Asdb.UpdateSystemInfo(new BasicSettingModel { AutoLogOnFlag = true, AutoLogOnUserSeq = user[0].UserSeq });
+            Assert.Equal(1, Asdb.ConfirmUserInfoUsage(user));
+            Asdb.UpdateSystemInfo(new BasicSettingModel());
+
+            // A map placed on another map is in use, unless both go.
+            Asdb.AddMapSetting(new MapSettingModel { MapName = name + "a" });
+            var maps = new Collection<MapSettingModel>();
+            Asdb.GetMapSetting(ref maps);
+            var outer = new MapSettingModel { MapName = name + "b" };
+            outer.MapSettingInfoCollection.Add(new MapSettingInfoModel { OriginMapSeq = maps.First(m => m.MapName == name + "a").MapSeq });
+            Asdb.AddMapSetting(outer);
+            Asdb.GetMapSetting(ref maps);
+            var mapSeq = new Collection<int>(maps.Where(m => m.MapName.StartsWith(name)).Select(m => m.MapSeq).ToList());
+            Assert.Equal(1, Asdb.ConfirmMapArangeUsage(new Collection<int> { mapSeq[0] }));
+            Assert.Equal(0, Asdb.ConfirmMapArangeUsage(mapSeq));
+
+            Asdb.DeleteMapSetting(mapSeq);
+            Asdb.DeleteUserInfo(user);
+            Asdb.DeleteGroupSetting(groupSeq);
+            Asdb.DeleteEquipmentInfo(recorder);
         }
 
         [Fact]
