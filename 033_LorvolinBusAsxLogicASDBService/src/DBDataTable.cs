@@ -31,7 +31,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
             SQLiteDBConnection.ExecTransCommand(conn => { conn.ExecCommand(asdb); conn.ExecCommand(aslog); });
             SQLiteDBConnection.ExecTransCommand("LogInfo", conn => conn.ExecCommand(aslog));
             SQLiteDBConnection.ExecTransCommand("AlarmLog", conn => conn.ExecCommand(aslog));
-            SQLiteDBConnection.ExecTransCommand("TimeLineLocal", conn => conn.ExecCommand("select 1"));
+            SQLiteDBConnection.ExecTransCommand("TimeLineLocal", conn => conn.ExecCommand(Schema("astldb.sql")));
             SQLiteDBConnection.ExecTransCommand("HDDSMARTInfoService", conn => conn.ExecCommand("select 1"));
             // The keyed user database is created when it is first attached.
             string asuserdb = Schema("asuserdb.sql");

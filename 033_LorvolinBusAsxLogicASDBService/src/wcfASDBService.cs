@@ -1,6 +1,6 @@
 using System;
+using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
-using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.Logic.WcfDbIfLib;
 
 namespace Lorvolin.Bus.Asx.Logic.ASDBService
@@ -10,17 +10,42 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
     /// </summary>
     public class wcfASDBService : IWcfAsDb
     {
+        private const string TRACE_FILE_NAME = "wcfASDBService";
+
+        /// <summary>録画装置・チャンネル・期間のタイムライン（astldb.db の T_TIMELINE_INFO）</summary>
         public GetTimeLineInfoResult GetTimeLineInfo(GetTimeLineInfoParameter getTimeLineInfoParam)
         {
             GetTimeLineInfoResult result = new GetTimeLineInfoResult();
-            if (SettingStore.Load("TimeLineInfo.TimeLineInfo", ref result.TimeLineInfoColl)) result.Result = 0;
+            try
+            {
+                result.TimeLineInfoColl = new TimeLineInfo().GetTimeLineInfo(getTimeLineInfoParam.recIpAddress, getTimeLineInfoParam.recPort,
+                    getTimeLineInfoParam.recChList, getTimeLineInfoParam.recStart, getTimeLineInfoParam.recFin);
+                if (result.TimeLineInfoColl.Count > 0) result.Result = 0;
+            }
+            catch (Exception ex)
+            {
+                APLog.Print(TRACE_FILE_NAME, APLog.LogLevel.Error, ex.ToString());
+            }
             return result;
         }
 
+        /// <summary>タイムラインが保持している最も古い録画の開始日時</summary>
         public GetLifeTimeInfoResult GetLifeTimeInfo()
         {
             GetLifeTimeInfoResult result = new GetLifeTimeInfoResult();
-            if (SettingStore.Load("TimeLineInfo.LifeTime", ref result.LifeTime)) result.Result = 0;
+            try
+            {
+                DateTime? lifeTime = new TimeLineInfo().GetLifeTime();
+                if (lifeTime.HasValue)
+                {
+                    result.LifeTime = lifeTime.Value;
+                    result.Result = 0;
+                }
+            }
+            catch (Exception ex)
+            {
+                APLog.Print(TRACE_FILE_NAME, APLog.LogLevel.Error, ex.ToString());
+            }
             return result;
         }
 

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
+using System.Data.SQLite;
+using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
@@ -13,18 +15,35 @@ using DeviceEditorDataModel = Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataM
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {
     /// <summary>
-    /// HDDGetInfoSetting: the ASDB service's settings of this kind, kept in the settings store of asdb.db (SettingStore, one entry per setting).
+    /// HDDGetInfoSetting: HDD 情報取得の設定（T_SYSTEM_SETTING の HDD_GET_INFO、HDD_RETENTION_PERIOD。HDDSMARTInfoService が SystemSetting で読む）
     /// </summary>
     public class HDDGetInfoSetting
     {
         public void GetHDDGetInfoSetting(out SettingDataModel.HDDGetInfoSettingModel hddGetInfoSettingModel)
         {
-            hddGetInfoSettingModel = default(SettingDataModel.HDDGetInfoSettingModel);
-            SettingStore.Load("HDDGetInfoSetting.HDDGetInfoSetting", ref hddGetInfoSettingModel);
+            SettingDataModel.HDDGetInfoSettingModel model = new SettingDataModel.HDDGetInfoSettingModel();
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                using (SQLiteDataReader reader = conn.ExecQuery(new SQLiteCommand("select HDD_GET_INFO, HDD_RETENTION_PERIOD from T_SYSTEM_SETTING limit 1")))
+                {
+                    if (reader.Read())
+                    {
+                        model.HDDGetInfo = Convert.ToInt32(reader[0]);
+                        model.HDDRetentionPeriod = Convert.ToInt32(reader[1]);
+                    }
+                }
+            });
+            hddGetInfoSettingModel = model;
         }
         public void UpdateHDDGetInfoSetting(SettingDataModel.HDDGetInfoSettingModel hddGetInfoSettingModel)
         {
-            SettingStore.Save("HDDGetInfoSetting.HDDGetInfoSetting", hddGetInfoSettingModel);
+            SQLiteDBConnection.ExecTransCommand(conn =>
+            {
+                SQLiteCommand command = new SQLiteCommand("update T_SYSTEM_SETTING set HDD_GET_INFO = @getInfo, HDD_RETENTION_PERIOD = @period");
+                command.Parameters.AddWithValue("@getInfo", hddGetInfoSettingModel.HDDGetInfo);
+                command.Parameters.AddWithValue("@period", hddGetInfoSettingModel.HDDRetentionPeriod);
+                conn.ExecCommand(command);
+            });
         }
     }
 }

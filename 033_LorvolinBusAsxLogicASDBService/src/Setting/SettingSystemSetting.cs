@@ -81,7 +81,8 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         }
         public void GetSystemInfo(out BasicSettingModel _mBasicInfo)
         {
-            _mBasicInfo = default(BasicSettingModel);
+            // Nothing stored yet (a new database): the model's defaults.
+            _mBasicInfo = new BasicSettingModel();
             SettingStore.Load("SettingSystemSetting.SystemInfo", ref _mBasicInfo);
         }
         public void UpdateAlarmDeleteDialog(int managementSeq, int alarmDeleteDialogEnable)

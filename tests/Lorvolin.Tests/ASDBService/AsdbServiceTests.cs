@@ -4,11 +4,13 @@ using System.Collections.ObjectModel;
 using System.Data.SQLite;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
 using System.Threading;
 using System.Threading.Tasks;
 using Lorvolin.Bus.Asx.FW.DBConnectionLib;
+using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.ASDBService;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
@@ -16,6 +18,8 @@ using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 using Lorvolin.Bus.Asx.Logic.RegistryRemoteObject;
 using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Bus.Asx.Logic.WcfDbIfLib;
+using BasicSettingModelSdk = PelleDex.BasicSettingModelSdk;
+using PluginSDKAPI = PelleDex.PluginSDKAPI;
 using Xunit;
 
 namespace Lorvolin.Tests.ASDBService
@@ -220,8 +224,66 @@ namespace Lorvolin.Tests.ASDBService
         }
 
         [Fact]
+        public void HddAdvancedSettingsAreKeptByDiskModelAndTheHddInfoSettingIsTheSystemSettingsOne()
+        {
+            string model = "HDD" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Asdb.SetHDDAdvancedSetting(new List<HDDAdvancedSettingModel>
+            {
+                new HDDAdvancedSettingModel { ModelName = model, ID = 194, Threshold1 = 55 },
+                new HDDAdvancedSettingModel { ModelName = model, ID = 5, Threshold1 = 10 },
+                new HDDAdvancedSettingModel { ModelName = model + "B", ID = 194, Threshold1 = 60 },
+            });
+            // A second registration replaces the setting of the same model and ID only.
+            Asdb.SetHDDAdvancedSetting(new List<HDDAdvancedSettingModel> { new HDDAdvancedSettingModel { ModelName = model, ID = 194, Threshold1 = 50 } });
+            Asdb.GetHDDAdvancedSetting(out Dictionary<string, List<HDDAdvancedSettingModel>> settings);
+            Assert.Equal(new[] { "5:10", "194:50" }, settings[model].OrderBy(s => s.ID).Select(s => s.ID + ":" + s.Threshold1));
+            // What the XML does not list (another model, another ID) is dropped.
+            Asdb.DeleteNotInXmlHDDAvdancedSetting(new Dictionary<string, List<int>> { { model, new List<int> { 194, 9 } } });
+            Asdb.GetHDDAdvancedSetting(out settings);
+            Assert.Equal(new[] { model }, settings.Keys);
+            Assert.Equal(194, Assert.Single(settings[model]).ID);
+
+            // HDD_GET_INFO and HDD_RETENTION_PERIOD, which the HDD SMART service reads (037 SystemSetting).
+            Asdb.UpdateHDDGetInfoSetting(new HDDGetInfoSettingModel { HDDGetInfo = 0, HDDRetentionPeriod = 30 });
+            var system = new SystemSettingModel();
+            new SystemSetting().GetSystemSetting(ref system);
+            Asdb.GetHDDGetInfoSetting(out HDDGetInfoSettingModel info);
+            Asdb.UpdateHDDGetInfoSetting(new HDDGetInfoSettingModel());
+            Assert.Equal("0|30 0|30", $"{system.HDDGetInfo}|{system.HDDRetentionPeriod} {info.HDDGetInfo}|{info.HDDRetentionPeriod}");
+        }
+
+        [Fact]
+        public void ThePluginSdkGetsTheSystemInfoAlsoWhenNoneIsStored()
+        {
+            SettingStore.Remove("SettingSystemSetting.SystemInfo");
+            var api = new PluginSDKAPI();
+            Assert.True(api.GetSystemInfo(out BasicSettingModelSdk basicInfo));
+            Assert.False(basicInfo.LimitDaysFlag);
+            Asdb.UpdateSystemInfo(new BasicSettingModel { LimitDaysFlag = true, LimitDays = 30 });
+            Assert.True(api.GetSystemInfo(out basicInfo));
+            Assert.Equal(30, basicInfo.LimitDays);
+        }
+
+        [Fact]
         public void TheTimelineInterfaceAnswersOverNetTcp()
         {
+            // Rows of astldb.db as the recorders' timeline collection writes them.
+            var day = new DateTime(2026, 5, 1);
+            SQLiteDBConnection.ExecTransCommand("TimeLineLocal", conn =>
+            {
+                foreach (var row in new[] { (8080, 1, 8, 9, 1), (8080, 1, 10, 12, 2), (8080, 2, 7, 12, 1), (8080, 3, 9, 10, 1), (8080, 1, 13, 14, 1), (8081, 1, -20, 10, 1) })
+                {
+                    var command = new SQLiteCommand("insert into T_TIMELINE_INFO values ('127.0.0.1', @port, @channel, @start, @end, @type)");
+                    command.Parameters.AddWithValue("@port", row.Item1);
+                    command.Parameters.AddWithValue("@channel", row.Item2);
+                    command.Parameters.AddWithValue("@start", day.AddHours(row.Item3));
+                    command.Parameters.AddWithValue("@end", day.AddHours(row.Item4));
+                    command.Parameters.AddWithValue("@type", row.Item5);
+                    conn.ExecCommand(command);
+                }
+                conn.ExecCommand("insert into T_TIMELINE_COL_ERROR values ('127.0.0.1', 8080, '2026-05-01 09:00:00')");
+                conn.ExecCommand("insert into T_TIMELINE_COL_RANGE_INFO values ('127.0.0.1', 8080, '2026-04-30 00:00:00', '2026-05-01 14:00:00')");
+            });
             // On a thread of its own: Mono's WCF client leaves a completed ambient transaction on its thread,
             // which later database connections of that thread would try to join.
             Exception failure = null;
@@ -233,8 +295,20 @@ namespace Lorvolin.Tests.ASDBService
                     IWcfAsDb client = factory.CreateChannel();
                     Assert.Equal(0, client.UserAuthentication(new UserAuthenticationParameter { userId = "admin", password = "admin" }).Result);
                     Assert.Equal(1, client.UserAuthentication(new UserAuthenticationParameter { userId = "admin", password = "x" }).Result);
-                    Assert.NotNull(client.GetLifeTimeInfo());
-                    Assert.NotNull(client.GetTimeLineInfo(new GetTimeLineInfoParameter()).TimeLineInfoColl);
+                    var asked = new GetTimeLineInfoParameter { recIpAddress = "127.0.0.1", recPort = 8080, recStart = day.AddHours(8.5), recFin = day.AddHours(10.5), recChList = new List<int> { 1, 2 } };
+                    GetTimeLineInfoResult timeLine = client.GetTimeLineInfo(asked);
+                    Assert.Equal(0, timeLine.Result);
+                    Assert.Equal(new[] { "1 08-09 1", "1 10-12 2", "2 07-12 1" }, timeLine.TimeLineInfoColl.Select(t => $"{t.Channel} {t.StartTime:HH}-{t.EndTime:HH} {t.RecordType}"));
+                    asked.recPort = 8082;
+                    Assert.Equal(1, client.GetTimeLineInfo(asked).Result);
+                    GetLifeTimeInfoResult lifeTime = client.GetLifeTimeInfo();
+                    Assert.Equal(0, lifeTime.Result);
+                    Assert.Equal(day.AddHours(-20), lifeTime.LifeTime);
+
+                    Assert.Equal(new[] { 0, 0, 0 }, new[] { Asdb.DeleteAllTimeLineInfo(), Asdb.DeleteAllTimeLineColError(), Asdb.DeleteAllTimeLineColRangeInfo() });
+                    asked.recPort = 8080;
+                    Assert.Equal(1, client.GetTimeLineInfo(asked).Result);
+                    Assert.Equal(1, client.GetLifeTimeInfo().Result);
                     factory.Close();
                 }
                 catch (Exception ex)
@@ -245,6 +319,14 @@ namespace Lorvolin.Tests.ASDBService
             thread.Start();
             thread.Join();
             Assert.Null(failure);
+            SQLiteDBConnection.ExecTransCommand("TimeLineLocal", conn =>
+            {
+                using (var reader = conn.ExecQuery(new SQLiteCommand("select (select count(*) from T_TIMELINE_INFO) + (select count(*) from T_TIMELINE_COL_ERROR) + (select count(*) from T_TIMELINE_COL_RANGE_INFO)")))
+                {
+                    reader.Read();
+                    Assert.Equal(0L, reader.GetInt64(0));
+                }
+            });
         }
     }
 }

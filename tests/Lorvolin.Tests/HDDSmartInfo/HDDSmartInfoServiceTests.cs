@@ -10,7 +10,6 @@ using Lorvolin.Bus.Asx.FW.DBConnectionLib;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
-using Lorvolin.Bus.Asx.Logic.Setting;
 using Lorvolin.Tests.ASDBService;
 using Xunit;
 
@@ -72,10 +71,10 @@ namespace Lorvolin.Tests.HDDSmartInfo
             equipmentId = AddNx400("3.10", port);
             refusedId = AddNx400("3.10", otherPort);
             oldFirmwareId = AddNx400("3.00", FreePort());
-            // The advanced HDD settings by disk model, in the form the service reads them from ASDB.
-            SettingStore.Save("HDDAdvancedSetting.HDDAdvancedSetting", new Dictionary<string, List<HDDAdvancedSettingModel>>
+            // The advanced HDD settings of the disk model, registered in ASDB as the settings screen does.
+            ASDBRemoteObjectManager.Instance.ASDB.SetHDDAdvancedSetting(new List<HDDAdvancedSettingModel>
             {
-                { DiskModel, new List<HDDAdvancedSettingModel> { new HDDAdvancedSettingModel { ModelName = DiskModel, ID = 194, Warning1 = true, Threshold1 = 55, Threshold2 = 70 } } },
+                new HDDAdvancedSettingModel { ModelName = DiskModel, ID = 194, Warning1 = true, Threshold1 = 55, Threshold2 = 70 },
             });
             SetHddGetInfo(1);
             EquipmentId = equipmentId;
