@@ -97,11 +97,11 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                         int numberB = ConvertIp.ToInt(itemB.SubItems[_sortColumn].Text);
 
                         // On a little-endian host this reverses the four bytes before the
-                        // subtraction, which decides which octet weighs most in the ordering.
+                        // comparison, which decides which octet weighs most in the ordering.
                         numberA = System.Net.IPAddress.HostToNetworkOrder(numberA);
                         numberB = System.Net.IPAddress.HostToNetworkOrder(numberB);
 
-                        ret = numberA - numberB;
+                        ret = ((uint)numberA).CompareTo((uint)numberB);
                     }
                     else
                     {

@@ -646,7 +646,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         public const int TITLE_DDNS_CONFIG = 369;
         public const int DDNS_MODE = 370;
         public const int DDNS_SERVER_URL = 371;
-        public const int DDNS_DEVICE_NAME = 372;
+        public const int DDNS_DEVICE_NAME = 374;   // DynDNS ドメイン（0x0176、SetRecProperties で 618）
         public const int DDNS_PORT_FORWARDING = 2939;
         public const int RTSP_PORT = 2940;
         public const int DDNS_PORT_FORWARDING_RTSP = 2941;

@@ -253,9 +253,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         }
         #endregion
 
+        /// <summary>
+        /// Shows the rows of the chosen service, as the choices listed in SetPageData mean them: the
+        /// VIEWnet rows (URL, link, interval) for values 2 and 3, the DynDNS rows (domain, interval)
+        /// for value 4, none for OFF (0).
+        /// </summary>
         private void cmb_DDNS_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            int service = this.cmb_DDNS.GetInternalVal();
+            bool viewnet = (service == 2 || service == 3);
+            bool dynDns = (service == 4);
+            this.pnl_Viewnet_URL.Visible = viewnet;
+            this.pnl_Viewnet_Link.Visible = viewnet;
+            this.pnl_Viewnet_Interval.Visible = viewnet;
+            this.pnl_DynDNS_Domain.Visible = dynDns;
+            this.pnl_DynDNS_Interval.Visible = dynDns;
         }
 
     }

@@ -13,7 +13,8 @@ using Lorvolin.Bus.AdminConsole.AcForms;
 /// <summary>
 /// The device-list window of an admin-console tool: the library's CmnMainFormWithDeviceList with
 /// the columns, layout and button work a tool adds (add/edit through AcDeviceInfoForm, delete the
-/// checked rows, open/save the device-info file, Start pings the chosen devices).
+/// checked rows, open/save the device-info file, Options through the Option form, Start pings the
+/// chosen devices).
 /// Device-info file: CSV, one header line, then IP,model,MAC,version,serial,user,HTTP,FTP,Telnet.
 /// </summary>
 public class DeviceListForm : CmnMainFormWithDeviceList
@@ -186,20 +187,91 @@ public class DeviceListForm : CmnMainFormWithDeviceList
         using (AcDeviceInfoForm dlg = new AcDeviceInfoForm(AcDeviceInfoForm.ExeKind.PropUpload, AcDeviceInfoForm.ShowStyle.Edit, false))
         {
             dlg.IPv4AddrFrom = ConvertIp.ToInt(d.IpAddress);
+            dlg.HttpPortNo = d.HttpPort;
+            dlg.HttpState = d.Https;
             dlg.FtpPortNo = d.FtpPort;
             dlg.TelnetPortNo = d.TelnetPort;
             dlg.UserName = d.UserName;
             dlg.Password = d.Password;
             if (DialogResult.OK == dlg.ShowDialog(this))
             {
+                // the row's device keeps what the dialog does not edit (model, MAC, version, serial…)
                 DeleteChecked();
-                DeviceInfoBasic edited = FromDialog(dlg, false)[0];
-                edited.ModelName = d.ModelName;
-                edited.MacAddr = d.MacAddr;
-                AddTypedDevices(new[] { edited });
+                DeviceInfoBasic typed = FromDialog(dlg, false)[0];
+                d.IpAddress = typed.IpAddress;
+                d.HttpPort = typed.HttpPort;
+                d.Https = typed.Https;
+                d.FtpPort = typed.FtpPort;
+                d.TelnetPort = typed.TelnetPort;
+                d.UserName = typed.UserName;
+                d.Password = typed.Password;
+                AddTypedDevices(new[] { d });
             }
         }
         base.btnEdt_Click(sender, e);
+    }
+
+    /// <summary>The tool's option file (its language) in the work folder; made from AdminConsoleConfig.xml's defaults when missing.</summary>
+    public static string OptionFilePath
+    {
+        get { return Path.Combine(SharedInstance.WorkPath, "AdminConsoleOption.xml"); }
+    }
+
+    // What the Option form returned last (its tabs: detection, credentials, communication, general)
+    private int m_processNum = 4;
+    private int m_searchTime = 10;
+    private bool m_ping;
+    private bool m_nd400;
+    private int m_nd400Start;
+    private int m_nd400End;
+    private bool m_forceBrowseIE;
+    private bool m_directLaunch;
+    private int m_nicNo;
+    // Option's accounts: camera, HCM, recorder (HD/ND/NV), recorder (NX), other devices
+    private string[] m_users;
+    private string[] m_passwords;
+
+    /// <summary>Options: the Option form on the tool's settings; OK keeps what it returns (the accounts become the list's defaults).</summary>
+    protected override void btnOption_Click(object sender, EventArgs e)
+    {
+        OptionDataClass optionFile = new OptionDataClass();
+        if (!optionFile.ExistFile(SharedInstance.WorkPath))
+        {
+            optionFile.SaveFile(SharedInstance.WorkPath);
+        }
+        XmlCtrl config = new XmlCtrl();
+        XmlCtrl option = new XmlCtrl();
+        config.Load(Path.Combine(SharedInstance.DataPath, "AdminConsoleConfig.xml"));
+        option.Load(OptionFilePath);
+        m_users = m_users ?? new[] { DefUserName[0], DefUserName[1], DefUserName[1], DefUserName[1], DefUserName[2] };
+        m_passwords = m_passwords ?? new[] { DefPassword[0], DefPassword[1], DefPassword[1], DefPassword[1], DefPassword[2] };
+        using (Option dlg = new Option(m_processNum, m_ping, m_nd400, m_nd400Start, m_nd400End, int.MinValue, int.MaxValue, m_searchTime,
+            m_users, m_passwords, config, option, m_forceBrowseIE, m_directLaunch, SharedInstance.LimitedNIC))
+        {
+            dlg.NicNo = m_nicNo;
+            if (DialogResult.OK != dlg.ShowDialog(this))
+            {
+                return;
+            }
+            m_processNum = dlg.ProcessNum;
+            m_searchTime = dlg.SearchDeviceTime;
+            m_ping = dlg.ChkBoxPing;
+            m_nd400 = dlg.ND400Detect;
+            m_nd400Start = dlg.ND400DetectAddrStart;
+            m_nd400End = dlg.ND400DetectAddrEnd;
+            m_forceBrowseIE = dlg.ForceBrowseIE;
+            m_directLaunch = dlg.DirectLaunch;
+            m_nicNo = dlg.NicNo;
+            SharedInstance.LimitedNIC = dlg.LimitedNIC;
+            m_users = new[] { dlg.CamUserDef, m_users[1], dlg.RecUserDef, dlg.RecUserDef_2, dlg.MNOUserDef };
+            m_passwords = new[] { dlg.CamPassDef, m_passwords[1], dlg.RecPassDef, dlg.RecPassDef_2, dlg.MNOPassDef };
+            DefUserName[0] = dlg.CamUserDef;
+            DefUserName[1] = dlg.RecUserDef;
+            DefUserName[2] = dlg.MNOUserDef;
+            DefPassword[0] = dlg.CamPassDef;
+            DefPassword[1] = dlg.RecPassDef;
+            DefPassword[2] = dlg.MNOPassDef;
+        }
     }
 
     protected override void btnDel_Click(object sender, EventArgs e)

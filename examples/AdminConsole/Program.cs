@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.AcDocument;
 using Lorvolin.Bus.AdminConsole.AcFileIO;
+using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.CameraDbSearch;
 using Lorvolin.Bus.AdminConsole.dbAccess;
 
@@ -17,7 +18,7 @@ using Lorvolin.Bus.AdminConsole.dbAccess;
 ///        mono AdminConsole.exe data [model name] [version] [settings file]
 ///        mono AdminConsole.exe nx [settings file]   (the NX property editor's four pages, NxEditor.cs)
 /// data: the camera-model database (search a model, list its setting items, compute a zone's
-/// bitrate) and a recorder's settings file (set a value, save, load it back).
+/// bitrate) and a recorder's settings file (set a value, save, load it back, list it as text).
 /// </summary>
 internal static class Program
 {
@@ -27,6 +28,13 @@ internal static class Program
         if (args.Length > 0 && args[0] == "propeditornv")
         {
             return PropEditorNVExample.Run(args.Skip(1).ToArray());
+        }
+        // the language the Option form saved in the tool's option file
+        XmlCtrl option = new XmlCtrl();
+        string language = null;
+        if (option.Load(DeviceListForm.OptionFilePath) && option.GetXmlText2("Language", ref language))
+        {
+            SharedInstance.Language = (WordingCtrl.LanguageType)int.Parse(language);
         }
         SharedInstance.Wording = new WordingCtrl();
         SharedInstance.Wording.LoadFile((int)SharedInstance.Language, new[] { Path.Combine(SharedInstance.DataPath, "words_Common.csv") });
@@ -86,6 +94,11 @@ internal static class Program
         Console.WriteLine("loaded: {0}", file.Load(1, binPath, loaded));
         loaded.GetValue(1003, 0, ref authMode);
         Console.WriteLine("camera 1 sign-in mode: {0} ({1})", authMode, loaded.GetString(1003, authMode));
+
+        // the settings file as text (tab-separated, UTF-16) beside it, in the tool's language
+        BinaryConvert convert = new BinaryConvert();
+        convert.BinaryConvertText(binPath, Path.GetDirectoryName(Path.GetFullPath(binPath)), (int)BinaryConvert.eBinaryModelIds.NX400, (int)SharedInstance.Language);
+        Console.WriteLine("text listing {0}: {1}", Path.ChangeExtension(binPath, ".csv"), convert.BinaryConvertResult());
         return 0;
     }
 }

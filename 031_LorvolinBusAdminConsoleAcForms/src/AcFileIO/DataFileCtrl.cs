@@ -35,6 +35,11 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             public int Count1;
             public int Count2;
             public int Size;
+            /// <summary>一覧（BinaryConvert）に出す名前の文言 ID（上の階層から最大 4 つ）</summary>
+            public int[] Words = new int[0];
+            /// <summary>一覧に出す添字 1・2 の書式（RetValErr.eFieldFormat）</summary>
+            public int Format1;
+            public int Format2;
 
             public DataItem(int key, ItemType type, int count1, int count2, int size)
             {
@@ -48,6 +53,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             public int Values
             {
                 get { return Math.Max(Count1, 1) * Math.Max(Count2, 1); }
+            }
+
+            /// <summary>名前の文言 ID（level 段目、ないときは -1）</summary>
+            public int Word(int level)
+            {
+                return (level < Words.Length) ? Words[level] : -1;
             }
         }
 
@@ -213,6 +224,12 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             {
                 list.Add(new RecStructData
                 {
+                    Id1 = item.Word(0),
+                    Id2 = item.Word(1),
+                    Id3 = item.Word(2),
+                    Id4 = item.Word(3),
+                    Format1 = item.Format1,
+                    Format2 = item.Format2,
                     StrName = item.Key.ToString(),
                     Index1 = (item.Count1 > 0) ? i : -1,
                     Index2 = (item.Count2 > 0) ? j : -1,

@@ -17,6 +17,37 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
         private const int EXTRA_ALARMS = 8;
         private const int SEND_MAIL = 4;
 
+        // 一覧（BinaryConvert）の名前：DDNS の項目は NV のプロパティエディタの DDNS ページが同じキーに付ける文言
+        // （words_prop_editor.csv）、VIEWnet / DynDNS の段は NX の DDNS ページの行の分け方（604 の選択肢の文言）
+        private static readonly Dictionary<int, int[]> s_listWords = new Dictionary<int, int[]>
+        {
+            { 604, new[] { 2272011, 2272001 } },            // DDNS 設定 / DDNS
+            { 614, new[] { 2272011, 4000433, 2272016 } },   // DDNS 設定 / VIEWnet / URL
+            { 615, new[] { 2272011, 4000433, 2272017 } },   // DDNS 設定 / VIEWnet / リンク
+            { 612, new[] { 2272011, 4000433, 2272005 } },   // DDNS 設定 / VIEWnet / 更新間隔
+            { 618, new[] { 2272011, 2272015, 2272002 } },   // DDNS 設定 / DynDNS / ホスト名
+            { 616, new[] { 2272011, 2272015, 2272005 } },   // DDNS 設定 / DynDNS / 更新間隔
+        };
+
+        // 一覧の添字の書式：ユーザ・スタティックルート・拡張アラーム・通知先は 1 からの番号、パーティションの列はカメラ、
+        // 625（メールのパスワード：プロパティ表の入力制限が伏せ字）は PASS
+        private static readonly Dictionary<int, RetValErr.eFieldFormat[]> s_listFormats = new Dictionary<int, RetValErr.eFieldFormat[]>
+        {
+            { 674, new[] { RetValErr.eFieldFormat.SEL1_32 } },
+            { 1004, new[] { RetValErr.eFieldFormat.SEL1_32 } },
+            { 1005, new[] { RetValErr.eFieldFormat.SEL1_32 } },
+            { 1006, new[] { RetValErr.eFieldFormat.SEL1_32 } },
+            { 1007, new[] { RetValErr.eFieldFormat.SEL1_32 } },
+            { 1008, new[] { RetValErr.eFieldFormat.SEL1_32 } },
+            { 1009, new[] { RetValErr.eFieldFormat.SEL1_32, RetValErr.eFieldFormat.CAMERA } },
+            { 1026, new[] { RetValErr.eFieldFormat.SEL1_32 } },
+            { 1027, new[] { RetValErr.eFieldFormat.SEL1_32 } },
+            { 627, new[] { RetValErr.eFieldFormat.SEL1_32 } },
+            { 628, new[] { RetValErr.eFieldFormat.SEL1_32 } },
+            { 629, new[] { RetValErr.eFieldFormat.SEL1_32 } },
+            { 625, new[] { RetValErr.eFieldFormat.PASS } },
+        };
+
         /// <summary>登録カメラ数</summary>
         protected abstract int RegCamera { get; }
 
@@ -87,6 +118,20 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
             items.Add(new DataItem(626, ItemType.String, 0, 0, 257));         // 送信元メールアドレス
             items.Add(new DataItem(1824, ItemType.String, 0, 0, 257));        // 送信先メールアドレス
             items.Add(new DataItem(627, ItemType.String, SEND_MAIL, 0, 257)); // 通知先メールアドレス
+            foreach (DataItem item in items)
+            {
+                int[] words;
+                RetValErr.eFieldFormat[] formats;
+                if (s_listWords.TryGetValue(item.Key, out words))
+                {
+                    item.Words = words;
+                }
+                if (s_listFormats.TryGetValue(item.Key, out formats))
+                {
+                    item.Format1 = (int)formats[0];
+                    item.Format2 = (formats.Length > 1) ? (int)formats[1] : item.Format2;
+                }
+            }
             return items;
         }
 

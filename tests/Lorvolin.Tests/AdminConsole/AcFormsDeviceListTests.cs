@@ -13,9 +13,9 @@ namespace Lorvolin.Tests.AdminConsole
     public class AcFormsDeviceListTests
     {
         private const string DeviceFile = "IP,Model,MAC,Version,Serial,User,HTTP,FTP,Telnet\n"
-            + "192.168.0.20,NX400,00-80-F0-12-34-56,4.30,NX4A0012,ADMIN,80,21,23\n"
-            + "192.168.0.10,CAM-BOX-HD,00-80-F0-AB-CD-01,1.10,CB000101,admin,8080,21,23\n"
-            + "192.168.0.3,NV300,00-80-F0-00-00-01,1.42,NV300001,ADMIN,80,21,23\n";
+            + "192.168.30.21,NX400,00-80-F0-12-34-56,4.30,NX4A0012,ADMIN,80,21,23\n"
+            + "10.0.5.7,CAM-BOX-HD,00-80-F0-AB-CD-01,1.10,CB000101,admin,8080,21,23\n"
+            + "172.16.2.9,NV300,00-80-F0-00-00-01,1.42,NV300001,ADMIN,80,21,23\n";
 
         private static string[] Column(ListView list, int column)
         {
@@ -40,7 +40,7 @@ namespace Lorvolin.Tests.AdminConsole
                 form.Show();
                 form.LoadDeviceInfoFile(file);
                 ListView list = form.DeviceList;
-                Assert.Equal(new[] { "192.168.0.20", "192.168.0.10", "192.168.0.3" }, Column(list, 1));
+                Assert.Equal(new[] { "192.168.30.21", "10.0.5.7", "172.16.2.9" }, Column(list, 1));
                 Assert.Equal("00-80-F0-AB-CD-01", list.Items[1].SubItems[3].Text);
                 Assert.Equal(3, list.CheckedItems.Count);
 
@@ -49,17 +49,17 @@ namespace Lorvolin.Tests.AdminConsole
                 Assert.Equal(0, list.CheckedItems.Count);
                 list.Items[1].Checked = true;
                 Assert.Equal(CheckState.Indeterminate, form.SelectAll.CheckState);
-                Assert.Equal(new[] { "192.168.0.10" }, form.Targets(false).Select(d => d.IpAddress.ToString()).ToArray());
+                Assert.Equal(new[] { "10.0.5.7" }, form.Targets(false).Select(d => d.IpAddress.ToString()).ToArray());
                 Assert.Empty(form.Targets(true));
 
-                // the address column sorts by number, a second click reverses
+                // the address column sorts by number (first octet over 127 included), a second click reverses
                 ClickColumn(list, 1);
-                Assert.Equal(new[] { "192.168.0.3", "192.168.0.10", "192.168.0.20" }, Column(list, 1));
+                Assert.Equal(new[] { "10.0.5.7", "172.16.2.9", "192.168.30.21" }, Column(list, 1));
                 ClickColumn(list, 1);
-                Assert.Equal(new[] { "192.168.0.20", "192.168.0.10", "192.168.0.3" }, Column(list, 1));
+                Assert.Equal(new[] { "192.168.30.21", "172.16.2.9", "10.0.5.7" }, Column(list, 1));
 
                 form.DeleteChecked();
-                Assert.Equal(new[] { "192.168.0.20", "192.168.0.3" }, Column(list, 1));
+                Assert.Equal(new[] { "192.168.30.21", "172.16.2.9" }, Column(list, 1));
 
                 string saved = Path.Combine(dir, "saved.csv");
                 form.SaveDeviceInfoFile(saved);
@@ -67,7 +67,7 @@ namespace Lorvolin.Tests.AdminConsole
                 {
                     reopened.Show();
                     reopened.LoadDeviceInfoFile(saved);
-                    Assert.Equal(new[] { "192.168.0.20", "192.168.0.3" }, Column(reopened.DeviceList, 1));
+                    Assert.Equal(new[] { "192.168.30.21", "172.16.2.9" }, Column(reopened.DeviceList, 1));
                     Assert.Equal(new[] { "NX400", "NV300" }, Column(reopened.DeviceList, 2));
                     Assert.Equal("00-80-F0-00-00-01", reopened.DeviceList.Items[1].SubItems[3].Text);
                 }

@@ -30,15 +30,22 @@ namespace Lorvolin.Tests.AdminConsole
             string bin = Path.Combine(dir, "nx400.bin");
             RecProperties prop = new RecPropertiesNx4V43x();
             Assert.Equal(0, prop.SetValue(1003, 0, 1));
+            Assert.Equal(0, prop.SetValue(618, "nx400.example.invalid"));
+            Assert.Equal(0, prop.SetValue(627, 1, "alarm@example.invalid"));
             Assert.True(new DataFileNx40v43x().Save(1, bin, prop));
 
+            // in a given language (the words of the property editors), as the maintenance tool asks
             BinaryConvert convert = new BinaryConvert();
-            convert.BinaryConvertText(bin, Path.Combine(dir, "out"), (int)BinaryConvert.eBinaryModelIds.NX400, -1);
+            convert.BinaryConvertText(bin, Path.Combine(dir, "out"), (int)BinaryConvert.eBinaryModelIds.NX400, (int)WordingCtrl.LanguageType.eMelbetecLang_EN);
             string[] lines = File.ReadAllLines(Path.Combine(dir, "out", "nx400.csv"), Encoding.Unicode);
             List<RecStructData> items;
             new DataFileNx40v43x().LoadBinNx4(bin, out items, "NX400");
             Assert.Equal(items.Count + 1, lines.Length);
             Assert.Equal(items[0].Val, lines[1].Split('\t')[6]);
+            // name words, index and value of the DDNS host name and of the second mail destination
+            Assert.Contains("DDNS setup\tDynDNS\tHost name\t\t\t\tnx400.example.invalid\t618", lines);
+            Assert.Contains("\t\t\t\t2\t\talarm@example.invalid\t627", lines);
+            Assert.Equal("完了", convert.BinaryConvertResult());
 
             // a file of another model is refused
             convert.BinaryConvertText(bin, Path.Combine(dir, "out2"), (int)BinaryConvert.eBinaryModelIds.NX300, -1);

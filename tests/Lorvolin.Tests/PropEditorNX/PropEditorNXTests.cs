@@ -50,6 +50,7 @@ namespace Lorvolin.Tests.PropEditorNX
         {
             PropEditorNXMainModel model = Nx400Model();
             RecProperties recProp = new RecPropertiesNx4V43x();
+            recProp.SetValue(618, "old-name.example.invalid");
 
             PageEventAdvancedView eventPage = new PageEventAdvancedView { PageDataDS = model.GetPageData_PageEventAdvancedView(recProp) };
             Field<CheckBox>(eventPage, "chk_EveRecExtend").Checked = true;
@@ -59,6 +60,9 @@ namespace Lorvolin.Tests.PropEditorNX
             Field<ComboBoxExt>(subPage, "cmb_SubStmRec").SetInternalVal(1);
             PageNetworkDDNSView ddnsPage = new PageNetworkDDNSView { PageDataDS = model.GetPageData_PageNetworkDDNSView(recProp) };
             Field<ComboBoxExt>(ddnsPage, "cmb_DDNS").SetInternalVal(3);
+            // the DDNS host name (618) is the DynDNS domain box, not the read-only VIEWnet link
+            Assert.Equal("old-name.example.invalid", Field<TextBoxExt>(ddnsPage, "txt_DynDDS_Domain").Text);
+            Field<TextBoxExt>(ddnsPage, "txt_DynDDS_Domain").Text = "nx400.example.invalid";
             PageNetworkMailView mailPage = new PageNetworkMailView { PageDataDS = model.GetPageData_PageNetworkMailView(recProp) };
             Field<TextBoxExt>(mailPage, "txt_ToMailAddr1").Text = "alarm@example.invalid";
 
@@ -78,12 +82,13 @@ namespace Lorvolin.Tests.PropEditorNX
             RecProperties loaded = new RecPropertiesNx4V43x();
             Assert.True(file.Load(1, path, loaded));
             int extend = -1, subStream = -1, ddns = -1;
-            string mailTo = null;
+            string mailTo = null, hostName = null;
+            loaded.GetValue(618, ref hostName);
             loaded.GetValue(1031, ref extend);
             loaded.GetValue(937, ref subStream);
             loaded.GetValue(604, ref ddns);
             loaded.GetValue(627, 0, ref mailTo);
-            Assert.Equal(new object[] { 1, 1, 3, "alarm@example.invalid" }, new object[] { extend, subStream, ddns, mailTo });
+            Assert.Equal(new object[] { 1, 1, 3, "alarm@example.invalid", "nx400.example.invalid" }, new object[] { extend, subStream, ddns, mailTo, hostName });
             File.Delete(path);
         }
 
