@@ -50,11 +50,11 @@ namespace DeviceStandIn
         public void Start(int port)
         {
             _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            // The HD300 checks its user at HD300_Login_Cgi, not by HTTP authentication.
+            // The HD300 checks its user at HD300_Login_Cgi, not by HTTP authentication. Handle() sends the 401 challenge:
+            // Mono's listener, challenging itself, hands out no more requests once several arrive unauthenticated at once.
             if (User != null && !IsHd300)
             {
-                _listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
-                _listener.Realm = "DeviceStandIn";
+                _listener.AuthenticationSchemeSelectorDelegate = r => r.Headers["Authorization"] == null ? AuthenticationSchemes.Anonymous : AuthenticationSchemes.Basic;
             }
             _listener.Start();
         }

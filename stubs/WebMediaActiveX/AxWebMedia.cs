@@ -42,6 +42,8 @@ namespace AxWEBMEDIALib
         private string _user;
         private string _password;
         private Image _image;
+        /// <summary>Held while the shown frame is drawn or replaced: the frame timer disposes the old frame.</summary>
+        private readonly object _imageLock = new object();
 
         /// <summary>エラー通知</summary>
         public event _DWebMediaEvents_ErrEventHandler Err;
@@ -214,16 +216,19 @@ namespace AxWEBMEDIALib
             SetImage(null);
         }
 
-        /// <summary>表示中の画像（電子ズーム EleZoom 倍なら中央を拡大したもの。なければnull）</summary>
+        /// <summary>表示中の画像の複製（電子ズーム EleZoom 倍なら中央を拡大したもの。なければnull）</summary>
         public Image CurrentImage
         {
             get
             {
-                Image image = _image;
-                if (image == null || EleZoom <= 1) return image;
-                var view = new Bitmap(image.Width, image.Height);
-                using (var g = Graphics.FromImage(view)) g.DrawImage(image, new Rectangle(Point.Empty, image.Size), ZoomView(image), GraphicsUnit.Pixel);
-                return view;
+                lock (_imageLock)
+                {
+                    Image image = _image;
+                    if (image == null) return null;
+                    var view = new Bitmap(image.Width, image.Height);
+                    using (var g = Graphics.FromImage(view)) g.DrawImage(image, new Rectangle(Point.Empty, image.Size), ZoomView(image), GraphicsUnit.Pixel);
+                    return view;
+                }
             }
         }
 
@@ -290,7 +295,12 @@ namespace AxWEBMEDIALib
 
         private void SetImage(Image image)
         {
-            Image old = Interlocked.Exchange(ref _image, image);
+            Image old;
+            lock (_imageLock)
+            {
+                old = _image;
+                _image = image;
+            }
             if (old != null) old.Dispose();
             if (IsHandleCreated) BeginInvoke((Action)Invalidate);
         }
@@ -312,8 +322,10 @@ namespace AxWEBMEDIALib
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            var image = _image;
-            if (image != null) e.Graphics.DrawImage(image, ClientRectangle, ZoomView(image), GraphicsUnit.Pixel);
+            lock (_imageLock)
+            {
+                if (_image != null) e.Graphics.DrawImage(_image, ClientRectangle, ZoomView(_image), GraphicsUnit.Pixel);
+            }
         }
 
         protected override void Dispose(bool disposing)

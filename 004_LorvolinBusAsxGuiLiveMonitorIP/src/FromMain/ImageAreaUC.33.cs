@@ -710,13 +710,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             PlaySD,
             /// <summary> シーケンスライブ状態 </summary>
             SequenceLive,
-            None,
             PlayLive,
             STOPPING,
             Stop,
             LIVE = Live,
             PLAY = Play,
             Playing = Live,
+            /// <summary>再生していない（ライブ）</summary>
+            None = Live,
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public VideoImage GetImage(bool withTitle)
         {
             System.Drawing.Image current = CurrentImage;
-            return current == null ? null : new VideoImage { Image = (System.Drawing.Image)current.Clone(), PrintDateTime = Lorvolin.Bus.Asx.FW.DateLib.AsDateTime.FromNow() };
+            return current == null ? null : new VideoImage { Image = current, PrintDateTime = Lorvolin.Bus.Asx.FW.DateLib.AsDateTime.FromNow() };
         }
 
         /// <summary>魚眼3D表示：クリック位置を中心に寄せる</summary>

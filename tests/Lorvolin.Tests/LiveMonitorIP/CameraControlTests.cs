@@ -24,6 +24,8 @@ namespace Lorvolin.Tests.LiveMonitorIP
 
                 session.Server.SvCamZoomNty(SvCamZoomNtyData.ZoomType.SV_CAM_ZOOM_PLUS, new SvCamZoomNtyData { areaMode = 0, selectArea = 0 });
                 Assert.True(AsdbServiceHost.WaitFor(() => session.Device.LastCommand("Zoom_Tele_Cgi_CapabilityCamera") == "p1=up&p2=2", 20), "zoom plus did not reach the camera");
+                session.Server.SvCamZoomNty(SvCamZoomNtyData.ZoomType.SV_CAM_ZOOM_MINUS, new SvCamZoomNtyData { areaMode = 0, selectArea = 0 });
+                Assert.True(AsdbServiceHost.WaitFor(() => session.Device.LastCommand("Zoom_Wide_Cgi_CapabilityCamera") == "p1=down&p2=2", 20), "zoom minus did not reach the camera");
                 session.Server.SvCamZoomNty(SvCamZoomNtyData.ZoomType.SV_CAM_ZOOM_END, new SvCamZoomNtyData { areaMode = 0, selectArea = 0 });
 
                 // Preset linkage names the equipment and channel itself.

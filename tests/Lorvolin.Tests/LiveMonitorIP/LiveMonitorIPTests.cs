@@ -42,6 +42,9 @@ namespace Lorvolin.Tests.LiveMonitorIP
                 // Four areas (4A layout), one channel each.
                 session.Server.SvImageInfoNty(session.ImageInfo(1, session.CameraIds));
                 Assert.True(AsdbServiceHost.WaitFor(() => session.LogOnsOfChannel(4) > 0, 30), "the four-area layout did not start the fourth channel");
+                // The four areas keep fetching frames from the password-protected camera.
+                int frames = session.Device.Frames;
+                Assert.True(AsdbServiceHost.WaitFor(() => session.Device.Frames >= frames + 20, 30), "the four areas got no frames");
                 Assert.False(session.Monitor.HasExited, "the live monitor window closed");
             }
         }

@@ -23,7 +23,7 @@ namespace Lorvolin.Tests.LiveMonitorIP
 {
     /// <summary>
     /// The live monitor program started the README's way, with the ASDB service holding a four-channel multi-sensor
-    /// camera that points at the device stand-in, and a WCF client on 127.0.0.1 in the main application's place that
+    /// camera that points at the device stand-in (with a user and password, as real cameras are), and a WCF client on 127.0.0.1 in the main application's place that
     /// records every callback it gets (name and arguments).
     /// </summary>
     public sealed class LiveMonitorSession : IDisposable
@@ -35,7 +35,7 @@ namespace Lorvolin.Tests.LiveMonitorIP
         private readonly DuplexChannelFactory<IServer> _factory;
         private readonly List<KeyValuePair<string, object[]>> _callbacks = new List<KeyValuePair<string, object[]>>();
 
-        public DeviceStandIn.Device Device { get; } = new DeviceStandIn.Device { Model = "MultiSensorCamera", Channels = 4 };
+        public DeviceStandIn.Device Device { get; } = new DeviceStandIn.Device { Model = "MultiSensorCamera", Channels = 4, User = "admin", Password = "pw" };
         public Process Monitor { get; }
         public IServer Server { get; private set; }
         public int EquipmentId { get; }
