@@ -23,8 +23,7 @@ namespace Lorvolin.Tests.MultiSensorCamera
 {
     /// <summary>
     /// The multi-sensor camera driver (017) against the device stand-in, its records served by ASDB over IPC
-    /// as the service serves them, loaded through the equipment-type table. The stand-in asks no password here: under Mono,
-    /// the Basic challenge of HttpListener stalls now and then while video controls poll the same device.
+    /// as the service serves them, loaded through the equipment-type table.
     /// </summary>
     public class MultiSensorCameraTests : IDisposable
     {
@@ -78,7 +77,7 @@ namespace Lorvolin.Tests.MultiSensorCamera
 
         private void StartDevice()
         {
-            _device = new DeviceStandIn.Device { Model = "MS-4", Channels = 4 };
+            _device = new DeviceStandIn.Device { User = "admin", Password = "pw", Model = "MS-4", Channels = 4 };
             _device.Start(_port);
             _thread = new Thread(_device.Run) { IsBackground = true };
             _thread.Start();
@@ -250,7 +249,7 @@ namespace Lorvolin.Tests.MultiSensorCamera
             };
             _asdb.Served.GetNetworkMicInfoRemote += (int id, ref EquipmentModel mic) =>
             {
-                mic = new EquipmentModel { EquipmentId = id, EquipmentType = 5, IPAddress = "127.0.0.1", HttpPortNo = _port };
+                mic = new EquipmentModel { EquipmentId = id, EquipmentType = 5, IPAddress = "127.0.0.1", HttpPortNo = _port, EquipmentLoginId = "admin", EquipmentLoginPass = "pw" };
                 mic.CameraList[1] = new CameraModel { CameraId = id + 1 };
                 return 0;
             };
