@@ -21,19 +21,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
     {
         public void GetHDDGetInfoSetting(out SettingDataModel.HDDGetInfoSettingModel hddGetInfoSettingModel)
         {
-            SettingDataModel.HDDGetInfoSettingModel model = new SettingDataModel.HDDGetInfoSettingModel();
-            SQLiteDBConnection.ExecTransCommand(conn =>
-            {
-                using (SQLiteDataReader reader = conn.ExecQuery(new SQLiteCommand("select HDD_GET_INFO, HDD_RETENTION_PERIOD from T_SYSTEM_SETTING limit 1")))
-                {
-                    if (reader.Read())
-                    {
-                        model.HDDGetInfo = Convert.ToInt32(reader[0]);
-                        model.HDDRetentionPeriod = Convert.ToInt32(reader[1]);
-                    }
-                }
-            });
-            hddGetInfoSettingModel = model;
+            // The same row the HDD SMART service reads (037's SystemSetting).
+            SystemSettingModel system = null;
+            new AsDB.SystemSetting().GetSystemSetting(ref system);
+            hddGetInfoSettingModel = new SettingDataModel.HDDGetInfoSettingModel { HDDGetInfo = system.HDDGetInfo, HDDRetentionPeriod = system.HDDRetentionPeriod };
         }
         public void UpdateHDDGetInfoSetting(SettingDataModel.HDDGetInfoSettingModel hddGetInfoSettingModel)
         {
