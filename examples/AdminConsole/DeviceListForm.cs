@@ -92,7 +92,6 @@ public class DeviceListForm : CmnMainFormWithDeviceList
 
     public void LoadDeviceInfoFile(string path)
     {
-        List<DeviceInfoBasic> devices = new List<DeviceInfoBasic>();
         foreach (string line in File.ReadAllLines(path).Skip(1).Where(l => l.Trim().Length > 0))
         {
             string[] c = line.Split(',');
@@ -103,7 +102,7 @@ public class DeviceListForm : CmnMainFormWithDeviceList
             DeviceInfoBasic.ChangeModelNo(c[1], ref devType, ref modelNo);
             d.DevType = devType;
             d.ModelNo = modelNo;
-            d.MacAddr = ConvertMAC.ToByteArry(c[2]);
+            d.MacAddr = 0 == c[2].Length ? new byte[0] : ConvertMAC.ToByteArry(c[2]);
             d.Version = c[3];
             d.SerialNo = c[4];
             d.UserName = c[5];
@@ -111,9 +110,16 @@ public class DeviceListForm : CmnMainFormWithDeviceList
             d.HttpPort = int.Parse(c[6]);
             d.FtpPort = int.Parse(c[7]);
             d.TelnetPort = int.Parse(c[8]);
-            devices.Add(d);
+            // a row without a MAC was typed in (AddDevices keeps one row per MAC); rows go in in the file's order
+            if (0 == d.MacAddr.Length)
+            {
+                AddTypedDevices(new[] { d });
+            }
+            else
+            {
+                AddDevices(new[] { d });
+            }
         }
-        AddDevices(devices);
     }
 
     public void SaveDeviceInfoFile(string path)

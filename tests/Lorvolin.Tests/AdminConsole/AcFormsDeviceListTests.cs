@@ -61,15 +61,21 @@ namespace Lorvolin.Tests.AdminConsole
                 form.DeleteChecked();
                 Assert.Equal(new[] { "192.168.30.21", "172.16.2.9" }, Column(list, 1));
 
+                // rows typed in the add dialog have no MAC (placed by the list's sort): they reopen as typed rows in the file's order and save back with the empty MAC
+                form.AddTypedDevices(new[] { "10.0.30.1", "192.168.40.1" }.Select(ip => new TargetDeviceInfo { IpAddress = System.Net.IPAddress.Parse(ip), MacAddr = new byte[0], UserName = "admin", HttpPort = 80, FtpPort = 21, TelnetPort = 23 }));
                 string saved = Path.Combine(dir, "saved.csv");
                 form.SaveDeviceInfoFile(saved);
                 using (DeviceListForm reopened = new DeviceListForm())
                 {
                     reopened.Show();
                     reopened.LoadDeviceInfoFile(saved);
-                    Assert.Equal(new[] { "192.168.30.21", "172.16.2.9" }, Column(reopened.DeviceList, 1));
-                    Assert.Equal(new[] { "NX400", "NV300" }, Column(reopened.DeviceList, 2));
-                    Assert.Equal("00-80-F0-00-00-01", reopened.DeviceList.Items[1].SubItems[3].Text);
+                    Assert.Equal(new[] { "192.168.40.1", "192.168.30.21", "172.16.2.9", "10.0.30.1" }, Column(reopened.DeviceList, 1));
+                    Assert.Equal(new[] { "", "NX400", "NV300", "" }, Column(reopened.DeviceList, 2));
+                    Assert.Equal("00-80-F0-00-00-01", reopened.DeviceList.Items[2].SubItems[3].Text);
+                    string again = Path.Combine(dir, "again.csv");
+                    reopened.SaveDeviceInfoFile(again);
+                    Assert.Equal(File.ReadAllLines(saved), File.ReadAllLines(again));
+                    Assert.Contains("10.0.30.1,,,,,admin,80,21,23", File.ReadAllLines(again));
                 }
             }
             Directory.Delete(dir, true);
