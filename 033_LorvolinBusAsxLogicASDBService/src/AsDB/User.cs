@@ -40,6 +40,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                     }
                 }
             }, 0, 1000, true);
+            // The monitor maxima are kept with the rest of the user's settings (UserSetting.AddUserInfo / UpdateUserInfo).
+            foreach (T user in users)
+            {
+                UserSettingDataModel saved = null;
+                if (SettingStore.Load(UserSetting.Key(user.UserSeq), ref saved)) user.MaxMonitorInfo = saved.MaxMonitorInfo;
+            }
             return users;
         }
 
@@ -58,6 +64,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             if (user == null || user.Password != password) return 2;
             if (!CheckLimitDateTime(userId)) return 3;
             adminFlag = user.AdminFlag;
+            // The monitor shown at start, as for the automatic log-on (live monitor setting).
+            LiveMonitorSettingModel live = new LiveMonitorSettingModel();
+            new SettingSystemSetting().GetLiveMonitorInfo(ref live);
+            startMonitorStatus = live.StartMonitorStatus;
+            startGroupSeq = live.StartGroupSeq;
+            startSequenceSeq = live.StartSequenceSeq;
             return 1;
         }
 

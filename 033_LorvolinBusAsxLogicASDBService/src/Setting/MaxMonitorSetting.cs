@@ -21,9 +21,25 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
         {
             SettingStore.Load("MaxMonitorSetting.MaxMonitorSetting", ref maxMonitorSettingModel);
         }
+        /// <summary>利用者ごとの最大モニター数のうち、この設定を超えるものを設定の値まで下げる</summary>
         public void LiveMonitorMaxCompensation()
         {
-            // The service keeps no live monitor count to correct: the setting holds the screen maxima as UpdateMaxMonitorSetting saves them.
+            MaxMonitorSettingModel max = new MaxMonitorSettingModel();
+            GetMaxMonitorSetting(ref max);
+            Collection<UserSettingDataModel> users = null;
+            new UserSetting().GetUserList(ref users, int.MaxValue);
+            foreach (UserSettingDataModel user in users)
+            {
+                MaxMonitorSettingModel m = user.MaxMonitorInfo;
+                if (m.OpeMonitorMax <= max.OpeMonitorMax && m.LiveMonitorMax <= max.LiveMonitorMax && m.Live1MonitorMax <= max.Live1MonitorMax
+                    && m.Live2MonitorMax <= max.Live2MonitorMax && m.Live3MonitorMax <= max.Live3MonitorMax) continue;
+                m.OpeMonitorMax = Math.Min(m.OpeMonitorMax, max.OpeMonitorMax);
+                m.LiveMonitorMax = Math.Min(m.LiveMonitorMax, max.LiveMonitorMax);
+                m.Live1MonitorMax = Math.Min(m.Live1MonitorMax, max.Live1MonitorMax);
+                m.Live2MonitorMax = Math.Min(m.Live2MonitorMax, max.Live2MonitorMax);
+                m.Live3MonitorMax = Math.Min(m.Live3MonitorMax, max.Live3MonitorMax);
+                SettingStore.Save(UserSetting.Key(user.UserSeq), user);
+            }
         }
         public void UpdateMaxMonitorSetting(MaxMonitorSettingModel maxMonitorSettingModel)
         {

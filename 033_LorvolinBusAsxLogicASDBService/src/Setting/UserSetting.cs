@@ -68,7 +68,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             return result;
         }
 
-        private static string Key(int userSeq)
+        internal static string Key(int userSeq)
         {
             return "UserSetting.User#" + userSeq;
         }
@@ -128,13 +128,27 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             }
             return 0;
         }
+        /// <summary>機器を表示権限に持つ利用者に、その機器の全チャンネルのカメラを加える</summary>
         public void AddFishEyeCameraChannelAll(OperationDataModel.EquipmentModel equipment)
         {
-            SettingStore.Save("UserSetting.FishEyeCameraChannelAll", equipment);
+            EditEnableCamera(equipment.EquipmentId, ids => ids.Union(equipment.CameraList.Values.Select(c => c.CameraId)));
         }
+        /// <summary>機器を表示権限に持つ利用者に、その機器の 1 チャンネル目のカメラを加える</summary>
         public void AddFishEyeCameraChannelOne(OperationDataModel.EquipmentModel equipment)
         {
-            SettingStore.Save("UserSetting.FishEyeCameraChannelOne", equipment);
+            EditEnableCamera(equipment.EquipmentId, ids => ids.Union(equipment.CameraList.Values.OrderBy(c => c.ChannelId).Take(1).Select(c => c.CameraId)));
+        }
+        /// <summary>機器を表示権限に持つ利用者ごとに、その機器のカメラ ID を edit の結果に置き換えて保存する</summary>
+        private void EditEnableCamera(int equipmentId, Func<IEnumerable<int>, IEnumerable<int>> edit)
+        {
+            Collection<UserSettingDataModel> users = null;
+            GetUserList(ref users, int.MaxValue);
+            foreach (UserSettingDataModel user in users.Where(u => u.CameraPartInfo != null && u.CameraPartInfo.Any(p => p.CameraPartEquip == equipmentId)))
+            {
+                foreach (UserDataCameraPartition part in user.CameraPartInfo.Where(p => p.CameraPartEquip == equipmentId))
+                    part.CameraPartCameraID = new Collection<int>(edit(part.CameraPartCameraID ?? new Collection<int>()).ToList());
+                SettingStore.Save(Key(user.UserSeq), user);
+            }
         }
         /// <summary>全カメラを許可された利用者の表示権限に、機器とそのカメラを入れる</summary>
         public void CheckAllEnable(OperationDataModel.EquipmentModel equipment)
@@ -149,9 +163,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                 SettingStore.Save(Key(user.UserSeq), user);
             }
         }
+        /// <summary>利用者の表示権限から機器のカメラを除く（機器の表示権限は残る）</summary>
         public void DeleteEnableFishEyeCameraFromTable(OperationDataModel.EquipmentModel equipment)
         {
-            SettingStore.RemoveItem("UserSetting.EnableFishEyeCameraFromTable", equipment);
+            EditEnableCamera(equipment.EquipmentId, ids => ids.Except(equipment.CameraList.Values.Select(c => c.CameraId)));
         }
         /// <summary>利用者を削除する（パスワードはトリガで T_MUSER2 からも消える）</summary>
         public void DeleteUserInfo(Collection<SettingDataModel.UserSettingDataModel> userData)
