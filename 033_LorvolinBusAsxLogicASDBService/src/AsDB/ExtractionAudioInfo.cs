@@ -28,10 +28,13 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             List<int> cameraIds = groupSettingModel.SelectMany(g => g.SettingInfoCollection).Select(i => i.CameraId).ToList();
             return group.Values.Any(a => cameraIds.Contains(a.CameraId)) ? 1 : 0;
         }
+        /// <summary>グループ設定のグループ（グループSEQ）の抽出音声情報を削除する</summary>
         public int DeleteExtractionAudioInfo(Collection<GroupSettingModel> groupSettingModel)
         {
-            SettingStore.RemoveItem("ExtractionAudioInfo.ExtractionAudioInfo", groupSettingModel);
-            return 0;
+            Dictionary<int, Dictionary<int, ExtractionAudioModel>> exAudioInfo = new Dictionary<int, Dictionary<int, ExtractionAudioModel>>();
+            GetExtractionAudioInfo(ref exAudioInfo);
+            foreach (GroupSettingModel group in groupSettingModel) exAudioInfo.Remove(group.CameraGroupSeq);
+            return SetExtractionAudioInfo(exAudioInfo);
         }
         public int GetExtractionAudioInfo(ref Dictionary<int, Dictionary<int, ExtractionAudioModel>> exAudioInfo)
         {

@@ -27,9 +27,10 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
             SettingStore.Save("CalSetting.CalSetting", calList);
             return 0;
         }
+        /// <summary>calList のサーバ（CAL サーバ ID）を削除する</summary>
         public void DeleteCalSetting(List<CalServerSettingModel> calList)
         {
-            SettingStore.RemoveItem("CalSetting.CalSetting", calList);
+            SettingStore.Remove("CalSetting.CalSetting", calList.ConvertAll(c => c.CalServerID));
         }
     }
 }
