@@ -17,9 +17,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// </summary>
     public class CroppingInfo
     {
+        /// <summary>保存されている切り出し設定のうち、切り出し種別が croppingType のもの</summary>
         public int GetCroppingSettingInfoList(ref List<CroppingInfoModel> croppingSettingInfo, short croppingType)
         {
-            SettingStore.Load("CroppingInfo.CroppingSettingInfoList", ref croppingSettingInfo);
+            List<CroppingInfoModel> stored = new List<CroppingInfoModel>();
+            SettingStore.Load("CroppingInfo.CroppingSettingInfoList", ref stored);
+            croppingSettingInfo = stored.FindAll(c => c.CroppingType == croppingType);
             return 0;
         }
         public int SetCroppingSettingInfoList(List<CroppingInfoModel> croppingSettingInfo)

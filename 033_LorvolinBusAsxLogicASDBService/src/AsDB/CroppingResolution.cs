@@ -17,10 +17,12 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// </summary>
     public class CroppingResolution
     {
+        /// <summary>カメラの切り出し種別が保存されていれば true（croppingType にその種別）、なければ false</summary>
         public bool JudgeAndGetCroppingType(int cameraId, ref int croppingType)
         {
-            foreach (CroppingResolutionModel c in SettingStore.ItemsOf<CroppingResolutionModel>("CroppingResolution.CroppingType", cameraId)) croppingType = c.CroppingType;
-            return true;
+            List<CroppingResolutionModel> stored = SettingStore.ItemsOf<CroppingResolutionModel>("CroppingResolution.CroppingType", cameraId);
+            foreach (CroppingResolutionModel c in stored) croppingType = c.CroppingType;
+            return stored.Count > 0;
         }
         /// <summary>カメラの元画像解像度としてその解像度が保存されていれば true</summary>
         public bool JudgeCroppingResolutionExist(int camId, int resolutionWidth, int resolutionHeight)

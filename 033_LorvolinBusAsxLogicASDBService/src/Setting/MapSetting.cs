@@ -9,8 +9,8 @@ using Lorvolin.Bus.Asx.Logic.DataModel.SettingDataModel;
 namespace Lorvolin.Bus.Asx.Logic.Setting
 {
     /// <summary>
-    /// マップ設定。マップは T_MMAP（番号・名前・表示順・画像、MapMonitorInfo が読む）に、
-    /// 説明やカメラ配置を含むモデル全体は設定保存（SettingStore）にマップ番号ごとに置く
+    /// マップ設定。マップは T_MMAP（番号・名前・表示順・画像、MapMonitorInfo が読む）に、配置カメラのアイコンは
+    /// T_MMAP_CAMERA に、説明やカメラ配置を含むモデル全体は設定保存（SettingStore）にマップ番号ごとに置く
     /// </summary>
     public class MapSetting
     {
@@ -34,6 +34,7 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     reader.Read();
                     mapData.MapSeq = reader.GetInt32(0);
                 }
+                WriteCameraIcons(conn, mapData);
             });
             SettingStore.Save(Key(mapData.MapSeq), mapData);
             return 0;
@@ -135,10 +136,43 @@ namespace Lorvolin.Bus.Asx.Logic.Setting
                     command.Parameters.AddWithValue("@image", map.MapImage);
                     command.Parameters.AddWithValue("@seq", map.MapSeq);
                     conn.ExecCommand(command);
+                    WriteCameraIcons(conn, map);
                 }
             });
             foreach (MapSettingModel map in mapData) SettingStore.Save(Key(map.MapSeq), map);
             return 0;
+        }
+
+        /// <summary>
+        /// マップの配置カメラ（カメラ ID とアイコン画像）を T_MMAP_CAMERA に書き直し、配置SEQ をモデルに入れる。
+        /// このマップが既に持つ配置SEQ はそのまま、新しい配置はテーブルが採番する
+        /// </summary>
+        private static void WriteCameraIcons(SQLiteDBConnection conn, MapSettingModel map)
+        {
+            HashSet<int> held = new HashSet<int>();
+            SQLiteCommand select = new SQLiteCommand("select CAMERA_ARRANGE_SEQ from T_MMAP_CAMERA where MAP_SEQ = @map");
+            select.Parameters.AddWithValue("@map", map.MapSeq);
+            using (SQLiteDataReader reader = conn.ExecQuery(select))
+            {
+                while (reader.Read()) held.Add(reader.GetInt32(0));
+            }
+            SQLiteCommand delete = new SQLiteCommand("delete from T_MMAP_CAMERA where MAP_SEQ = @map");
+            delete.Parameters.AddWithValue("@map", map.MapSeq);
+            conn.ExecCommand(delete);
+            foreach (CameraSettingInfoModel camera in map.CameraSettingInfoCollection)
+            {
+                SQLiteCommand command = new SQLiteCommand("insert into T_MMAP_CAMERA (CAMERA_ARRANGE_SEQ, MAP_SEQ, CAMERA_ID, ICON_IMAGE) values (@seq, @map, @camera, @icon)");
+                command.Parameters.AddWithValue("@seq", held.Remove(camera.CameraArrangeSeq) ? (object)camera.CameraArrangeSeq : DBNull.Value);
+                command.Parameters.AddWithValue("@map", map.MapSeq);
+                command.Parameters.AddWithValue("@camera", camera.OriginCameraId);
+                command.Parameters.AddWithValue("@icon", camera.CameraIconImage);
+                conn.ExecCommand(command);
+                using (SQLiteDataReader reader = conn.ExecQuery(new SQLiteCommand("select last_insert_rowid()")))
+                {
+                    reader.Read();
+                    camera.CameraArrangeSeq = reader.GetInt32(0);
+                }
+            }
         }
 
         /// <summary>マップと配置カメラを削除する</summary>
