@@ -39,6 +39,45 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         }
 
         /// <summary>
+        /// 指定した機器の録画期間情報のうち、取得日時が startDate～endDate のものを取得日時順に返す（null の日時は制限なし）
+        /// </summary>
+        /// <param name="equipmentIDList">機器IDリスト</param>
+        /// <param name="targetHDD">対象HDD状態</param>
+        /// <param name="startDate">開始日</param>
+        /// <param name="endDate">終了日</param>
+        /// <param name="hddRecordingInfoDataList">HDD Recording情報リスト</param>
+        public void GetHDDRecordingInfoMatchesTheSearchConditions(List<int> equipmentIDList, int targetHDD, DateTime? startDate, DateTime? endDate, out List<HDDRecordingInfoDataModel> hddRecordingInfoDataList)
+        {
+            // No values of targetHDD are defined in this code, so it narrows nothing.
+            List<HDDRecordingInfoDataModel> list = new List<HDDRecordingInfoDataModel>();
+            SQLiteDBConnection.ExecTransCommand(HDDSmartInfo.CONNECTION_NAME, conn =>
+            {
+                using (SQLiteDataReader reader = conn.ExecQuery(HDDSmartInfo.SearchCommand("T_HDD_RECORDING_INFO", equipmentIDList, startDate, endDate)))
+                {
+                    while (reader.Read())
+                    {
+                        HDDRecordingInfoDataModel model = new HDDRecordingInfoDataModel
+                        {
+                            EquipmentID = Convert.ToInt32(reader["EQUIPMENT_ID"]),
+                            HDDSlotName = reader["HDD_SLOT_NAME"] as string ?? string.Empty,
+                            DiskSize = Convert.ToInt32(reader["DISK_SIZE"]),
+                            HDDRemainingCapacity = Convert.ToInt32(reader["HDD_REMAINING_CAPACITY"]),
+                            GetInfoTime = Convert.ToDateTime(reader["GET_INFO_TIME"]),
+                            GetInfoResult = Convert.ToInt32(reader["GET_INFO_RESULT"]),
+                        };
+                        // A period column left empty keeps the model's default.
+                        if (!(reader["RECORDING_START_TIME"] is DBNull)) model.RecordingStartTime = Convert.ToDateTime(reader["RECORDING_START_TIME"]);
+                        if (!(reader["RECORDING_END_TIME"] is DBNull)) model.RecordingEndTime = Convert.ToDateTime(reader["RECORDING_END_TIME"]);
+                        if (!(reader["ACTUAL_RECORDING_START_TIME"] is DBNull)) model.ActualRecordingStartTime = Convert.ToDateTime(reader["ACTUAL_RECORDING_START_TIME"]);
+                        if (!(reader["ACTUAL_RECORDING_END_TIME"] is DBNull)) model.ActualRecordingEndTime = Convert.ToDateTime(reader["ACTUAL_RECORDING_END_TIME"]);
+                        list.Add(model);
+                    }
+                }
+            });
+            hddRecordingInfoDataList = list;
+        }
+
+        /// <summary>
         /// 取得日時が deleteDate より前の録画期間情報を削除する
         /// </summary>
         public void DeleteExpiredRecordingInfo(DateTime deleteDate)

@@ -32,7 +32,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
             SQLiteDBConnection.ExecTransCommand("LogInfo", conn => conn.ExecCommand(aslog));
             SQLiteDBConnection.ExecTransCommand("AlarmLog", conn => conn.ExecCommand(aslog));
             SQLiteDBConnection.ExecTransCommand("TimeLineLocal", conn => conn.ExecCommand(Schema("astldb.sql")));
-            SQLiteDBConnection.ExecTransCommand("HDDSMARTInfoService", conn => conn.ExecCommand("select 1"));
+            SQLiteDBConnection.ExecTransCommand("HDDSMARTInfoService", conn => conn.ExecCommand(Schema("ashddInfo.sql")));
             // The keyed user database is created when it is first attached.
             string asuserdb = Schema("asuserdb.sql");
             SQLiteDBConnection.ExecTransCommand(conn => conn.ExecCommand(asuserdb), 0, 1000, true);

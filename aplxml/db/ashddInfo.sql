@@ -1,5 +1,6 @@
 -- ashddInfo.db tables of the HDD SMART info service (003: Logic.AsDB HDDSmartInfo, HDDRecordingInfo).
--- The service creates them when it starts (HDDSMARTInfoService.BuildDataBaseFile).
+-- The service creates them when it starts (HDDSMARTInfoService.BuildDataBaseFile), and so does the ASDB service
+-- (DBDataTable.initialize), whose searches read them before the service has ever run.
 
 -- One row per HDD and acquisition: the SMART raw values (columns ID1..ID220; other IDs in OTHER_ID_INFO as
 -- "ID2_5,ID8_0"); a failed acquisition is one row with its GET_INFO_RESULT (0: success, negative: failure).

@@ -30,9 +30,22 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             equipRes = new Collection<EquipmentModel>(EquipmentSetting.All());
             return 0;
         }
+        /// <summary>機器情報を 1 行の表で返す（列は機器モデルの項目、0:成功、-1:未登録）</summary>
         public int GetEquipmentInfo(int equipmentId, ref DataTable equipmentInfoTable)
         {
-            SettingStore.Load("EquipmentInfo.EquipmentInfo" + "#" + equipmentId, ref equipmentInfoTable);
+            EquipmentModel found = null;
+            if (GetEquipmentInfo(equipmentId, ref found) != 0) return -1;
+            // One column per single value of the model; its cameras (CameraList) are read through the camera calls.
+            DataTable table = new DataTable("EquipmentInfo");
+            foreach (System.Reflection.PropertyInfo property in typeof(EquipmentModel).GetProperties())
+            {
+                Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+                if (type.IsValueType || type == typeof(string)) table.Columns.Add(property.Name, type);
+            }
+            DataRow row = table.NewRow();
+            foreach (DataColumn column in table.Columns) row[column] = typeof(EquipmentModel).GetProperty(column.ColumnName).GetValue(found) ?? DBNull.Value;
+            table.Rows.Add(row);
+            equipmentInfoTable = table;
             return 0;
         }
         public int GetFMServerIP(Int32 eqID, Int32 svrID, ref string ipAddress)
