@@ -64,13 +64,18 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             if (user == null || user.Password != password) return 2;
             if (!CheckLimitDateTime(userId)) return 3;
             adminFlag = user.AdminFlag;
-            // The monitor shown at start, as for the automatic log-on (live monitor setting).
+            GetStartMonitor(ref startMonitorStatus, ref startGroupSeq, ref startSequenceSeq);
+            return 1;
+        }
+
+        /// <summary>起動時モニターの表示（ライブモニター設定）</summary>
+        private static void GetStartMonitor(ref int startMonitorStatus, ref int startGroupSeq, ref int startSequenceSeq)
+        {
             LiveMonitorSettingModel live = new LiveMonitorSettingModel();
             new SettingSystemSetting().GetLiveMonitorInfo(ref live);
             startMonitorStatus = live.StartMonitorStatus;
             startGroupSeq = live.StartGroupSeq;
             startSequenceSeq = live.StartSequenceSeq;
-            return 1;
         }
 
         /// <summary>使用期限（T_MUSER_LIMIT、行が無ければ無期限）内なら true</summary>
@@ -114,16 +119,11 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         {
             BasicSettingModel basic;
             UserDataModel user = null;
-            SettingSystemSetting setting = new SettingSystemSetting();
-            setting.GetSystemInfo(out basic);
+            new SettingSystemSetting().GetSystemInfo(out basic);
             if (basic == null || !basic.AutoLogOnFlag || GetUserInfo(basic.AutoLogOnUserSeq, ref user) != 0) return 0;
-            LiveMonitorSettingModel live = new LiveMonitorSettingModel();
-            setting.GetLiveMonitorInfo(ref live);
             userId = user.UserId;
             adminFlag = user.AdminFlag;
-            startMonitorStatus = live.StartMonitorStatus;
-            startGroupSeq = live.StartGroupSeq;
-            startSequenceSeq = live.StartSequenceSeq;
+            GetStartMonitor(ref startMonitorStatus, ref startGroupSeq, ref startSequenceSeq);
             return 1;
         }
 
