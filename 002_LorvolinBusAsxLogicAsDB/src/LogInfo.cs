@@ -1570,6 +1570,8 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
         {
             // An empty list does nothing. Entries are written in list order, and only the call for
             // the last one sends the queued batch to the database.
+            try
+            {
             alarmLogArgsList.ForEach(args =>
             {
                 // IndexOf compares references, since AlarmLogArgs is a class. If the same object
@@ -1589,6 +1591,11 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                     args.repFlag,
                     args.cameraOutbreakTime);
             });
+            }
+            finally
+            {
+                isExecLater = false;
+            }
         }
 
         /// <summary>
