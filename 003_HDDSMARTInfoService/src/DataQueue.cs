@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 
 namespace HDDSMARTInfoService
 {
@@ -74,12 +75,16 @@ namespace HDDSMARTInfoService
         public static bool Dequeue(out Data data)
         {
             bool isRet = false;
-            lock (_lockobj)
+            int start = Environment.TickCount;
+            do
             {
-                // Holds the lock for up to TAKE_TIMEOUT while waiting on an empty queue, so other
-                // callers block for that second too.
-                isRet = _data.TryTake(out data, TAKE_TIMEOUT);
-            }
+                // The lock is held only for the take itself; waiting on an empty queue happens
+                // outside it, so other callers are not blocked for up to TAKE_TIMEOUT.
+                lock (_lockobj)
+                {
+                    isRet = _data.TryTake(out data);
+                }
+            } while (!isRet && SpinWait.SpinUntil(() => _data.Count > 0, Math.Max(0, TAKE_TIMEOUT - unchecked(Environment.TickCount - start))));
             return isRet;
         }
 
