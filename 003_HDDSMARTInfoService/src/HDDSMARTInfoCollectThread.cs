@@ -804,15 +804,26 @@ namespace HDDSMARTInfoService
             convValue = 0;
             // Only the text before the first '(' is parsed, and it must begin with lower-case
             // "0x". For example, "0x1A(26)" gives 26, while "26" or "0X1A" return false with a
-            // value of 0. Convert.ToInt32 throws if the hex digits are invalid or if there are
-            // more than 8 of them.
+            // value of 0. If the hex digits are invalid or there are more than 8 of them, it
+            // returns false with a value of 0.
             string  baseStr = src.Split('(').First();
             if (!string.IsNullOrEmpty(baseStr))
             {
                 if (baseStr.StartsWith("0x"))
                 {
-                    convValue = Convert.ToInt32(baseStr, 16);
-                    ret = true;
+                    try
+                    {
+                        convValue = Convert.ToInt32(baseStr, 16);
+                        ret = true;
+                    }
+                    catch (FormatException)
+                    {
+                        convValue = 0;
+                    }
+                    catch (OverflowException)
+                    {
+                        convValue = 0;
+                    }
                 }
             }
 
