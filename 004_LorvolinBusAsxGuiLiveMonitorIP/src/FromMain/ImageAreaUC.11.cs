@@ -649,6 +649,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                     return;
                                 }
                             }
+                            return;
                         }
                     }
                     // 天井取付けorデスク置きで場合分け
