@@ -904,6 +904,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 }
 
                 IVideoActiveX video = GetIVideoActiveXOfSpecifiedArea(areaNo);
+                if (video == null)
+                {
+                    return false;
+                }
                 // The upside-down flag always comes from the database, or is 0 when there is no
                 // entry.
                 video.FishEyeDoublePanoramaUpsideDown = upsideDown;
@@ -927,8 +931,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             if (fishEyeDecodeModeType == FishEyeDecodeModeType.FishEyeCropDoublePanorama)
             {
                 IVideoActiveX video = GetIVideoActiveXOfSpecifiedArea(areaNo);
-                video.FishEyeDoublePanoramaUpsideDown = 0;
-                video.FishEyeDoublePanoramaStartAngle = 0;
+                if (video != null)
+                {
+                    video.FishEyeDoublePanoramaUpsideDown = 0;
+                    video.FishEyeDoublePanoramaStartAngle = 0;
+                }
             }
             return true;
         }
