@@ -489,7 +489,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             }
 
             //使用しなかった検出情報を破棄
-            for (int ii = facenum; ii < MCT_MAX_DETECT_NUM; ii++)
+            for (int ii = Math.Max(0, Math.Min(facenum, _faceSelectFrameNumber)); ii < MCT_MAX_DETECT_NUM; ii++)
             {
                 ((DetectResult_ex)detectResultAsm[ii]).Dispose();
             }
