@@ -462,7 +462,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             IVideoActiveX videoActive = GetIVideoActiveXOfSpecifiedArea(areaNo);
             // Callers pass null for gotoTime, so the view's current frame GMT is used. If
             // FrameDate is also null, null goes on to StartPlaySelectAreaForEdge.
-            if (gotoTime == null && videoActive.FrameDate != null)
+            if (gotoTime == null && videoActive != null && videoActive.FrameDate != null)
             {
                 // GMT を指定
                 gotoTime = new AsDateTime(videoActive.FrameDate.Gmt);
