@@ -54,17 +54,17 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 CommandInfo command;
 
                 EquipmentModel equiModel = null;
+                NetworkErrorStatus entryNetworkErrorStatus = networkErrorStatus;
                 // A nonzero return leaves equiModel unused, and the incoming network status is
                 // passed on unchanged for this entry.
                 if (ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(info.EquipmentId, ref equiModel) == 0)
                 {
-                    // networkErrorStatus is the method parameter, not a per-entry copy. Once a
-                    // LIVEIP entry sets it to NoEvent, every later entry in the loop is also
-                    // stopped with NoEvent.
+                    // entryNetworkErrorStatus is a per-entry copy, so a LIVEIP entry sets only
+                    // its own status to NoEvent.
                     if (equiModel.EquipmentType == (int)Common.EquipmentType.LIVEIP)
                     {
                         // ライブIPは、ネットワーク障害のイベント処理はしない。
-                        networkErrorStatus = NetworkErrorStatus.NoEvent;
+                        entryNetworkErrorStatus = NetworkErrorStatus.NoEvent;
                     }
                 }
 
@@ -97,7 +97,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             foreach (Lorvolin.Bus.Asx.FW.Equipments.IVideoActiveX video in info.iVideoActiveX.ToArray())
                             {
                                 // The final false is passed to every live stop from this method.
-                                dv.StopLive(new IVideoActiveX[] { video }, networkErrorStatus, _shareMemName, _ProcNo, _shareMemMutex, false);
+                                dv.StopLive(new IVideoActiveX[] { video }, entryNetworkErrorStatus, _shareMemName, _ProcNo, _shareMemMutex, false);
                             }
                         }
                         break;
@@ -114,7 +114,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             IPlay pv = (IPlay)command.Command;
                             foreach (Lorvolin.Bus.Asx.FW.Equipments.IVideoActiveX video in info.iVideoActiveX.ToArray())
                             {
-                                pv.StopPlay(new IVideoActiveX[] { video }, networkErrorStatus, _shareMemName, _ProcNo, _shareMemMutex, _parentimageCount);
+                                pv.StopPlay(new IVideoActiveX[] { video }, entryNetworkErrorStatus, _shareMemName, _ProcNo, _shareMemMutex, _parentimageCount);
                             }
                         }
                         break;
@@ -130,7 +130,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
 
                             foreach (Lorvolin.Bus.Asx.FW.Equipments.IVideoActiveX video in info.iVideoActiveX.ToArray())
                             {
-                                sv.ForcedStop(new IVideoActiveX[] { video }, _shareMemName, _ProcNo, _shareMemMutex, networkErrorStatus);
+                                sv.ForcedStop(new IVideoActiveX[] { video }, _shareMemName, _ProcNo, _shareMemMutex, entryNetworkErrorStatus);
                             }
                         }
                         break;
