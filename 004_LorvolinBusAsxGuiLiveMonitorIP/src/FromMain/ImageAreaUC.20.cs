@@ -55,10 +55,12 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 // ペインコントロールの場合
                 if (ctrl.Name.Equals(CTRNAME_PANEL))
                 {
-                    // Each video control is disposed inside this loop while the parent's Controls
-                    // collection is being enumerated. The handlers must be detached before Dispose
+                    // Each video control is disposed inside this loop, which runs over a copy of the
+                    // parent's Controls collection. The handlers must be detached before Dispose
                     // so that no late event reaches this control.
-                    foreach (Control ctrl2 in ctrl.Controls)
+                    Control[] childCtrls = new Control[ctrl.Controls.Count];
+                    ctrl.Controls.CopyTo(childCtrls, 0);
+                    foreach (Control ctrl2 in childCtrls)
                     {
                         // イメージエリアの場合
                         IVideoActiveX videoActiveX = ctrl2 as IVideoActiveX;
