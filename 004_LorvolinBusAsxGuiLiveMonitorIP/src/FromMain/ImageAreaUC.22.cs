@@ -85,6 +85,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                 if (queryCommandInfo.CommandStatus == CommandStatus.Succeeded)
                                 {                        
                                     int cameraCount = ((IStatus)queryCommandInfo.Command).GetMaxCameraCount();
+                                    CommandInfo statusCommandInfo = queryCommandInfo;
 
                                     if (ASR500StatusInfo.AudioCameraChannel != null)
                                     {
@@ -100,7 +101,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                                 // LiveAudioChannel is extended together with
                                                 // AudioCameraChannel, so the later indexed writes by
                                                 // CameraCh find a key in both maps.
-                                                ASR500StatusInfo.LiveAudioChannel.Add(i, 0);//LiveIP用
+                                                if (!ReferenceEquals(ASR500StatusInfo.LiveAudioChannel, ASR500StatusInfo.AudioCameraChannel))
+                                                {
+                                                    ASR500StatusInfo.LiveAudioChannel.Add(i, 0);//LiveIP用
+                                                }
                                             }
                                         }
                                     }
@@ -295,18 +299,19 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                     // cleared through ref so this runs once.
                                     if (asr500First)
                                     {
-                                        // queryCommandInfo still holds the STATUS result here.
-                                        // Every LIVE query that reused this variable lies inside
-                                        // the stored-mode check and has already been replaced,
-                                        // because queryCommandInfo was assigned again before this
-                                        // point.
-                                        cameraCount = ((IStatus)queryCommandInfo.Command).GetMaxCameraCount();
+                                        // statusCommandInfo holds the STATUS result kept before
+                                        // the LIVE queries, which reuse queryCommandInfo and may
+                                        // leave it null by this point.
+                                        cameraCount = ((IStatus)statusCommandInfo.Command).GetMaxCameraCount();
                                         for (int i = 1; i <= cameraCount; i++)
                                         {
                                             if (i > ASR500StatusInfo.AudioCameraChannel.Count)
                                             {
                                                 ASR500StatusInfo.AudioCameraChannel.Add(i, 0);
-                                                ASR500StatusInfo.LiveAudioChannel.Add(i, 0);//LiveIP用
+                                                if (!ReferenceEquals(ASR500StatusInfo.LiveAudioChannel, ASR500StatusInfo.AudioCameraChannel))
+                                                {
+                                                    ASR500StatusInfo.LiveAudioChannel.Add(i, 0);//LiveIP用
+                                                }
                                             }
                                             else
                                             {
