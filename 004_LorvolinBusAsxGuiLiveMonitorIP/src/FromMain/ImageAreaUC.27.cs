@@ -139,7 +139,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         // and every other index shares the second slot's position.
                         if (_liveIPIndex != INDEX_ZERO)
                         {
-                            _area[i].locationX = locationX + widthOfImage + FRAME_WIDTH + MARGIN_WIDTH;
+                            _area[i].locationX = locationX + MARGIN_WIDTH;
 
 
                             if (i == 0)
