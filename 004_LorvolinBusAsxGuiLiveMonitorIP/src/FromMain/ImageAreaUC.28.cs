@@ -394,7 +394,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     break;
 
                 case AreaModeType.EightAMode:
-                    if (_selectPositon != 1 && _selectPositon != 2 && _selectPositon != 3 && _selectPositon != 4 && _selectPositon != 5 && _selectPositon != 6 && _selectPositon != 7 && _selectPositon != 8)
+                    if ((_selectPositon >= 0) && (_selectPositon <= 7))
                     {
                         break;
                     }
