@@ -64,7 +64,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     }
                     ivideoactivex = GetIVideoActiveXOfSpecifiedArea(cellNo);
 
-                    if (ivideoactivex.PcMorEnable == false)
+                    if (ivideoactivex == null || ivideoactivex.PcMorEnable == false)
                     {
                         break;
                     }
@@ -470,7 +470,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     // resolution differs from the one last learned. Because && binds tighter than
                     // ||, the final clause skips only when width and height both match the stored
                     // pair.
-                    if (ivideoactivex.PcMorEnable == false || ivideoactivex.MORInitialLearnMode != 2 || ivideoactivex.RawImageWidth <= 100 || ivideoactivex.RawImageHeight <= 100 ||
+                    if (ivideoactivex == null || ivideoactivex.PcMorEnable == false || ivideoactivex.MORInitialLearnMode != 2 || ivideoactivex.RawImageWidth <= 100 || ivideoactivex.RawImageHeight <= 100 ||
                         ivideoactivex.RawImageWidth == ivideoactivex.prevMorLearnImageWidth &&
                         ivideoactivex.RawImageHeight == ivideoactivex.prevMorLearnImageHeight)
                     {
