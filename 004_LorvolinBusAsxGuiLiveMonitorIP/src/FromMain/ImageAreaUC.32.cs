@@ -115,7 +115,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             // only moved forward when a probe was allowed.
             TimeSpan CheckInterval = DateTime.Now - _lastAudioCheckTime;
             if (CheckInterval.TotalMilliseconds > 1000.0d) AudioCheck = true;
-            AudioCheck = false;
+            else AudioCheck = false;
             foreach (Control ctrl in this.Controls)
             {
                 if (ctrl.Name.Equals(CTRNAME_PANEL) == true)
@@ -634,7 +634,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             {
                 // Both flags are set before the event is raised so that the handler already sees a
                 // forced, frame-moving click.
-                _isForcedClickFunc = false;
+                _isForcedClickFunc = true;
                 _selectFrameMoveProcessing = true;
                 this.AreaClick(this, null);
             }

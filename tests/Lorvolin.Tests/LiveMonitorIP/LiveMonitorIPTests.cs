@@ -48,5 +48,19 @@ namespace Lorvolin.Tests.LiveMonitorIP
                 Assert.False(session.Monitor.HasExited, "the live monitor window closed");
             }
         }
+
+        [Fact]
+        public void SelectFrameNoticeWithAClickReportsTheAreaSelectionAsForced()
+        {
+            using (var session = new LiveMonitorSession(null, 20))
+            {
+                Assert.True(session.StartLive(0), "the camera's live log-on did not reach the device stand-in");
+                // The main application turns on the selection frame's move with a click: the window clicks the area itself.
+                session.Server.SvSelectFrameModeChangeNty(new SvSelectFrameModeChangeNtyData { areaMode = 0, selectArea = 0, move = true, isClickEvent = true });
+                object[] select = session.WaitForCallback("ClAreaSelectNtyEvent");
+                Assert.NotNull(select);
+                Assert.True(((ClAreaSelectNtyData)select[0]).isForcedClickFunc);
+            }
+        }
     }
 }

@@ -42,7 +42,8 @@ namespace Lorvolin.Tests.LiveMonitorIP
         public int[] CameraIds { get; }
 
         /// <param name="registered">Runs once the camera is registered, before the program starts (e.g. to add its groups).</param>
-        public LiveMonitorSession(Action<LiveMonitorSession> registered = null)
+        /// <param name="monitor">The monitor index the program is started with (20: the extraction audio live window).</param>
+        public LiveMonitorSession(Action<LiveMonitorSession> registered = null, int monitor = 0)
         {
             SynchronizationContext.SetSynchronizationContext(null);
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -78,7 +79,7 @@ namespace Lorvolin.Tests.LiveMonitorIP
             registered?.Invoke(this);
 
             string url = WcfLiveIPTests.FreeTcpUrl("LiveMonitorIP");
-            var start = new ProcessStartInfo("mono", "\"" + ExePath + "\" 0 0 " + url) { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(ExePath) };
+            var start = new ProcessStartInfo("mono", "\"" + ExePath + "\" " + monitor + " 0 " + url) { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(ExePath) };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             Monitor = Process.Start(start);
             _factory = new DuplexChannelFactory<IServer>(new InstanceContext(RecordingClient()),
