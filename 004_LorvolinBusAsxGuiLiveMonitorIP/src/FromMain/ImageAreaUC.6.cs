@@ -72,13 +72,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 QueryCommandParameter param = new QueryCommandParameter();
                 param.EquipmentId = ctr.EquipmentId;
 
-                // An empty control means no camera matched cameraId. The method returns at once,
-                // so later controls in the list are not stopped either.
+                // An empty control means no camera matched cameraId. That control is skipped,
+                // and later controls in the list are still stopped.
                 if (ctr.iVideoActiveX.Count == 0)
                 {
                     APLog.Print("ImageAreaUC", APLog.LogLevel.Info, "StopArea()　Count == 0　NW障害エラーイベントで不正なカメラIDが設定されている可能性がある　※※要デバック※※");
                     Console.WriteLine("ImageAreaUC.StopArea()　Count == 0　NW障害エラーイベントで不正なカメラIDが設定されている可能性がある　※※要デバック※※");
-                    return;
+                    continue;
                 }
 
                 //DEV_AST_002 =Start 2014/08/05
@@ -253,9 +253,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     APLog.Print("ImageAreaUC", APLog.LogLevel.Info, "RestartFromNoGood()　Count == 0　NW障害エラーイベントで不正なカメラIDが設定されている可能性がある　※※要デバック※※");
                     Console.WriteLine("ImageAreaUC.StopArea()　Count == 0　NW障害エラーイベントで不正なカメラIDが設定されている可能性がある　※※要デバック※※");
 
-                    APLog.Print("ImageAreaUC", APLog.LogLevel.Info, "RestartFromNoGood() End");
-
-                    return;
+                    continue;
                 }
 
                 // The control-wide _playState picks the restart path. The per-camera status only
@@ -277,10 +275,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                     break;
                                 case VideoActiveXStatus.Play:
                                     APLog.Print("ImageAreaUC", APLog.LogLevel.Info, "RestartFromNoGood() 再生中の為再生停止");
-                                    IPlay playCommand = (IPlay)commandInfo.Command;
+                                    CommandInfo playInfo = CommandManager.Instance.QueryCommand(COMMANDNAME_PLAY, param);
+                                    IPlay playCommand = playInfo.CommandStatus == CommandStatus.Success ? (IPlay)playInfo.Command : null;
                                     // As in StopArea, playback is stopped only when the whole
                                     // equipment is restarted.
-                                    if (cameraId == 0)
+                                    if (cameraId == 0 && playCommand != null)
                                     {
                                         playCommand.StopPlay(ctr.iVideoActiveX.ToArray(), NetworkErrorStatus.NetworkErrorMulti, this._shareMemName, this._ProcNo, this._shareMemMutex, this._parentimageCount);
                                     }
