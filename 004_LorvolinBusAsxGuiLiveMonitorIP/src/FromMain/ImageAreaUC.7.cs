@@ -636,11 +636,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                 case AreaModeType.ThreeAMode:
                 case AreaModeType.ThreeBMode:
                 case AreaModeType.ThreeCMode:
-                    // In the 3, 7, 10 and 13 layouts the return value is not checked, so failed
-                    // panes from these modes are never added to retNgCam.
+                    // In the 3, 7, 10 and 13 layouts the return value is checked, so failed
+                    // panes from these modes are added to retNgCam.
                     for (int i = 0; i < screenNo.Length; i++)
                     {
-                        StartLiveForSequenceSpeedup(imageInfo[i], screenNo[i], errorCameraList);
+                        if (StartLiveForSequenceSpeedup(imageInfo[i], screenNo[i], errorCameraList) != 0)
+                        {
+                            retNgCam.Add(screenNo[i]);
+                        }
                     }
                     break;
 
@@ -648,14 +651,20 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                 case AreaModeType.SevenAMode:
                     for (int i = 0; i < screenNo.Length; i++)
                     {
-                        StartLiveForSequenceSpeedup(imageInfo[i], screenNo[i], errorCameraList);
+                        if (StartLiveForSequenceSpeedup(imageInfo[i], screenNo[i], errorCameraList) != 0)
+                        {
+                            retNgCam.Add(screenNo[i]);
+                        }
                     }
                     break;
 
                 case AreaModeType.TenMode:
                     for (int i = 0; i < screenNo.Length; i++)
                     {
-                        StartLiveForSequenceSpeedup(imageInfo[i], screenNo[i], errorCameraList);
+                        if (StartLiveForSequenceSpeedup(imageInfo[i], screenNo[i], errorCameraList) != 0)
+                        {
+                            retNgCam.Add(screenNo[i]);
+                        }
                     }
                     break;
 
@@ -663,7 +672,10 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                 case AreaModeType.ThirteenMode:
                     for (int i = 0; i < screenNo.Length; i++)
                     {
-                        StartLiveForSequenceSpeedup(imageInfo[i], screenNo[i], errorCameraList);
+                        if (StartLiveForSequenceSpeedup(imageInfo[i], screenNo[i], errorCameraList) != 0)
+                        {
+                            retNgCam.Add(screenNo[i]);
+                        }
                     }
                     break;
                 //2012/11/08 追加　End
