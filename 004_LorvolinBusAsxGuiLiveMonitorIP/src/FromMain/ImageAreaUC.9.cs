@@ -298,10 +298,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                     {
                         // パノラマ/貼り合わせあり
                         int posionNumber = _selectPositon;
-                        // The panorama reset uses the selected position, not areaNo. This throws
-                        // if that area has no video control.
+                        // The panorama reset uses the selected position, not areaNo. Nothing is
+                        // reset if that area has no video control.
                         IVideoActiveX eleCtl = GetIVideoActiveXOfSpecifiedArea(posionNumber);
-                        eleCtl.ElectronicZoom = ElectronicZoomValue.OneTimes;
+                        if (eleCtl != null)
+                        {
+                            eleCtl.ElectronicZoom = ElectronicZoomValue.OneTimes;
+                        }
                     }
                     else if (_playState == PlayStateType.Playing)
                     {
