@@ -324,7 +324,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
             {
                 FishEyeReceiveModeType recMode;
                 FishEyeDecodeModeType decType;
-                GetFishEyeMode(_selectPositon, out recMode, out decType);
+                GetFishEyeMode(areaNo, out recMode, out decType);
 
                 if (recMode == FishEyeReceiveModeType.DWARP)
                 {
