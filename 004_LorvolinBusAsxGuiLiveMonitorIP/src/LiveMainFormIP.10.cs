@@ -459,23 +459,25 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
         /// </summary>
         /// <param name="data">アラーム解除枠通知データ</param>
         public void SvClearFrameNtyEvent(SvClearFrameNtyData data) {
-            // Unlike the other handlers, this one runs directly on the calling thread with no
-            // BeginInvoke, so it touches controls from the WCF thread.
+            // Like the other handlers, the control work is marshalled to the UI thread with
+            // BeginInvoke.
             APLog.RnoteOverLIVEIP();
             APLog.Print(MsgId.WCF_IN, APLog.LogLevel.DEBUG, MethodBase.GetCurrentMethod().Name + " START");
 
             // An area of -1 clears every alarm frame. Otherwise only the mapped area is cleared,
             // or the surrounding frame when the area is not shown here.
-            if (data.area == -1) {
-                this.uiaImageArea.ClearAlarmFrame();
-            } else {
-                int Pos = FullAreaNoToChildLayoutNo((ImageAreaUC.AreaModeType)data.mode, data.area);
-                if (Pos != -1) {
-                    this.uiaImageArea.ClearAlarmFrame(Pos);
+            this.BeginInvoke(new Action(() => {
+                if (data.area == -1) {
+                    this.uiaImageArea.ClearAlarmFrame();
                 } else {
-                    this.AroundFrameInfoSet((ImageAreaUC.AreaModeType)data.mode, data.area, 0, false, 1);
+                    int Pos = FullAreaNoToChildLayoutNo((ImageAreaUC.AreaModeType)data.mode, data.area);
+                    if (Pos != -1) {
+                        this.uiaImageArea.ClearAlarmFrame(Pos);
+                    } else {
+                        this.AroundFrameInfoSet((ImageAreaUC.AreaModeType)data.mode, data.area, 0, false, 1);
+                    }
                 }
-            }
+            }));
 
             APLog.Print(MsgId.WCF_OUT, APLog.LogLevel.DEBUG, MethodBase.GetCurrentMethod().Name + " END");
         }
@@ -489,13 +491,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
             APLog.RnoteOverLIVEIP();
             APLog.Print(MsgId.WCF_IN, APLog.LogLevel.DEBUG, MethodBase.GetCurrentMethod().Name + " START");
 
-            // The screen mode is stored directly on the calling thread, without BeginInvoke.
+            // The screen mode is stored on the UI thread through BeginInvoke.
             // SequenceLive forces the selection frame off, and SvImageInfoNtyEvent reads this
             // value to decide on the frame.
-            this._fullScreenMode = (ImageAreaUC.PlayStateType)screenMode;
-            if (_fullScreenMode == ImageAreaUC.PlayStateType.SequenceLive) {
-                this.uiaImageArea.SelectFrame = false;
-            }
+            this.BeginInvoke(new Action(() => {
+                this._fullScreenMode = (ImageAreaUC.PlayStateType)screenMode;
+                if (_fullScreenMode == ImageAreaUC.PlayStateType.SequenceLive) {
+                    this.uiaImageArea.SelectFrame = false;
+                }
+            }));
 
             APLog.Print(MsgId.WCF_OUT, APLog.LogLevel.DEBUG, MethodBase.GetCurrentMethod().Name + " END");
         }
@@ -541,13 +545,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
             // Separators are skipped. Any other item that is not a GroupListMenuItem becomes null
             // here and would throw on the next line. Only the first group with a matching ID is
             // clicked.
-            foreach (var item in mnuGroupChangToolStripMenuItem.DropDownItems.Cast<ToolStripItem>().Where(x => x.GetType() != typeof(ToolStripSeparator))) {
-                GroupListMenuItem menuItem = item as GroupListMenuItem;
-                if (menuItem.GroupSeq == data.groupId) {
-                    this.mnuGroupToolStripMenuItem_Click(menuItem, null,data.callControl);
-                    break;
+            this.BeginInvoke(new Action(() => {
+                foreach (var item in mnuGroupChangToolStripMenuItem.DropDownItems.Cast<ToolStripItem>().Where(x => x.GetType() != typeof(ToolStripSeparator))) {
+                    GroupListMenuItem menuItem = item as GroupListMenuItem;
+                    if (menuItem.GroupSeq == data.groupId) {
+                        this.mnuGroupToolStripMenuItem_Click(menuItem, null,data.callControl);
+                        break;
+                    }
                 }
-            }
+            }));
 
             APLog.Print(MsgId.WCF_OUT, APLog.LogLevel.DEBUG, MethodBase.GetCurrentMethod().Name + " END");
         }
@@ -563,12 +569,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP {
 
             // The foreach casts every drop-down item to SequenceListMenuItem, so any other item
             // type in this menu throws an InvalidCastException.
-            foreach (SequenceListMenuItem menuItem in this.mnuSequenceChangToolStripMenuItem.DropDownItems) {
-                if (menuItem.SequenceSeq == data.sequenceId) {
-                    this.mnuSequenceToolStripMenuItem_Click(menuItem, null,data.callControl);
-                    break;
+            this.BeginInvoke(new Action(() => {
+                foreach (SequenceListMenuItem menuItem in this.mnuSequenceChangToolStripMenuItem.DropDownItems) {
+                    if (menuItem.SequenceSeq == data.sequenceId) {
+                        this.mnuSequenceToolStripMenuItem_Click(menuItem, null,data.callControl);
+                        break;
+                    }
                 }
-            }
+            }));
 
             APLog.Print(MsgId.WCF_OUT, APLog.LogLevel.DEBUG, MethodBase.GetCurrentMethod().Name + " END");
         }
