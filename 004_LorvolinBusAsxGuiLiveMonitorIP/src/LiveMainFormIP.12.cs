@@ -191,6 +191,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             // Quick download uses the current play time, while full download uses the selected
             // area's time.
             AsDateTime mosaicTime = uiaImageArea.Playtime;
+            if (mosaicTime == null)
+            {
+                this.Cursor = Cursors.Default;
+                return;
+            }
 
             Thread thr = new Thread(
                 new ThreadStart(
@@ -231,6 +236,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             // All areas share a single play time read here, so every notification carries the same
             // moment.
             AsDateTime mosaicTime = uiaImageArea.Playtime;
+            if (mosaicTime == null)
+            {
+                this.Cursor = Cursors.Default;
+                return;
+            }
             Thread thr = new Thread(
                 new ThreadStart(
                 () =>
