@@ -206,14 +206,21 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 // local display never waits on clients.
                 Thread t = new Thread(() =>
                 {
-                    APLog.SeqArrowLiveIpToOpe("ClMoniVisibleNty");
-
-                    ClMoniVisibleNtyData data = new ClMoniVisibleNtyData();
-                    data.visibleFlg = true;
-
-                    foreach (IClient cb in ServerImpl.Clients)
+                    try
                     {
-                        cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.TraceLine);
+                        APLog.SeqArrowLiveIpToOpe("ClMoniVisibleNty");
+
+                        ClMoniVisibleNtyData data = new ClMoniVisibleNtyData();
+                        data.visibleFlg = true;
+
+                        foreach (IClient cb in ServerImpl.Clients)
+                        {
+                            cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.TraceLine);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.ERROR, "LiveMainFormIP.mnuAvmdTraceLine_CheckedChanged " + ex.Message);
                     }
                 });
                 t.Start();
@@ -224,14 +231,21 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                 Thread t = new Thread(() =>
                 {
-                    APLog.SeqArrowLiveIpToOpe("ClMoniVisibleNty");
-
-                    ClMoniVisibleNtyData data = new ClMoniVisibleNtyData();
-                    data.visibleFlg = false;
-
-                    foreach (IClient cb in ServerImpl.Clients)
+                    try
                     {
-                        cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.TraceLine);
+                        APLog.SeqArrowLiveIpToOpe("ClMoniVisibleNty");
+
+                        ClMoniVisibleNtyData data = new ClMoniVisibleNtyData();
+                        data.visibleFlg = false;
+
+                        foreach (IClient cb in ServerImpl.Clients)
+                        {
+                            cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.TraceLine);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.ERROR, "LiveMainFormIP.mnuAvmdTraceLine_CheckedChanged " + ex.Message);
                     }
                 });
                 t.Start();
