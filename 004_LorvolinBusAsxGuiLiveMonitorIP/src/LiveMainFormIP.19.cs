@@ -120,7 +120,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 childAreaNo == areaNo[8] || childAreaNo == areaNo[9] ||
                                 childAreaNo == areaNo[10] || childAreaNo == areaNo[11] ||
                                 childAreaNo == areaNo[12] || childAreaNo == areaNo[13] ||
-                                childAreaNo == areaNo[SD_REC_ON_STATE_FLAG] || childAreaNo == areaNo[15])
+                                childAreaNo == areaNo[14] || childAreaNo == areaNo[15])
 							//02-36 mod end
                             {
                                 fullAreaNo = childAreaNo;
