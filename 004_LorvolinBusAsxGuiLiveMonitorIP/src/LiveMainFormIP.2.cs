@@ -544,11 +544,12 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         {
             APLog.RnoteOverLIVEIP();
 
+            this.BeginInvoke(new Action(() =>
+            {
             try
             {
-                // This handler runs directly on the calling thread with no BeginInvoke, so the
-                // Checked assignments below touch controls from whatever thread delivers the
-                // notification.
+                // This handler queues its work onto the form's thread with BeginInvoke, so the
+                // Checked assignments below touch controls only from the UI thread.
                 APLog.Print("TRACE", APLog.LogLevel.INFORMATION, "[WCF] SvFullScreenNtyEvent() ");
                 APLog.Print("TRACE", APLog.LogLevel.INFORMATION, "LiveMainFormIP.mnuAllScreenToolStripMenuItem_CheckStateChanged()");
                 APLog.Print("WCF   " + "←", APLog.LogLevel.INFORMATION, MethodBase.GetCurrentMethod().Name + " START");
@@ -610,6 +611,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             {
                 APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] SvFullScreenNtyEvent()"+ ex.Message);
             }
+            }));
         }
 
         /// <summary>
