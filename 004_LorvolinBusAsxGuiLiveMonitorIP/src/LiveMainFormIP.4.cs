@@ -185,9 +185,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 catch (Exception ex)
                 {
                     APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] SvHddCommandNtyEvent()" + ex.Message);
-                    // The rethrow happens inside the queued delegate, so the exception surfaces on
-                    // the UI thread and not to the WCF caller.
-                    throw;
+                    // The exception is only logged, since inside the queued delegate it would surface
+                    // on the UI thread and not to the WCF caller.
+                    return;
                 }
             }));
         }
