@@ -489,6 +489,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 this.BeginInvoke((Action)(() =>
                 {
                     APLog.RnoteOverLIVEIP();
+                    try
+                    {
 
                     APLog.Print(
                         "TRACE",
@@ -632,6 +634,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     MethodBase.GetCurrentMethod().Name + " END"
                     );
 
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE",
+                          APLog.LogLevel.ERROR,
+                          "[WCF] SvSearchPlayNtyEvent()" + ex.Message);
+                    }
                 }));
             }
             catch (Exception ex)
@@ -816,7 +825,16 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                             foreach (Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.IClient to_client in ServerImpl.Clients)
                             {
-                                to_client.ClChangeRaiseNumberOfAreaNty(resData);
+                                try
+                                {
+                                    to_client.ClChangeRaiseNumberOfAreaNty(resData);
+                                }
+                                catch (Exception ex)
+                                {
+                                    APLog.Print("TRACE",
+                                      APLog.LogLevel.ERROR,
+                                      "[WCF] ClChangeRaiseNumberOfAreaNty()" + ex.Message);
+                                }
                             }
                         }));
                         thread1.Start();
