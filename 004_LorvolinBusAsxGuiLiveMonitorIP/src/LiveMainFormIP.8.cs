@@ -54,10 +54,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         {
                             result.judgeImage = uiaImageArea.JudgeAcquireImage(childLayout);
                             IVideoActiveX vo;
-                            // The cropping check reads the tile currently selected in
-                            // uiaImageArea.SelectPositon, not childLayout. judgeCropping therefore
-                            // reflects the selected tile even when the request names another one.
-                            uiaImageArea.CheckCroppingAreaEnable(uiaImageArea.SelectPositon, out vo);
+                            // The cropping check reads the tile named by the request (childLayout),
+                            // so judgeCropping matches the tile used for judgeImage.
+                            uiaImageArea.CheckCroppingAreaEnable(childLayout, out vo);
                             if (vo != null && vo.CameraId > 0)
                             {
                                 // judgeCropping keeps its default unless the tile holds a camera
@@ -307,6 +306,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                         if (childLayout != -1)
                         {
+                            bool presetFailed = false;
                             switch (type)
                             {
                                 case SvCamPresetReqData.PresetType.Type_Goto:
@@ -319,6 +319,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                     var info = (PresetEntryInfoCommon)uiaImageArea.OperatesCameraPresetSave(childLayout, selectIndex, presetName);	// プリセット登録
                                     if (info != null)
                                     {
+                                        // Any result other than OK (Error, a refused crop mode
+                                        // or one of the two codes below) fails the save.
+                                        presetFailed = info.Result != PresetEntryResult.OK;
                                         if (info.Result == PresetEntryResult.GUI_AREA_STATUS)
                                         {
                                             // Caption and text are stored before the timer starts,
@@ -345,10 +348,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             }
                             APLog.Print("WCF   \u3000", APLog.LogLevel.INFO, MethodBase.GetCurrentMethod().Name + " END");
                             // presetSuccess becomes true whenever a tile was resolved and nothing
-                            // threw. This includes a save whose result was GUI_AREA_STATUS or
-                            // FISHEYECAMERASET, which is reported only through the on-screen
-                            // message. It also includes a preset type the switch does not handle.
-                            responce.presetSuccess = true;
+                            // threw, except for a save whose result was not OK. It also includes a
+                            // preset type the switch does not handle.
+                            responce.presetSuccess = !presetFailed;
                         }
                     }
                     APLog.Print("WCF   \u3000", APLog.LogLevel.INFO, MethodBase.GetCurrentMethod().Name + " END");
