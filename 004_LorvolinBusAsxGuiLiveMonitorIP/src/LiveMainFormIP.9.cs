@@ -244,9 +244,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         {
             APLog.RnoteOverLIVEIP();
 
-            // Unlike the zoom and auto-move notices, this handler is not marshalled through
-            // BeginInvoke. It runs the focus commands on whatever thread delivered the
-            // notification.
+            // Like the zoom and auto-move notices, this handler is marshalled through
+            // BeginInvoke, so the focus commands run on the UI thread.
+            //UIスレッドからコールされるのを保証する
+            BeginInvoke((Action)(() =>
+            {
             try
             {
                 APLog.Print("TRACE", LogLevel.DETAIL, "[WCF] SvCamFocusNtyEvent() ");
@@ -304,10 +306,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             }
             catch (System.Exception e)
             {
-                // Exceptions are swallowed after logging. Because this handler runs on the
-                // caller's thread, the caller still sees a normal return.
+                // Exceptions are swallowed after logging. Because this runs after BeginInvoke
+                // has returned, the caller still sees a normal return.
                 APLog.Print("TRACE", LogLevel.ERROR, "[WCF] SvCamFocusNtyEvent()" + e.Message);
             }
+            }));
         }
 
         /// <summary>
@@ -432,14 +435,21 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                 // The client calls run on a new thread so the UI thread returns at once instead of
                 // waiting for each connected station in turn. Clients are called one after another
-                // in the order of Server.ServerImpl.Clients. Nothing here catches an exception
-                // raised inside that thread.
+                // in the order of Server.ServerImpl.Clients. An exception from one client is
+                // logged and the remaining clients are still called.
                 var thread = new Thread(() =>
                 {
                     APLog.SeqArrowLiveIpToOpe("★SvEndExclusionCtlExternalNtyEvent");
                     foreach (Client.IClient client in Server.ServerImpl.Clients)
                     {
-                        client.ClEndExclusionCtlExternalNty();
+                        try
+                        {
+                            client.ClEndExclusionCtlExternalNty();
+                        }
+                        catch (System.Exception e)
+                        {
+                            APLog.Print("TRACE", LogLevel.ERROR, "[WCF] SvEndExclusionCtlExternalNtyEvent()" + e.Message);
+                        }
                     }
                 });
                 thread.Start();
