@@ -349,6 +349,26 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     // position have been set and before anything reads res.
                     this.GetPlayStatus(ref res);
 
+                    Thread thS = new Thread(delegate ()
+                    {
+                        IEnumerable<IClient> list;
+                        list = from c in ServerImpl.Clients
+                               select c;
+                        foreach (IClient element in list)
+                        {
+                            // A client that fails is logged; the others still get the status.
+                            try
+                            {
+                                element.ClGetStatusNty(res);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.Error, "[WCF] SvGetStatusReqEvent()" + ex.Message);
+                            }
+                        }
+                    });
+                    thS.Start();
+
                     // The focus-frame switch runs on the UI thread because it touches controls.
                     // The values it needs were copied into locals beforehand, so the posted
                     // delegate reads those copies rather than reading data fields again at a later
