@@ -636,7 +636,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
                         streamtype = (int)StreamType.CH1;
                     }
-                    else if (cmnStreamControl3.Checked == true)
+                    else if (cmnStreamControl3.Checked == true || cmnStreamControl4.Checked == true)
                     {
                         streamtype = (int)StreamType.CH3;
                     }
@@ -703,7 +703,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
                         streamtype = (int)StreamType.CH2;
                     }
-                    else if (cmnStreamControl4.Checked == true)
+                    else if (cmnStreamControl4.Checked == true || cmnStreamControl3.Checked == true)
                     {
                         streamtype = (int)StreamType.CH4;
                     }
