@@ -445,9 +445,11 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     ret = -1;
                 }
-
-                // ライフチェック返信
-                ret = _LiveMonitorIPIdx;
+                else
+                {
+                    // ライフチェック返信
+                    ret = _LiveMonitorIPIdx;
+                }
 
                 APLog.Print("WCF   　", APLog.LogLevel.DEBUG, MethodBase.GetCurrentMethod().Name + " END");
             }
