@@ -707,9 +707,9 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     APLog.Print(@"TRACE", APLog.LogLevel.Debug, @"LiveMonitor.LiveMainFormIP_FormClosed(){MainAPRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient(MainAPRemoteObject)}でエラー");
                 }
             }
-            // The WCF channel is closed last, after the main application has been told the monitor
+            // The WCF channel (null when its host failed to open) is closed last, after the main application has been told the monitor
             // is no longer shown.
-            _wcfCtl.Close();
+            _wcfCtl?.Close();
 
             this.Cursor = Cursors.Default;
         }

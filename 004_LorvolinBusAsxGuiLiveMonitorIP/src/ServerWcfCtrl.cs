@@ -31,14 +31,15 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
         private AutoResetEvent _autoEvent;                                  //接続情報
 
         /// <summary>
-        /// Returns at once: handler registration, opening the host and the wait loop all run on a
-        /// thread-pool task. That task stays blocked for as long as the service is hosted. The
-        /// caller gets no handle to it, so an exception thrown inside never reaches the
+        /// Returns once the host has been opened: handler registration, opening the host and the
+        /// wait loop all run on a thread-pool task. That task stays blocked for as long as the
+        /// service is hosted. An exception from creating or opening the host is rethrown by the
         /// constructor.
         /// </summary>
         public ServerWcfCtrl(LiveMainFormIP server, string LiveMonitorUrl)
         {
             this.server = server;
+            var opened = new System.Threading.Tasks.TaskCompletionSource<bool>();
 
             // Handlers are attached before the host is opened, so no remote call can arrive while
             // its event still has no subscriber. Keep any new registration above Open for the same
@@ -168,6 +169,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 ServerImpl.SvCloseContextMenuNtyEvent += new SvCloseContextMenuNtyData.DelegateSvCloseContextMenuNtyEvent(server.SvCloseContextMenuNtyEvent);//コンテキストメニュークローズ（外部）
                 ServerImpl.SvChangeIndividualGroupInfoNtyEvent += new SvChangeIndividualGroupInfoNtyData.DelegateSvChangeIndividualGroupInfoNtyEvent(server.SvChangeIndividualGroupInfoNtyEvent);//個別グループ情報変更通知
 
+                try
+                {
                 // ServiceHost is given the type, not an instance, so WCF creates ServerImpl
                 // objects itself. The form is reached only through the static events registered
                 // above, which every such instance shares.
@@ -187,6 +190,13 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 // Windows Forms UI thread, because the host was opened off that thread. Form
                 // handlers that touch controls have to marshal to the UI thread themselves.
                 _sHost.Open();
+                }
+                catch (Exception ex)
+                {
+                    opened.SetException(ex);
+                    return;
+                }
+                opened.SetResult(true);
                 // Created only after the host is open. Close checks it for null, since Close may
                 // run before this line is reached.
                 _autoEvent = new AutoResetEvent(false);
@@ -200,6 +210,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     _autoEvent.WaitOne();
                 }
             });
+            opened.Task.GetAwaiter().GetResult();
         }
 
         /// <summary>
