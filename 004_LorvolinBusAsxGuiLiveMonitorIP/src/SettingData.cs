@@ -365,13 +365,16 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             _timeNotation = ChangeIntToBool(RegistryRemoteObjectManager.Instance.ASDB.GetIntRegistry("ASM300_Setting", "TimeFormatSetting"));
             _designType = (DesignType)RegistryRemoteObjectManager.Instance.ASDB.GetIntRegistry("ASM300_Setting", "ColorTypeSetting");
             _imageDisplayMethod = (ImageDisplayMethodType)RegistryRemoteObjectManager.Instance.ASDB.GetIntRegistry("ASM300_Setting", "ImageDisplayMethodSetting");
-            // Dereferences _systemSettingModel with no null check, so a failed GetSystemSetting on
-            // the first read throws here and skips every setting read after this point.
-            _liveMaxScreenNumber = _systemSettingModel.LiveMonitorMax;
-            _live1MaxScreenNumber = _systemSettingModel.LiveMonitor1Max;
-            _live2MaxScreenNumber = _systemSettingModel.LiveMonitor2Max;
-            _live3MaxScreenNumber = _systemSettingModel.LiveMonitor3Max;
-            _operationMaxScreenNumber = _systemSettingModel.OpeMonitorMax;
+            // The screen maximums are copied only once a system setting model has been read;
+            // otherwise they keep their current values.
+            if (_systemSettingModel != null)
+            {
+                _liveMaxScreenNumber = _systemSettingModel.LiveMonitorMax;
+                _live1MaxScreenNumber = _systemSettingModel.LiveMonitor1Max;
+                _live2MaxScreenNumber = _systemSettingModel.LiveMonitor2Max;
+                _live3MaxScreenNumber = _systemSettingModel.LiveMonitor3Max;
+                _operationMaxScreenNumber = _systemSettingModel.OpeMonitorMax;
+            }
 
             //スムーズ早送り再生モード取得
             _smoothFastPlayModeReg = (SmoothFastPlayModeType)RegistryRemoteObjectManager.Instance.ASDB.GetIntRegistry("ASM300_Setting", "SmoothFastPlay");
