@@ -46,6 +46,8 @@ namespace PelleDex
         /// </summary>
         private static Dictionary<string, IASM300PluginCallbackService> client = new Dictionary<string, IASM300PluginCallbackService>();
 
+        private static readonly object clientLock = new object();
+
 
         /// <summary>
         /// Must run inside a service call, because OperationContext.Current supplies the caller's
@@ -53,11 +55,14 @@ namespace PelleDex
         /// </summary>
         public bool Init(string name)
         {
-            if (client.ContainsKey(name))
+            lock (clientLock)
             {
-                return false;
+                if (client.ContainsKey(name))
+                {
+                    return false;
+                }
+                client.Add(name, OperationContext.Current.GetCallbackChannel<IASM300PluginCallbackService>());
             }
-            client.Add(name, OperationContext.Current.GetCallbackChannel<IASM300PluginCallbackService>());
             return true;
         }
 
@@ -67,19 +72,26 @@ namespace PelleDex
             {
                 return false;
             }
-            if (!client.ContainsKey(name))
+            IASM300PluginCallbackService channel;
+            lock (clientLock)
             {
-                return false;
+                if (!client.TryGetValue(name, out channel))
+                {
+                    return false;
+                }
             }
             // The entry is removed even if the client cannot be reached.
             try
             {
-                client[name].TerminateProcess();
+                channel.TerminateProcess();
             }
             catch (Exception)
             {
             }
-            client.Remove(name);
+            lock (clientLock)
+            {
+                client.Remove(name);
+            }
             return true;
         }
 
@@ -179,13 +191,17 @@ namespace PelleDex
             {
                 return -1;
             }
-            if (!client.ContainsKey(name))
+            IASM300PluginCallbackService channel;
+            lock (clientLock)
             {
-                return -2;
+                if (!client.TryGetValue(name, out channel))
+                {
+                    return -2;
+                }
             }
             try
             {
-                return client[name].NotifyClientExternalCGI(msg, out err);
+                return channel.NotifyClientExternalCGI(msg, out err);
             }
             catch (Exception ex)
             {
@@ -200,14 +216,18 @@ namespace PelleDex
             {
                 return -1;
             }
-            if (!client.ContainsKey(name))
+            IASM300PluginCallbackService channel;
+            lock (clientLock)
             {
-                return -2;
+                if (!client.TryGetValue(name, out channel))
+                {
+                    return -2;
+                }
             }
             // Delivery failures are swallowed, so 0 does not mean the client received the notice.
             try
             {
-                client[name].NotifyClientDisplay();
+                channel.NotifyClientDisplay();
             }
             catch (Exception)
             {
@@ -221,13 +241,17 @@ namespace PelleDex
             {
                 return -1;
             }
-            if(!client.ContainsKey(name))
+            IASM300PluginCallbackService channel;
+            lock (clientLock)
             {
-                return -2;
+                if (!client.TryGetValue(name, out channel))
+                {
+                    return -2;
+                }
             }
             try
             {
-                client[name].NotifyClientSettingChange();
+                channel.NotifyClientSettingChange();
             }
             catch (Exception)
             {
@@ -241,13 +265,17 @@ namespace PelleDex
             {
                 return -1;
             }
-            if (!client.ContainsKey(name))
+            IASM300PluginCallbackService channel;
+            lock (clientLock)
             {
-                return -2;
+                if (!client.TryGetValue(name, out channel))
+                {
+                    return -2;
+                }
             }
             try
             {
-                client[name].NotifyClientScalingChange(scale);
+                channel.NotifyClientScalingChange(scale);
             }
             catch (Exception)
             {
