@@ -207,11 +207,11 @@ namespace PelleDex.Dialog
                         Result = MessageBoxResult.Cancel;
                         break;
 
-                    // With YesNo there is no neutral choice, so closing without an answer throws
-                    // from OnClosed.
+                    // With YesNo there is no neutral choice, so closing without an answer leaves
+                    // Result as None.
                     case MessageBoxButton.YesNo:
                         Result = MessageBoxResult.None;
-                        throw new Exception();
+                        break;
 
                     case MessageBoxButton.YesNoCancel:
                         Result = MessageBoxResult.Cancel;
