@@ -55,7 +55,7 @@ namespace PelleDex
             string suffix = "";
             // In this branch the hour is shown on a 12-hour clock with a suffix: 15 becomes 03
             // with " PM", and 0 becomes 12 with " AM".
-            if (!_hour12Mode)
+            if (_hour12Mode)
             {
                 if (0 <= hour && hour < 12 || hour == 24)
                 {

@@ -16,13 +16,13 @@ namespace Lorvolin.Tests.PelleDex
         [InlineData(PluginSDKAsDateFormat.Ddmmmyyyy, "07/Mar/2024 15:04:05")]
         public void FormatsTheDateInEachOrder(PluginSDKAsDateFormat format, string expected)
         {
-            Assert.Equal(expected, new PluginSDKAsDateFormatter(format, true).FormatDateTime(Afternoon));
+            Assert.Equal(expected, new PluginSDKAsDateFormatter(format, false).FormatDateTime(Afternoon));
         }
 
         [Fact]
         public void TheOtherClockSettingShowsTwelveHoursWithASuffix()
         {
-            var formatter = new PluginSDKAsDateFormatter(PluginSDKAsDateFormat.Yyyymmdd, false);
+            var formatter = new PluginSDKAsDateFormatter(PluginSDKAsDateFormat.Yyyymmdd, true);
 
             Assert.Equal("2024/03/07 03:04:05 PM", formatter.FormatDateTime(Afternoon));
             Assert.Equal("2024-03-07 12.00.09 AM", formatter.FormatDateTime(new DateTime(2024, 3, 7, 0, 0, 9), "-", "."));
