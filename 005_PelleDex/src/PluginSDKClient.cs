@@ -35,10 +35,23 @@ namespace PelleDex
                 NetNamedPipeBinding binding = new NetNamedPipeBinding();
                 EndpointAddress endpoint = new EndpointAddress("net.pipe://localhost/ASM300PluginService");
                 factory = new DuplexChannelFactory<IASM300PluginService>(context, binding, endpoint);
-                proxy = factory.CreateChannel();
+                IASM300PluginService channel = factory.CreateChannel();
                 // Init registers the name with the host, which rejects a name that is already
-                // registered.
-                proxy.Init(name);
+                // registered. A refused or failed Init leaves proxy null.
+                try
+                {
+                    if (!channel.Init(name))
+                    {
+                        factory.Abort();
+                        return;
+                    }
+                }
+                catch (Exception)
+                {
+                    factory.Abort();
+                    return;
+                }
+                proxy = channel;
             });
         }
      
