@@ -22,7 +22,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
         int _interval = 1000;
         
         /// <summary>timer</summary>
-        static System.Timers.Timer _timer = null;
+        System.Timers.Timer _timer = null;
 
         /// <summary>wk error</summary>
         int _error;
@@ -34,7 +34,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
         string _cgiName = "Direct_Ctrl_Cgi_Camera4K2K";
 
         /// <summary>arg</summary>
-        static string[] _args;
+        string[] _args;
         
         /// <summary>PanSpeed</summary>
         static readonly int[] _pan = {

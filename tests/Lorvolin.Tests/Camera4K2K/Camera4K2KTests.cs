@@ -219,6 +219,25 @@ namespace Lorvolin.Tests.Camera4K2K
         }
 
         [Fact]
+        public void Job3_DirectPtzOnTwoCameras_EachKeepsItsOwnRepeatAndGetsItsOwnStop()
+        {
+            Load(6005, 2, 1);
+            LoadCropCamera(6006);
+            var reloaded = (Camera4K2KComponent)EquipmentManager.Instance.Equipments[6005];
+            reloaded.LogOn(reloaded.EncoderChDictionary[1], 1, AreaLayoutType.None, AreaQuoridorType.Disable, 0);
+            var first = Command<ICameraDirectCtrl>(6005, "CameraDirectCtrl");
+            var second = Command<ICameraDirectCtrl>(6006, "CameraDirectCtrl");
+            first.Start(1, 3, 0, 0, null, 0);
+            second.Start(1, 5, 0, 0, null, 0);
+            Thread.Sleep(1500);
+            first.End(1);
+            second.End(1);
+
+            Assert.Equal(2, Controls().Count(r => r.StartsWith("Direct_Ctrl_Cgi_Camera4K2K?p1=89&")));
+            Assert.Equal(2, Controls().Count(r => r.StartsWith("Direct_Ctrl_Cgi_Camera4K2K?p1=0&p2=0&p3=0&")));
+        }
+
+        [Fact]
         public void Job4_CameraNotInCropMode_OrWithoutTheCapability_RefusesAsTheCodeDecides()
         {
             // Normal mode, stream 2: moves and presets need crop mode; a preset sequence needs crop mode or stream 2.
