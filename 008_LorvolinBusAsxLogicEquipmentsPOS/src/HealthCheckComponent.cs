@@ -83,12 +83,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
             Collection<EquipmentType> types = EquipmentManager.Instance.FindEquipmentTypeCollection("POS");
             // If no POS type matches the catalog name, the defaults stay in force: 5, 150 and a
             // zero span. A zero span means every call runs a check.
+            // A type without a CommandTimeout uses its ConnectionTimeout for commands too.
             for (int i = 0; i < types.Count; i++)
             {
                 if (types[i].CatalogName == ((POSComponent)_equipment).CatalogName)
                 {
                     _connectionTimeout = System.Convert.ToInt32(types[i].GetInfo(TYPE_TIMEOUT));
-                    _commandTimeout = System.Convert.ToInt32(types[i].GetInfo(TYPE_TIMEOUT));
+                    _commandTimeout = System.Convert.ToInt32(types[i].GetInfo(TYPE_COMMAND_TIMEOUT) ?? types[i].GetInfo(TYPE_TIMEOUT));
                     CHECK_SPAN = new TimeSpan(0, 0, System.Convert.ToInt32(types[i].GetInfo(TYPE_SPAN)));
                     APLog.Print("POS", APLog.LogLevel.Info, "HealthCheckComponent.HealthCheckComponent() Connection Timeout = " + _connectionTimeout + ", Command Timeout" + _commandTimeout + ", Span = " + CHECK_SPAN);
                     break;
