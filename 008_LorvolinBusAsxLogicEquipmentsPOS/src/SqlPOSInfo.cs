@@ -660,7 +660,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
                             {
                                 data.scItemDB.MainItem = searchConditon[i].MainItem;
                                 data.scItemDB.SubItem = (byte)searchConditon[i].SubItem;
-                                data.scItemDB.Value = searchConditon[i].Value == null ? null : searchConditon[i].Value.ToString();
+                                data.scItemDB.Value = searchConditon[i].Value == null ? null : Convert.ToString(searchConditon[i].Value, CultureInfo.InvariantCulture);
                             }
                             else
                             {
@@ -678,7 +678,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
                             newData.ListOfOrder = i + 1;
                             newData.MainItem = searchConditon[i].MainItem;
                             newData.SubItem = (byte)searchConditon[i].SubItem;
-                            newData.Value = searchConditon[i].Value == null ? null : searchConditon[i].Value.ToString();
+                            newData.Value = searchConditon[i].Value == null ? null : Convert.ToString(searchConditon[i].Value, CultureInfo.InvariantCulture);
                             db.tSearchConditionItem.InsertOnSubmit(newData);
                             i++;
                         }
@@ -708,7 +708,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
                             newItemCondition.ListOfOrder = count;
                             newItemCondition.MainItem = item.MainItem;
                             newItemCondition.SubItem = (byte)item.SubItem;
-                            newItemCondition.Value = item.Value == null ? null : item.Value.ToString();
+                            newItemCondition.Value = item.Value == null ? null : Convert.ToString(item.Value, CultureInfo.InvariantCulture);
                             db.tSearchConditionItem.InsertOnSubmit(newItemCondition);
                             count++;
                         }
