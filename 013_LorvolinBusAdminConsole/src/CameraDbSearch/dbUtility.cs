@@ -1488,7 +1488,7 @@ namespace Lorvolin.Bus.AdminConsole.CameraDbSearch
             int iRetID = CommonIDs.INT_UNDEFINED;
 
              // Resolution conversion table
-            strFormat = "select BeforeT.id_values from {0} BeforeT ";
+            strFormat = "select AfterT.id_values from {0} BeforeT ";
             strFormat += "inner join {0} AfterT on BeforeT.conv_char=AfterT.conv_char and BeforeT.id_kind<>AfterT.id_kind ";
             strFormat += "where BeforeT.id_values={1} and AfterT.compress={2}";
 
