@@ -113,11 +113,14 @@ namespace Lorvolin.Bus.AdminConsole.dbAccess
                 // buffering; text after the last semicolon is never run.
                 if (strBuf.IndexOf(";") > 0)
                 {
-                    // On failure the method returns at once without rollback, without closing the
-                    // inner connection or the reader, and m_iInner stays true.
+                    // On failure the transaction is rolled back, the inner connection and the
+                    // reader are closed, and the failing line number is returned.
                     if (this.Exec(strBuf) != 0)
                     {
                         //取得失敗
+                        innerRollback();
+                        innerDBClose();
+                        objReader.Close();
                         return iCmdLn;
                     }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 
@@ -40,6 +41,25 @@ namespace Lorvolin.Tests.AdminConsole
 
             // H.264, frame-rate priority, network camera: 4096 kbps x 1.3
             Assert.Equal(5324.8, CapacityCalc.CalcZoneBitrate(model, items), 6);
+        }
+
+        [Fact]
+        public void AScriptWithAFailingStatementLeavesTheDatabaseFileUsable()
+        {
+            string file = Path.GetTempFileName();
+            string script = Path.GetTempFileName();
+            File.WriteAllText(script, "create table t_a (x INTEGER);\ninsert into t_missing values (1);\n");
+            SQLiteAccess.CreateDatabase(file, true);
+            DBAccess db = new DBAccess(file);
+            Assert.Equal(2, db.ExecFromFile(script));
+
+            // the failed script is rolled back and later statements are committed on their own
+            Assert.Equal(0, db.Exec("create table t_b (x INTEGER);"));
+            DataTable tables = new DataTable();
+            new DBAccess(file).SelectDB(tables, "select name from sqlite_master");
+            Assert.Equal(new[] { "t_b" }, tables.Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray());
+            File.Delete(script);
+            File.Delete(file);
         }
 
         [Fact]
