@@ -14,10 +14,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
     public class CameraDirectCtrlComponent : ICameraDirectCtrl, ICommand
     {
         /// <summary>
-        /// The timer is static, so every instance shares one repeat cycle, and a Start on any
-        /// instance cancels the cycle begun by another.
+        /// The timer belongs to this instance, so a Start or End on another camera's instance
+        /// leaves this repeat cycle alone.
         /// </summary>
-        private static Timer _timer = null;
+        private Timer _timer = null;
+        private readonly object _timerLock = new object();
         /// <summary>
         /// The index is 64 minus pan, so pan runs from -64 to 64 into 129 entries. For example pan
         /// 64 reads index 0 and pan -64 reads index 128; anything outside that range throws
@@ -35,12 +36,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
                                 , 10, 10, 10, 10, 10, 11, 11, 11, 11, 11, 12, 12, 12, 12, 16, 20, 20, 20, 20, 21, 21, 21, 21, 21, 22, 22, 22, 22, 22, 23, 23, 23, 23, 23, 24, 24, 24, 24, 24, 25, 25, 25, 25, 25, 26, 26, 26, 26, 26, 27, 27, 27, 27, 27, 28, 28, 28, 28, 28, 29, 29, 29, 29, 29, 30, 30, 30, 30, 30, 31, 31, 31, 31, 31, 32, 32, 32, 32, 32 };
 
         /// <summary>
-        /// These arguments are static like the timer, so the last Start on any instance decides
-        /// what every tick resends.
+        /// These arguments belong to the instance like the timer, so the last Start on this
+        /// instance decides what every tick resends.
         /// </summary>
-        private static string[] _args;
+        private string[] _args;
 
-        private static string[] _argsZoom;
+        private string[] _argsZoom;
 
         private Hd300Component _equipment;
         private int _error;
@@ -67,7 +68,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         public void Start(int chNo, int pan, int tilt, int zoom, string direct, int fourPtzNo)
         {
             APLog.Print(LogLib.Hd300, APLog.LogLevel.DEBUG, "CameraDirectCtrlComponent.Start()");
-            // The previous cycle is cancelled before the shared arguments are overwritten, so a
+            // The previous cycle is cancelled before the arguments are overwritten, so a
             // pending tick cannot send a mix of old and new values.
             StopTimer();
 
@@ -121,8 +122,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         public void End(int chNo)
         {
             APLog.Print(LogLib.Hd300, APLog.LogLevel.DEBUG, "CameraDirectCtrlComponent.End()");
-            // If no cycle is running, no stop commands are sent. A second End, or End on an
-            // instance whose timer was replaced by another instance, sends nothing.
+            // If no cycle is running, no stop commands are sent, so a second End sends nothing.
             if (_timer == null)
             {
                 return;
@@ -157,7 +157,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
 
             // The first command is sent outside the lock, before the timer exists, so the camera
             // begins moving without waiting one interval.
-            lock (this)
+            lock (_timerLock)
             {
                 _timer = new Timer();
                 _timer.Elapsed += new ElapsedEventHandler(DirectCtrlClock);
@@ -177,11 +177,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// <param name="e"></param>
         private void DirectCtrlClock(object sender, ElapsedEventArgs e)
         {
-            lock (this)
+            lock (_timerLock)
             {
                 // StopTimer sets this to null under the same lock, so a tick that fires while a
                 // stop is in progress sends nothing.
-                if (_timer != null)
+                if (_timer != null && sender == _timer)
                 {
                     APLog.Print(LogLib.Hd300, APLog.LogLevel.DEBUG, "CameraDirectCtrlComponent.DirectCtrlClock() cgi=" + _cgiName);
 
@@ -243,7 +243,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
         /// </summary>
         private void StopTimer()
         {
-            lock (this)
+            lock (_timerLock)
             {
                 if (_timer != null)
                 {
