@@ -65,7 +65,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300 {
                     }
 
                     //認証成功で機器UIDを取得した場合は、イメージ枠数を指定する
-                    if (retAnalyzerData.LoginResult == LogOnResult.LoginSucceed) {
+                    if (retAnalyzerData != null && retAnalyzerData.LoginResult == LogOnResult.LoginSucceed) {
                         recorderUId = retAnalyzerData.RecUID;
 
                         string framesize;
@@ -108,6 +108,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300 {
 
             timeMeasurement = System.Environment.TickCount - timeMeasurement;
             APLog.Print("Hd300",  APLog.LogLevel.Trace, "RecorderLogOnCgiSender.AcquireRecorderUId() End time=" + timeMeasurement);
+
+            if (retAnalyzerData == null) {
+                return LogOnResult.FailTCPConnect;
+            }
 
             return retAnalyzerData.LoginResult;
         }
