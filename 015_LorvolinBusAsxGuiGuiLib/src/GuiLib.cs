@@ -629,9 +629,8 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         }
 
         /// <summary>
-        /// Exceptions from DoWork are caught here and passed to the exception manager rather than
-        /// escaping the worker thread; asyncException is reset but never assigned in this class, so
-        /// RunWork(dialog) reports an error only through the dialog result.
+        /// Exceptions from DoWork are caught here, passed to the exception manager, recorded in
+        /// asyncException and rethrown, so the worker reports them as the completion error.
         /// </summary>
         private void bgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -649,7 +648,9 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
             }
             catch (Exception exc)
             {
+                asyncException = exc;
                 FW.Exceptions.ExceptionManager.Instance.ThrowException(exc);
+                throw;
             }
             finally
             {

@@ -80,6 +80,20 @@ namespace Lorvolin.Tests.ASMServicesManager
             }
         }
 
+        /// <summary>A job whose remote call fails, with no services manager running, reports that failure.</summary>
+        [Fact]
+        public void AJobWithoutTheServicesManagerReportsItsError()
+        {
+            var dialog = new WorkProgressDialog();
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            new StatusCheck().SaveDBData(Path.Combine(Path.GetTempPath(), "asm-unsaved.dat"), dialog);
+            dialog.RunWorkerCompleted += (s, e) => { error = e.Error; done.Set(); };
+            dialog.RunWork();
+            Assert.True(done.Wait(TimeSpan.FromSeconds(60)), "the job did not end");
+            Assert.NotNull(error);
+        }
+
         /// <summary>
         /// Service control: AsService (the README's lock file) is started, its status read and
         /// stopped by a plug-in through the plug-in object; it logs beside the manager meanwhile.
