@@ -293,7 +293,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
             APLog.Print("TRACE", APLog.LogLevel.Trace, traceInfo);
 
             // The lock serialises readers of the result collections against one another. The
-            // progress handler adds results without taking this lock.
+            // progress handler adds results under the same lock.
             lock (equipmentResultCollectionList)
             {
                 SearchResultCollection srCollection;
@@ -488,7 +488,10 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
             // Progress replaces the status and hit count and appends result data. It does not
             // update the retrieved count, which is set only on completion.
             equipmentSearchStatusList[equipmentId] = e.SearchProcessStatus;
-            equipmentResultCollectionList[equipmentId].Add(e.SearchResultDataList);
+            lock (equipmentResultCollectionList)
+            {
+                equipmentResultCollectionList[equipmentId].Add(e.SearchResultDataList);
+            }
             searchMatchCounts[equipmentId] = e.SearchMatchCount;
         }
 
@@ -688,6 +691,11 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
 
                             vmdSearchCom.Execute(targetEquipment, condCpy);
                         }
+                    }
+                    else
+                    {
+                        equipmentSearchStatusList[targetEquipment.EquipmentId] = SearchProcessStatus.SearchError;
+                        completeEquipmentList.Add(targetEquipment);
                     }
                     break;
                 case SearchCondition.KindOfSearch.None:
