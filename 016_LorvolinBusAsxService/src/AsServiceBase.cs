@@ -105,7 +105,15 @@ namespace Lorvolin.Bus.Asx.Service
 			{
 				foreach (AsServiceBase service in _services)
 				{
-					service.OnStart(args);
+					// As under the service control manager, a service whose start fails (logged by it)
+					// does not keep the others from starting.
+					try
+					{
+						service.OnStart(args);
+					}
+					catch (Exception)
+					{
+					}
 				}
 				return;
 			}
@@ -141,9 +149,10 @@ namespace Lorvolin.Bus.Asx.Service
 			}
 			catch (Exception ex)
 			{
-				// Any start failure is logged only; OnStart returns normally, so the service is
-				// reported as started even when no worker thread exists.
+				// Any start failure is logged and rethrown, so the service is not reported as
+				// started when no worker thread exists.
 				APLog.Print("AsServiceBase", APLog.LogLevel.ERROR, ex.ToString());
+				throw;
 			}
 		}
 
