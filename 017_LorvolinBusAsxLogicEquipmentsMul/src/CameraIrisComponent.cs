@@ -20,7 +20,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
         private string[] _args;
 
         /// <summary>タイマ</summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
 
         /// <summary>機器</summary>
         private MultiSensorCameraComponent _equipment;
@@ -142,7 +142,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
             if (!CapabilityInfoCommon.CheckIrisFunction(this._equipment.DispCatalogName, this._equipment.Version)) return;
 
             //タイマーが作成されていない場合は終了
-            if (CameraIrisComponent._timer == null) return;
+            if (this._timer == null) return;
 
             this.StopTimer();
 
@@ -186,13 +186,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
             lock (this)
             {
                 //タイマー起動
-                CameraIrisComponent._timer = new System.Timers.Timer();
-                CameraIrisComponent._timer.Elapsed += new ElapsedEventHandler(this.IrisClock);
-                CameraIrisComponent._timer.Interval = this._interval;
+                this._timer = new System.Timers.Timer();
+                this._timer.Elapsed += new ElapsedEventHandler(this.IrisClock);
+                this._timer.Interval = this._interval;
                 // This is a one-shot timer that IrisClock re-enables after each send, so ticks
                 // never overlap even when a send takes longer than the interval.
-                CameraIrisComponent._timer.AutoReset = false;
-                CameraIrisComponent._timer.Enabled = true;
+                this._timer.AutoReset = false;
+                this._timer.Enabled = true;
                 this._chNo = chNo;
             }
         }
@@ -208,7 +208,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
             {
                 // The timer is null once StopTimer has run, so a tick that was already queued
                 // sends nothing.
-                if (CameraIrisComponent._timer != null)
+                if (this._timer != null)
                 {
                     APLog.Print(APLog.ModulName.MultiSensorCamera, APLog.LogLevel.Debug, "CameraIrisComponent.IrisClock() cgi=" + this._cgiName);
 
@@ -235,7 +235,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                     this._error = error;
 
                     //タイマー再開
-                    CameraIrisComponent._timer.Enabled = true;
+                    this._timer.Enabled = true;
                 }
             }
         }
@@ -247,12 +247,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
         {
             lock (this)
             {
-                if (CameraIrisComponent._timer != null)
+                if (this._timer != null)
                 {
                     // The error and channel are reset so the next command reports its first error
                     // again.
-                    CameraIrisComponent._timer.Dispose();
-                    CameraIrisComponent._timer = null;
+                    this._timer.Dispose();
+                    this._timer = null;
                     this._error = 0;
                     this._chNo = 0;
                 }
