@@ -16,16 +16,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
     public class CameraPanTiltComponent : ICameraPanTilt, ICommand
     {
         /// <summary>
-        /// These fields are static, so the arguments and the repeat timer are shared by every
-        /// instance of this class. A move on one camera replaces the command that the timer repeats
-        /// for another.
+        /// These fields belong to each instance, so the arguments and the repeat timer of one
+        /// camera are kept apart from those of another.
         /// </summary>
-        private static string[] _args;
+        private string[] _args;
         /// <summary>
         /// A non-null value means a held move is repeating. `End` and `PtPadEnd` use null here to
         /// return early without sending anything.
         /// </summary>
-        private static Timer   _timer;
+        private Timer   _timer;
 
         private MultiSensorCameraComponent _equipment;
         /// <summary>
