@@ -39,7 +39,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                     // A null or empty body makes the constructor throw, and the catch below turns
                     // that into a null result.
                     ms = new MemoryStream(aryHttpBody);
-                    retBitmapPic = new Bitmap(ms);
+                    using (Bitmap tmpBitmap = new Bitmap(ms))
+                    {
+                        retBitmapPic = new Bitmap(tmpBitmap);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -50,7 +53,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                     if (ms != null)
                     {
                         // Closing the stream that backs a GDI+ Bitmap can cause failures later
-                        // when the image is used; the Bitmap depends on the stream staying open.
+                        // when the image is used; the returned Bitmap is a copy and does not depend on this stream.
                         ms.Close();
                         ms = null;
                     }
