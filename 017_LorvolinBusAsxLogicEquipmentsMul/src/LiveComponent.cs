@@ -1067,7 +1067,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                     default: throw new ArgumentException("screenNumberError");
                 }
             }
-            else if (_equipment.LogOnInfo.ImageCaptureMode == ImageCapture.Mode13)
+            else if (_equipment.EncoderChDictionary[channel].LogOnInfo.ImageCaptureMode == ImageCapture.Mode13)
             {
                 switch (screenNumber)
                 {
