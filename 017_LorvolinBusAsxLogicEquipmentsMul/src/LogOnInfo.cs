@@ -23,7 +23,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
         public const string Uxga = "1600";
         // @Add IPSDBセッションタイム #16222 2020/11/18
         public const string P3840 = "3840";
-        public const string P2560 = "2650";
+        public const string P2560 = "2560";
         // @End
 
         /** ユーザID */
