@@ -235,6 +235,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                         else
                         {
                             APLog.Print(MultiSensorCameraProvider.TRACE_LOGSOURCE, APLog.LogLevel.Trace, "LogOnRetry.SendStatusThread() リトライログイン終了 結果=エラー");
+                            logonInfo = new LogOnInfo();
+                            logonInfo.Result = LogOnResult.Timeout;
                         }
 
                         // 停止要求があった場合
