@@ -1365,9 +1365,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                 var autoStart = ConstantManager.Instance.GetAsInt(MultiSensorCameraConst.MULTICASTAUTOSTART);
              
                 // OI
-                if (_equipment.LogOnInfo.Result != LogOnResult.Ok)           
+                if (setInfo.LogOnInfo.Result != LogOnResult.Ok)           
 				{
-                    // Logon only happens when the equipment as a whole is not logged on. The mode
+                    // Logon only happens when this channel is not logged on. The mode
                     // depends on the multicast auto start setting: a normal logon followed by
                     // internet mode setup, or the auto start logon.
                     if (autoStart != MultiSensorCameraConst.MULTICASTAUTOSTART_YES)
@@ -1507,7 +1507,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 					                        if (stimes_mon > stimee_mon)
 					                        {
 					                            stimee_mon += 12;
-					                            now_mon += 12;
+					                            if (now_mon < stimes_mon)
+					                            {
+					                                now_mon += 12;
+					                            }
 					                        }
 
 					                        // ̌܂ŏmF
@@ -2199,16 +2202,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 				else
                 {
                     APLog.Print(MultiSensorCameraConst.LOGLABEL, APLog.LogLevel.Debug,
-                                               "SDPlayComponent ★ログイン失敗=" + _equipment.LogOnInfo.Result);
+                                               "SDPlayComponent ★ログイン失敗=" + setInfo.LogOnInfo.Result);
                     // Certificate and HTTPS refusal failures raise no network error event. Every
                     // other logon failure raises InterruptLogOnError.
-                    if (!_equipment.LogOnInfo.Result.Equals(LogOnResult.CertificateErr)
-                        && !_equipment.LogOnInfo.Result.Equals(LogOnResult.CertificateErrExpiredDate)
-                        && !_equipment.LogOnInfo.Result.Equals(LogOnResult.CertificateErrNameMismatch)
-                        && !_equipment.LogOnInfo.Result.Equals(LogOnResult.HttpsConnectionRefused))
+                    if (!setInfo.LogOnInfo.Result.Equals(LogOnResult.CertificateErr)
+                        && !setInfo.LogOnInfo.Result.Equals(LogOnResult.CertificateErrExpiredDate)
+                        && !setInfo.LogOnInfo.Result.Equals(LogOnResult.CertificateErrNameMismatch)
+                        && !setInfo.LogOnInfo.Result.Equals(LogOnResult.HttpsConnectionRefused))
                     {
                         _equipment.FireNetworkErrorEvent(NetworkErrorStatus.InterruptLogOnError,
-                                                         _equipment.LogOnInfo.Result, setInfo);
+                                                         setInfo.LogOnInfo.Result, setInfo);
                     }
                     else
                     {
