@@ -4006,6 +4006,9 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.DeviceEditorDataModel
             value.ScheduleData = this.ScheduleData;
             value.SSLItem = this.SSLItem;
             value.SSL = this.SSL;
+            value.SslFlagItem = this.SslFlagItem;
+            value.Ch = this.Ch;
+            value.CameraId = this.CameraId;
             value.Stream1ClientMaxBitRateItem = this.Stream1ClientMaxBitRateItem;
             value.Stream1ClientMaxBitRate = this.Stream1ClientMaxBitRate;
             value.Stream1ControlPeriodItem = this.Stream1ControlPeriodItem;
