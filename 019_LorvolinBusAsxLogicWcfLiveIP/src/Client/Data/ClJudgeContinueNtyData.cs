@@ -17,6 +17,7 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
         /// <summary>
         /// 送信結果
         /// </summary>
+        [DataMember]
         public int sendResult = -1;
     }
     #endregion
