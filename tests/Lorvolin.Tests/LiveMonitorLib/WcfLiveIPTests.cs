@@ -76,5 +76,37 @@ namespace Lorvolin.Tests.LiveMonitorLib
                 host.Abort();
             }
         }
+
+        [Fact]
+        public void NoticesToTheClientCarryTheirValues()
+        {
+            SynchronizationContext.SetSynchronizationContext(null);
+            string url = FreeTcpUrl("LiveMonitorIP");
+            var host = new ServiceHost(typeof(ServerImpl));
+            host.AddServiceEndpoint(typeof(IServer), new NetTcpBinding(SecurityMode.None), url);
+            host.Open();
+            var client = new ClientImpl();
+            client.ClCheckExclusionControlNtyEvent += data => true;
+            var received = new System.Collections.Concurrent.BlockingCollection<int>();
+            client.ClPcMorModeNtyEvent += data => received.Add(data.Param);
+            client.ClJudgeContinueNtyEvent += data => received.Add(data.sendResult);
+            var factory = new DuplexChannelFactory<IServer>(new InstanceContext(client), new NetTcpBinding(SecurityMode.None), url);
+            try
+            {
+                factory.CreateChannel().Initialize();
+                // The live monitor tells the main application its PC-MoR mode (2) and a judge-continue result (1).
+                ServerImpl.Clients[0].ClPcMorModeNty(new ClPcMorModeNtyData { Param = 2 });
+                ServerImpl.Clients[0].ClJudgeContinueNty(new ClJudgeContinueNtyData { sendResult = 1 });
+                Assert.True(received.TryTake(out int mode, 10000), "the PC-MoR mode notice did not reach the client");
+                Assert.True(received.TryTake(out int result, 10000), "the judge-continue notice did not reach the client");
+                Assert.Equal(new[] { 2, 1 }, new[] { mode, result });
+            }
+            finally
+            {
+                ServerImpl.Clients.Clear();
+                factory.Abort();
+                host.Abort();
+            }
+        }
     }
 }

@@ -12,6 +12,7 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Client.Data
         public delegate void DelegateClPcMorModeNtyEvent(ClPcMorModeNtyData data);
 
         // Param
+        [DataMember]
         public int Param = -1;
     }
 }
