@@ -5,6 +5,7 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.Data
     /// <summary>
     /// Pan and tilt request with a direction and optional coordinates.
     /// </summary>
+    [DataContract]
     public class SvCamPantiltNtyData : BaseData
     {
         /// <summary>
