@@ -411,7 +411,11 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
         /// <param name="e"></param>
         private void ReadTimerElapsed(Object sender, ElapsedEventArgs e)
         {
-            Thread.CurrentThread.Name = THREAD_NAME;
+            // A reused pool thread keeps this name; Mono names its pool threads itself and lets that be replaced.
+            if (Thread.CurrentThread.Name != THREAD_NAME)
+            {
+                Thread.CurrentThread.Name = THREAD_NAME;
+            }
             lock (_lockObject)
             {
                 try

@@ -67,6 +67,7 @@ namespace Lorvolin.Tests.FW
                         Cu950KeyEventArgs keyEvent = Assert.IsType<Cu950KeyEventArgs>(Next(events));
                         Assert.Equal(Cu950Function.StartCamera, keyEvent.Code);
                         Assert.Equal(12, keyEvent.Number);
+                        Assert.Equal(ThreadStatus.Inside, keyEvent.Thread);
 
                         // Joystick down-left: pan 0x10, tilt 0x20, zoom 3
                         send("Bb10203", false);
