@@ -44,6 +44,14 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
         private List<byte> _plainDataList = new List<byte>();
 
         /// <summary>
+        /// 暗号化メッセージ解析の状態(受信をまたいで保持)
+        /// </summary>
+        private int _parseState = 0;
+        private int _parseSize = 0;
+        private int _parseSizeCount = 0;
+        private List<byte> _encryptList = new List<byte>();
+
+        /// <summary>
         /// 受付TCP管理
         /// </summary>
         private TcpListener _listener;
@@ -174,6 +182,10 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
                     _tcp.ReceiveBufferSize = 128;
                     _readDataList.Clear();
                     _plainDataList.Clear();
+                    _parseState = 0;
+                    _parseSize = 0;
+                    _parseSizeCount = 0;
+                    _encryptList.Clear();
                     if (_settingData.CommunicationMode == ControllerSettingData.Mode.CU950)
                     {
                         return TcpListenerStatus.EstablishedStart;
@@ -227,17 +239,13 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
             {
                 NetworkStream ns = _tcp.GetStream();
                 bool readFlag = false;
-                int state = 0;
-                int size = 0;
-                int sizeCount = 0;
-                List<byte> encryptList = new List<byte>();
                 while (ns.DataAvailable)
                 {
                     byte byteData = (byte)ns.ReadByte();
                     if ((_settingData.CommunicationMode == ControllerSettingData.Mode.CU980) ||
                          (_settingData.CommunicationMode == ControllerSettingData.Mode.CU980CH))
                     {
-                        if(ParseEncryptedMessage(byteData, ref state, ref size, ref sizeCount, ref encryptList))
+                        if(ParseEncryptedMessage(byteData, ref _parseState, ref _parseSize, ref _parseSizeCount, ref _encryptList))
                         {
                             break;
                         }
@@ -348,7 +356,7 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
                     state = 0;
                     size = 0;
                     sizeCount = 0;
-                    if (byteData == ETX)
+                    if (byteData == ETX && encryptList.Count >= 32)
                     {
                         byte[] receiveMessage = encryptList.GetRange(0, (encryptList.Count - 32)).ToArray();
                         byte[] receiveHash = encryptList.GetRange(encryptList.Count - 32, 32).ToArray();

@@ -39,6 +39,7 @@ namespace Lorvolin.Tests.FW
                         device.Connect(IPAddress.Loopback, CU980_PORT);
                         byte[] key = new CU980KeyManager().MakeKey(IPAddress.Loopback, string.Empty);
                         byte[] iv = key.Take(16).Reverse().ToArray();
+                        int split = 0;
                         Action<string, bool> send = (message, breakCheck) =>
                         {
                             byte[] plain = Encoding.ASCII.GetBytes("\x02" + message + "\x03");
@@ -55,7 +56,9 @@ namespace Lorvolin.Tests.FW
                             }
                             int length = cipher.Length + hash.Length;
                             byte[] frame = new byte[] { 0x02, (byte)(length >> 8), (byte)length }.Concat(cipher).Concat(hash).Concat(new byte[] { 0x03 }).ToArray();
-                            device.GetStream().Write(frame, 0, frame.Length);
+                            device.GetStream().Write(frame, 0, split);
+                            System.Threading.Thread.Sleep(split > 0 ? 200 : 0);
+                            device.GetStream().Write(frame, split, frame.Length - split);
                             System.Threading.Thread.Sleep(50);
                         };
 
@@ -74,8 +77,9 @@ namespace Lorvolin.Tests.FW
                         Cu950JoystickEventArgs joystick = Assert.IsType<Cu950JoystickEventArgs>(Next(events));
                         Assert.Equal(new[] { -16, -32, 3 }, new[] { joystick.Pan, joystick.Tilt, joystick.Zoom });
 
-                        // A frame failing its check is dropped; the tamper report raises the error event
+                        // A frame failing its check is dropped; the tamper report, split across two segments, raises the error event
                         send("Bh05050", true);
+                        split = 10;
                         send("$0", false);
                         Cu950ErrorEventArgs error = Assert.IsType<Cu950ErrorEventArgs>(Next(events));
                         Assert.Equal(ErrorType.TamperDetectionError, error.Error);
