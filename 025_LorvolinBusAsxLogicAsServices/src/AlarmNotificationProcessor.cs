@@ -338,8 +338,13 @@ namespace Lorvolin.Bus.Asx.Logic.AsServices
             if(updateLogCount > 0 && isAddAlarmComplete())
             {
                 // MainAPRemoteClientにアラーム発生を通知
-                if (RemoteObjectManager.Instance.CheckRemoteObjectClient(RemotePort.MainAPRemoteObject)) {
-                    ((Gui.MainAPRemote.MainAPRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient(RemotePort.MainAPRemoteObject)).NotifyAlarm(new DateTime(), 0, false, 0, 0, "", false, false, false, false, null, 0, false);
+                try {
+                    if (RemoteObjectManager.Instance.CheckRemoteObjectClient(RemotePort.MainAPRemoteObject)) {
+                        ((Gui.MainAPRemote.MainAPRemoteObject)RemoteObjectManager.Instance.GetRemoteObjectClient(RemotePort.MainAPRemoteObject)).NotifyAlarm(new DateTime(), 0, false, 0, 0, "", false, false, false, false, null, 0, false);
+                    }
+                } catch (Exception e) {
+                    //リモートオブジェクトメソッドの呼び出しに失敗
+                    APLog.Print("AlarmNotificationProcessor.UpdateSimilarAlarmLog", APLog.LogLevel.TRACE, e.ToString());
                 }
             }
 
