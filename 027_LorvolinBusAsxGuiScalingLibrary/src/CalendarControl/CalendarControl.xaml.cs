@@ -17,13 +17,13 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CalendarControl
 
         public DateTime MinDate
         {
-            get { return this.MonthCalendar.DisplayDateStart.Value.Date; }
+            get { return (this.MonthCalendar.DisplayDateStart ?? DateTime.MinValue).Date; }
             set { this.MonthCalendar.DisplayDateStart = value; }
         }
 
         public DateTime MaxDate
         {
-            get { return this.MonthCalendar.DisplayDateEnd.Value.Date; }
+            get { return (this.MonthCalendar.DisplayDateEnd ?? DateTime.MaxValue).Date; }
             set { this.MonthCalendar.DisplayDateEnd = value; }
         }
 
@@ -32,7 +32,8 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CalendarControl
             get
             {
                 SolidColorBrush BackColorLocal = new SolidColorBrush();
-                BackColorLocal = (SolidColorBrush)this.MonthCalendar.Background;
+                BackColorLocal = this.MonthCalendar.Background as SolidColorBrush;
+                if (BackColorLocal == null) { return System.Drawing.Color.Empty; }
                 return System.Drawing.Color.FromArgb(BackColorLocal.Color.A, BackColorLocal.Color.R, BackColorLocal.Color.G, BackColorLocal.Color.B);
             }
             set 
@@ -104,7 +105,9 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CalendarControl
                     this.MonthCalendar.SelectedDate = value;
                     return;
                 }
-                this.MonthCalendar.SelectedDates[0] = value;
+                DateTime rangeEnd = this.MonthCalendar.SelectedDates.Count > 0 ? this.MonthCalendar.SelectedDates[this.MonthCalendar.SelectedDates.Count - 1] : value;
+                this.MonthCalendar.SelectedDates.Clear();
+                this.MonthCalendar.SelectedDates.AddRange(value, rangeEnd);
             }
         }
 
@@ -127,7 +130,9 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CalendarControl
                     this.MonthCalendar.SelectedDate = value;
                     return;
                 }
-                this.MonthCalendar.SelectedDates[this.MonthCalendar.SelectedDates.Count - 1] = value;
+                DateTime rangeStart = this.MonthCalendar.SelectedDates.Count > 0 ? this.MonthCalendar.SelectedDates[0] : value;
+                this.MonthCalendar.SelectedDates.Clear();
+                this.MonthCalendar.SelectedDates.AddRange(rangeStart, value);
             }
         }
 
