@@ -46,8 +46,8 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl
 
         public Boolean Checked
         {
-            // Throws when the box is indeterminate, because IsChecked is null and .Value is read.
-            get {return this.Checkbox.IsChecked.Value;}
+            // Reports false when the box is indeterminate, because IsChecked is null.
+            get {return this.Checkbox.IsChecked == true;}
             set {this.Checkbox.IsChecked = value;}
         }
 
@@ -143,7 +143,7 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.CheckBoxControl
                     setFontStyle = System.Drawing.FontStyle.Regular;
                 }
                 return new System.Drawing.Font(this.Textblock.FontFamily.ToString(),
-                                               (float)this.Textblock.FontSize,
+                                               (float)(this.Textblock.FontSize / 1.25),
                                                setFontStyle);
             }
             set 
