@@ -186,12 +186,12 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary
                 return base.Font;
             }
             // value.Size is in the Font's Unit, points by default, while WPF FontSize counts
-            // 1/96-inch units. A 9 pt font is drawn at 9 units, which is 6.75 pt. A null value
+            // 1/96-inch units. The size in points is converted to those units. A null value
             // throws before base.Font changes.
             set
             {
                 // FontSizeはfloat受付
-                this.SRB.FontSize = value.Size;
+                this.SRB.FontSize = value.SizeInPoints * 96.0 / 72.0;
                 // Only the family name is carried over. Bold, italic and other style flags do not
                 // reach SRB.
                 this.SRB.FontFamily = new System.Windows.Media.FontFamily(value.FontFamily.Name);
@@ -278,12 +278,13 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary
         {
             if (this.Parent != null)
             {
-                // This clears the other sRadioButtons in the same parent container regardless of
+                // This clears the other sRadioButtons in the same parent container that share this
                 // GroupName. Their Unchecked handlers then raise their own CheckedChanged. Without
                 // a parent, only this button's event fires.
                 foreach (System.Windows.Forms.Control control in this.Parent.Controls)
                 {
-                    if (control is sRadioButton && control != this)
+                    if (control is sRadioButton && control != this
+                        && ((sRadioButton)control).GroupName == this.GroupName)
                     {
                         // そのコントロールがsRadioButtonかつ、このsRadioButtonじゃない場合
                         ((sRadioButton)control).Checked = false;
