@@ -147,9 +147,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
             // パラメータ名のプレフィックスを指定して、パラメータ名を分割する
             string[] splitReturnCode = { "PORT", "POS", "VCODEC", "RESOLUTION", "FRATE", "CATEGORY", "USR", "PASSWD", "TITLE" };
             // Splitting on the known prefixes leaves the trailing part as the second piece, for
-            // example "xPORT3" gives ["x","3"]. A name that starts with a prefix leaves a single
-            // piece and returns 0.
-            string[] tmpString = cgiRetStr.Split(splitReturnCode, StringSplitOptions.RemoveEmptyEntries);
+            // example "xPORT3" gives ["x","3"]. A name that starts with a prefix leaves an empty
+            // first piece, so "PORT3" gives ["","3"].
+            string[] tmpString = cgiRetStr.Split(splitReturnCode, StringSplitOptions.None);
 
             if (2 <= tmpString.Length)
             {
