@@ -446,9 +446,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
             }
             catch (AbandonedMutexException ex)
             {
-                // An abandoned mutex is logged and reported as not acquired here, although WaitOne
+                // An abandoned mutex is logged and reported as acquired, because WaitOne
                 // gives ownership to the caller when it throws this.
                 APLog.Print("Program.WaitMutex", APLog.LogLevel.TRACE_FUNC_IN, ex.ToString());
+                return true;
             }
             // A null mutex also ends up here, so it always reports failure.
             return false;
@@ -1005,9 +1006,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
                     // Mutexを解放する
                     try
                     {
-                        // Throws if this thread does not hold the mutex at that point, and that
-                        // exception leaves the thread.
+                        // Throws if this thread does not hold the mutex at that point; that
+                        // case is logged below.
                         ReleaseMutex(_memMutex);
+                    }
+                    catch (ApplicationException releaseEx)
+                    {
+                        APLog.Print("ASR500", APLog.LogLevel.TRACE_FUNC_IN, "StatusComponent.SendStatusThread() ★Exception ex=" + releaseEx.ToString());
                     }
                     catch (ObjectDisposedException)
                     {
