@@ -119,11 +119,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Asr500
 							}
 
 							// 取得情報から値を取得
+							if (!flg)
 							try
 							{
-								// A failed TMZ lookup also reaches this point, with null slots in
-								// sTimeZone; only an ArgumentException from the constructor is
-								// caught.
+								// Reached only when every TMZ lookup succeeded; only an
+								// ArgumentException from the constructor is caught.
 								summerInfo = new SummerInfoItem(sIo, onYy, sOnOff_0, sOnOff_1, sTimeZone);
 								result = CatalogInfoCallCgiResult.Successful;
 							}
