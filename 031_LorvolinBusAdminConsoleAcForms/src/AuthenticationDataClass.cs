@@ -155,12 +155,14 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 }
 
                 //VersionID取得
+                int prevFileVerID = _fileVerID;
                 DecideFileVer(readArray[(int)HeaderIndex.MajorVer], readArray[(int)HeaderIndex.MinorVer]);
-                // On this path _fileVerID stays UnKnown (-1) after Load returns. GetBodyData then
-                // yields null, and Save indexes MAJORVER with -1.
+                // On this path the previous version id is restored before Load returns, so
+                // GetBodyData and Save keep working with it.
                 if (_fileVerID == (int)FileVerID.UnKnown)
                 {
                     //対応していないVersion
+                    _fileVerID = prevFileVerID;
                     return false;
                 }
 

@@ -101,6 +101,13 @@ namespace Lorvolin.Tests.AdminConsole
             file[file.Length - 1] ^= 0x55;
             File.WriteAllBytes(Path.Combine(dir, AuthenticationDataClass.FILENAME), file);
             Assert.False(new AuthenticationDataClass().Load(dir));
+
+            // a file of an unknown version is refused and the loaded data still saves
+            file[(int)AuthenticationDataClass.HeaderIndex.MajorVer] = 9;
+            File.WriteAllBytes(Path.Combine(dir, AuthenticationDataClass.FILENAME), file);
+            Assert.False(read.Load(dir));
+            Assert.Equal((int)AuthenticationDataClass.RetCode.Ok, read.Save(dir));
+            Assert.True(new AuthenticationDataClass().Load(dir));
             Directory.Delete(dir, true);
         }
     }
