@@ -52,7 +52,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             this.txtCurPasswd.LimitedMode = true;
             this.txtCurPasswd.Location = new System.Drawing.Point(237, 88);
             this.txtCurPasswd.Margin = new System.Windows.Forms.Padding(2);
-            this.txtCurPasswd.MaxLength = 8;
+            this.txtCurPasswd.MaxLength = 32;
             this.txtCurPasswd.Name = "txtCurPasswd";
             this.txtCurPasswd.ShortcutsEnabled = false;
             this.txtCurPasswd.Size = new System.Drawing.Size(416, 20);
@@ -70,7 +70,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             this.txtConfirmNewPasswd.LimitedMode = true;
             this.txtConfirmNewPasswd.Location = new System.Drawing.Point(237, 154);
             this.txtConfirmNewPasswd.Margin = new System.Windows.Forms.Padding(2);
-            this.txtConfirmNewPasswd.MaxLength = 8;
+            this.txtConfirmNewPasswd.MaxLength = 32;
             this.txtConfirmNewPasswd.Name = "txtConfirmNewPasswd";
             this.txtConfirmNewPasswd.PairTxtPassword = null;
             this.txtConfirmNewPasswd.PairTxtUserPassword = null;
@@ -140,7 +140,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             this.txtNewPasswd.LimitedMode = true;
             this.txtNewPasswd.Location = new System.Drawing.Point(237, 121);
             this.txtNewPasswd.Margin = new System.Windows.Forms.Padding(2);
-            this.txtNewPasswd.MaxLength = 8;
+            this.txtNewPasswd.MaxLength = 32;
             this.txtNewPasswd.Name = "txtNewPasswd";
             this.txtNewPasswd.PairTxtPassword = null;
             this.txtNewPasswd.PairTxtUserPassword = null;
@@ -174,7 +174,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             this.txtUserName.LimitedMode = true;
             this.txtUserName.Location = new System.Drawing.Point(237, 55);
             this.txtUserName.Margin = new System.Windows.Forms.Padding(2);
-            this.txtUserName.MaxLength = 14;
+            this.txtUserName.MaxLength = 32;
             this.txtUserName.Name = "txtUserName";
             this.txtUserName.PairTxtPassword = null;
             this.txtUserName.PairTxtUserPassword = null;

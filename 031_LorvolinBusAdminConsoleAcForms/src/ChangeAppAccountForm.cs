@@ -101,8 +101,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             m_strCurUser = strCurUser;
             m_strCurPass = strCurPass;
 
-            // These limits override the designer values (MaxLength 14); the user name ends up 5 to
-            // 32 characters, whatever the ID-based label text says.
+            // These limits repeat the designer's MaxLength of 32; the user name ends up 5 to 32
+            // characters, whatever the ID-based label text says.
             txtUserName.SetInputMode(TextBoxExt.InputFormat.AlphanumericSingleByteSigns, SaCommonDefine.ValidSpecialStringsPSSCTAccessUserName);
             // InputTarget 0, 1 and 2 mark user name, new password and confirmation for the pair
             // checks in TextBoxExtUserPass.
