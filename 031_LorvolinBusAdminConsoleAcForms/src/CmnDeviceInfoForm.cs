@@ -192,7 +192,13 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 {
                     return 0;
                 }
-                return Convert.ToInt32(lblSeqNo.Text);
+                var strText = lblSeqNo.Text;
+                var strPrefix = GetWord((int)WordId.lblDevNo);
+                if (strText.StartsWith(strPrefix, StringComparison.Ordinal))
+                {
+                    strText = strText.Substring(strPrefix.Length);
+                }
+                return Convert.ToInt32(strText);
             }
             set
             {
