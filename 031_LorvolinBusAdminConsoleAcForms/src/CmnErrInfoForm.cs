@@ -160,7 +160,10 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 		protected virtual DialogResult ShowSelectSaveFileName(ref string saveFileName)
 		{
 			SaveFileDialog dlg = new SaveFileDialog();
-			dlg.Filter = SharedInstance.Wording.GetWord((int)CmnErrInfoForm.WordId.lblExtTypeText);
+			if (null != SharedInstance.Wording)
+			{
+				dlg.Filter = SharedInstance.Wording.GetWord((int)CmnErrInfoForm.WordId.lblExtTypeText);
+			}
 			dlg.FilterIndex = 1;
 
 			// 操作保存の確認ダイアログ生成
@@ -183,9 +186,16 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 				return;
 			}
 			VisibleDevListColumns[(int)col] = bShow;
-			// The width is set to zero even when bShow is true. The column only reopens if the
-			// width is changed again afterwards.
-			lstVwError.Columns[(int)col].Width = 0;
+			// A hidden column is set to width zero. A shown column at width zero is resized to
+			// fit its header.
+			if (!bShow)
+			{
+				lstVwError.Columns[(int)col].Width = 0;
+			}
+			else if (0 == lstVwError.Columns[(int)col].Width)
+			{
+				lstVwError.Columns[(int)col].AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
+			}
 		}
 
 		private void lstVwError_ColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
