@@ -81,7 +81,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             {
                 String optionsPath = path + "\\" + XML_ADMINOPTION_FILENAME;
                 //Unicodeで書き込む。
-                using (StreamWriter swWriter = new StreamWriter(optionsPath, true, Encoding.GetEncoding(XML_ENCODE)))
+                using (StreamWriter swWriter = new StreamWriter(optionsPath, false, Encoding.GetEncoding(XML_ENCODE)))
                 {
                     swWriter.WriteLine(OPTION_XML_HEAD);
                     swWriter.WriteLine(OPTION_XML_DATA_START);

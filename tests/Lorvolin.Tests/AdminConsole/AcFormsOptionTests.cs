@@ -26,6 +26,8 @@ namespace Lorvolin.Tests.AdminConsole
             OptionDataClass options = new OptionDataClass();
             Assert.False(options.ExistFile(dir));
             options.SaveFile(dir);
+            // saving again replaces the file
+            options.SaveFile(dir);
             Assert.True(options.ExistFile(dir));
 
             XmlCtrl config = new XmlCtrl();
