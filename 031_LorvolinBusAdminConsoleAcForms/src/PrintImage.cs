@@ -128,11 +128,11 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             Size newSize = new Size();
             if (flagPaperLandScape == true)
             {
-                // In landscape the image width and height are swapped against the paper size.
-                // Example: paper 1100 by 850 with a 400 by 300 image gives offsets
-                // (1100-300)/2=400 and (850-400)/2=225.
-                newSize.Width  = (width - imgHeight) / 2;
-                newSize.Height = (height - imgWidth) / 2;
+                // In landscape the paper width and height are swapped, as the paper size is given in portrait.
+                // Example: paper 850 by 1100 with a 400 by 300 image gives offsets
+                // (1100-400)/2=350 and (850-300)/2=275.
+                newSize.Width  = (height - imgWidth) / 2;
+                newSize.Height = (width - imgHeight) / 2;
 
                 // Negative offsets are clamped to 0, so an image larger than the paper starts at
                 // the edge and is cut off rather than shifted off the page.
