@@ -510,6 +510,9 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 
         private void ProgressForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            m_bEnableAnimation = false;
+            ImageAnimator.StopAnimate(this.m_animatedImage, new EventHandler(this.OnAnimationFrameChanged));
+
             if (null != this.Owner)
             {
                 this.Owner.Enabled = true;	//親フォームをアクティブにする
