@@ -335,6 +335,18 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 				; // 全て表示では変更無し
 			}
 
+			// Hidden columns are set to width 0. The flag is raised while the width is set so the
+			// changing handler does not cancel this change.
+			for (int iColumn=0; iColumn<VisibleDevListColumns.Length; iColumn++)
+			{
+				if (!VisibleDevListColumns[iColumn])
+				{
+					VisibleDevListColumns[iColumn] = true;
+					this.listVwDevice.Columns[iColumn].Width = 0;
+					VisibleDevListColumns[iColumn] = false;
+				}
+			}
+
 			// ソートのためにイベントを追加
 			this.listVwDevice.ListViewItemSorter = this;
 			this.listVwDevice.ColumnClick += new ColumnClickEventHandler(lstViewDevices_ColumnClick);
