@@ -177,6 +177,12 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
         {
             // Removes from the top-level collection only.
             m_treeImageList.Remove( removeTarget );
+            object removeKey = null;
+            foreach ( DictionaryEntry entry in m_nodeHash )
+            {
+                if ( entry.Value == removeTarget ) { removeKey = entry.Key; break; }
+            }
+            if ( removeKey != null ) m_nodeHash.Remove( removeKey );
             Nodes.Remove( removeTarget );
         }
 
@@ -190,8 +196,8 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                 // that node is not drawn.
                 TreeNodeExt node = ( TreeNodeExt )e.Node;
 
-                // ツリービュー全体の背景を黒にする
-                e.Graphics.Clear( Color.Black );
+                // ノードの行の背景を黒にする
+                e.Graphics.FillRectangle( Brushes.Black, e.Node.Bounds.X, e.Node.Bounds.Y, this.Width, e.Node.Bounds.Height );
 
                 // 選択ノードの背景
                 if ( SelectedNode == e.Node )
