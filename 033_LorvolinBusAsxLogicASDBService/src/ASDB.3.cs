@@ -92,6 +92,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         private void msg_UpdateMaxMonitorSetting(MaxMonitorSettingModel maxMonitorSettingModel)
         {
             new MaxMonitorSetting().UpdateMaxMonitorSetting(maxMonitorSettingModel);
+            DBDataTable.initialize_T_MSystemSetting();
         }
 
         private void msg_UpdateMonitorUseFlg()
