@@ -863,17 +863,15 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         /// <summary>プリセット情報（カメラ会場別）を確認</summary>
         private bool msg_CheckPresetInfoRemote(int cameraID, int presetID)
         {
-            // This preset check calls AuxInfo.CheckAuxInfo with presetID in the aux ID position,
-            // not PresetInfo.
-            return new AuxInfo().CheckAuxInfo(cameraID, presetID);
+            // This preset check calls PresetInfo.CheckPresetInfo with the camera and preset IDs.
+            return new PresetInfo().CheckPresetInfo(cameraID, presetID);
         }
 
         /// <summary>プリセット情報（カメラ会場別）を削除</summary>
         private int msg_DeletePresetInfoRemote(int cameraID)
         {
-            // This preset delete calls AuxInfo.DeleteAuxInfo, the same call as
-            // msg_DeleteAuxInfoRemote.
-            return new AuxInfo().DeleteAuxInfo(cameraID);
+            // This preset delete calls PresetInfo.DeletePresetInfo for the camera.
+            return new PresetInfo().DeletePresetInfo(cameraID);
         }
 
         #endregion

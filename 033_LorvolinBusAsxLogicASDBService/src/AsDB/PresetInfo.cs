@@ -17,6 +17,18 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
     /// </summary>
     public class PresetInfo
     {
+        /// <summary>カメラにその番号のプリセット設定があれば true</summary>
+        public bool CheckPresetInfo(int cameraID, int presetID)
+        {
+            List<PresetInfoModel> presetInfo = null;
+            GetPresetInfoList(cameraID, ref presetInfo);
+            return presetInfo.Exists(p => p.PresetID == presetID);
+        }
+        public int DeletePresetInfo(int cameraID)
+        {
+            SettingStore.Remove("PresetInfo.PresetList", new[] { cameraID });
+            return 0;
+        }
         public int GetPresetInfoList(int cameraID, ref List<PresetInfoModel> presetInfo)
         {
             presetInfo = SettingStore.ItemsOf<PresetInfoModel>("PresetInfo.PresetList", cameraID);

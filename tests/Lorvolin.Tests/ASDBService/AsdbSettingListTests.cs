@@ -124,5 +124,16 @@ namespace Lorvolin.Tests.ASDBService
             Asdb.GetPCMORInfoList(ref list);
             Assert.False(list.ContainsKey(_unique));
         }
+
+        [Fact]
+        public void PresetsAreCheckedAndDeletedInThePresetListAndTheCamerasAuxSettingsStay()
+        {
+            Asdb.SetAuxInfoList(new List<AuxInfoModel> { new AuxInfoModel { CameraID = _unique, AuxNo = 2 } });
+            Asdb.SetPresetInfoList(new List<PresetInfoModel> { new PresetInfoModel { CameraID = _unique, PresetID = 5 } });
+            Assert.Equal(new[] { true, false }, new[] { Asdb.CheckPresetInfo(_unique, 5), Asdb.CheckPresetInfo(_unique, 2) });
+            Assert.Equal(0, Asdb.DeletePresetInfo(_unique));
+            Assert.False(Asdb.CheckPresetInfo(_unique, 5));
+            Assert.True(Asdb.CheckAuxInfo(_unique, 2));
+        }
     }
 }
