@@ -542,7 +542,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             switch (selectedIndex)
             {
                 // Mode 2 checks every visible box in column 1 (cameras 1 to 8). It also checks
-                // camera 9 when camera 1's box is visible, and clears everything else.
+                // camera 9 when camera 9's box is visible, and clears everything else.
                 // ChangeCheckStatus then disables all boxes, so this selection cannot be edited.
                 case 2:     // 2画面で表示
                     cmb_Duration.Enabled = false;
@@ -555,7 +555,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         }
                         if (i == 0)
                         {
-                            if (data.Disp1.Visible)
+                            if (data.Disp2.Visible)
                             {
                                 data.Disp2.Checked = true;
                             }
