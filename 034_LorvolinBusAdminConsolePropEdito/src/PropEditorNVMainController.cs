@@ -1013,8 +1013,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 tabData.TabText = _recorderSetMainModel.GetWord((int)WordIds.Tab_Recode_Schedule4);
                 break;
             }
-            // All four schedule pages share this view type. Code that looks a page up by PageType,
-            // such as TabChanged, finds every schedule entry.
+            // All four schedule pages share this view type. TabChanged therefore matches pages by
+            // the view instance that MakeTabPage recorded.
             tabData.PageType = typeof(ScheduleCtrl);
 
             this._propTabData.Add(tabData.ID, tabData);
@@ -1320,6 +1320,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         tabText = tabData.TabText;
         // PageType must derive from PageBaseView and have a public parameterless constructor.
         pageView = (PageBaseView)Activator.CreateInstance(tabData.PageType);
+        tabData.PageView = pageView;
         this._setupMainView.SetSettingTab(tabText, pageView);
         // The page data is built from the current _recProp at the moment the tab is created.
         pageView.SetPageData(tabData.MakeDS(_recProp));
@@ -1823,10 +1824,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
       {
         foreach (KeyValuePair<int, PropTabPage> tabPage in this._propTabData)
         {
-          // Pages are matched by view type, not by tab ID. The four schedule entries all use
-          // ScheduleCtrl, so each one matches a schedule view, and SetPageData runs once per match
-          // in dictionary order.
-          if (tabPage.Value.PageType == pageView.GetType())
+          // Pages are matched by the view instance recorded in MakeTabPage, so each schedule view
+          // gets only its own entry.
+          if (tabPage.Value.PageView == pageView)
           {
             pageView.SetPageData(tabPage.Value.MakeDS(this._recProp));
           }
@@ -2401,6 +2401,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
         }
       }
 
+      compareName = string.Empty;
       // Each enum name becomes a pattern with its dots escaped and upper-cased, then is matched
       // anywhere inside comp. The match is case-sensitive, and the first name in declaration order
       // that occurs wins.
