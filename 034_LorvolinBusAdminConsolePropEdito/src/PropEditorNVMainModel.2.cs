@@ -34,6 +34,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //-----警報入力
             int[] almIn = new int[1];
 
+            //-----コマンドイベントアラーム用 レック用・プリセット用・警報出力
+            int[] cmdReccam = new int[1];
+            int[] cmdPreset = new int[1];
+            int[] cmdAlmOut = new int[1];
+
             //-----顔検知P_T/Z・カメラ情報高機能 使用・未使用
             bool[] argBoolArray = new bool[1];
 
@@ -296,8 +301,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     // preset, almOut and almIn. Those arrays are filled by rows 136 to 139, which
                     // may come in any order because nothing is written until the loop ends.
                     WhatecamSeqevAlmFlg = true;
-                    // reccam, preset and almOut are shared by the Z detection, contact input and
-                    // command event alarms. Each row replaces the whole array, so only the arrays
+                    // reccam, preset and almOut are shared by the Z detection and contact input
+                    // alarms. Each row replaces the whole array, so only the arrays
                     // from the last group seen survive to the writing step. With more than one
                     // flag set, the earlier flags' loops index whatever size the last group left
                     // behind.
@@ -399,30 +404,30 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                     // The command event table has a fixed 128 entries. The source array must be at
                     // least that long, or the copy throws IndexOutOfRangeException.
                     WhatecamComEvAlmFlg = true;
-                    reccam = new int[128];
+                    cmdReccam = new int[128];
 
                     for(i = 0;i < 128;i++)
                     {
-                        reccam[i] = ((int[])pageDataRow.Value)[i];
+                        cmdReccam[i] = ((int[])pageDataRow.Value)[i];
                     }
                 }
                 //-----環境記録通常 コマンドイベントアラーム
                 if(pageDataRow.ItemID == 154 )
                 {
-                    preset = new int[128];
+                    cmdPreset = new int[128];
                     for(i = 0;i < 128;i++)
                     {
-                        preset[i] = ((int[])pageDataRow.Value)[i];
+                        cmdPreset[i] = ((int[])pageDataRow.Value)[i];
                     }
 
                 }
                 //-----環境記録通常 コマンドイベントアラーム
                 if(pageDataRow.ItemID == 155 )
                 {
-                    almOut = new int[128];
+                    cmdAlmOut = new int[128];
                     for(i = 0;i < 128;i++)
                     {
-                        almOut[i] = ((int[])pageDataRow.Value)[i];
+                        cmdAlmOut[i] = ((int[])pageDataRow.Value)[i];
                     }
                 }
                 
@@ -1298,11 +1303,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             //-----イベント情報通常 コマンドイベントアラーム コマンド指定 カメラ レック用・プリセット用
             if( WhatecamComEvAlmFlg )
             {
-                // Same scheme for the 128 command event entries. reccam, preset and almOut must
-                // each have 128 elements.
+                // Same scheme for the 128 command event entries. cmdReccam, cmdPreset and cmdAlmOut
+                // must each have 128 elements.
                 for( i = 0; i < 128; i++ )
                 {
-                    if( reccam[i] == 0 )
+                    if( cmdReccam[i] == 0 )
                     {
                         cam = 0;
                         for( k = 0; k < Define.RecCamNum; k++ )
@@ -1312,26 +1317,26 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         }
 
                     }
-                    else if( reccam[i] == 99 )
+                    else if( cmdReccam[i] == 99 )
                     {
                         for( k = 0; k < Define.RecCamNum; k++ )
                         {
                             cam = 1;
                             recProp.SetValue(GetKind_RECEvtCmdAlmAlmNoCamRecNv3(), i, k, cam);
-                            recProp.SetValue(GetKind_RECEvtCmdAlmAlmNoCamPresetNv3(), i, k, preset[i]);
+                            recProp.SetValue(GetKind_RECEvtCmdAlmAlmNoCamPresetNv3(), i, k, cmdPreset[i]);
                         }
 
                     }
                     else
                     {
-                        l = reccam[i];
+                        l = cmdReccam[i];
                         for( k = 0; k < Define.RecCamNum; k++ )
                         {
                             if( l == k + 1 )
                             {
                                 cam = 1;
                                 recProp.SetValue(GetKind_RECEvtCmdAlmAlmNoCamRecNv3(), i, k, cam);
-                                recProp.SetValue(GetKind_RECEvtCmdAlmAlmNoCamPresetNv3(), i, k, preset[i]);
+                                recProp.SetValue(GetKind_RECEvtCmdAlmAlmNoCamPresetNv3(), i, k, cmdPreset[i]);
                             }
                             else
                             {
@@ -1342,7 +1347,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                         }
 
                     }
-                    recProp.SetValue(GetKind_RECEvtCmdAlmAlmNoAlmOutNv3(), i, almOut[i]);
+                    recProp.SetValue(GetKind_RECEvtCmdAlmAlmNoAlmOutNv3(), i, cmdAlmOut[i]);
                 }
             }
 
