@@ -752,7 +752,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl
         public void TimeLineInitialize()
         {
             OutputLogEvent(MethodBase.GetCurrentMethod().Name, null);
-            _timeLineDataList.Clear();
+            _timeLineDataList = new Collection<TimeLineDataModel>();
             _dicMostStartDate.Clear();
             _dicMostEndDate.Clear();
             Camera1_Image.Background = null;
