@@ -843,6 +843,13 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 model = baseModel;
             }
 
+            //CameraSettingが読み込まれていなかった場合はログを出力してfalseを返す
+            if (_CameraSetting == null)
+            {
+                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + LOG_MSG_FILE_PATH_CAMERA_SETTING);
+                return false;
+            }
+
             camsetting settinginfo = null;
 
             //カテゴリ一覧より、入力した機種に合致するカテゴリのリストを取得
@@ -1576,7 +1583,13 @@ namespace Lorvolin.Bus.Asx.FW.Common
 			int	 stream = 1;
 			bool modelfind = false;
 
-            // Same unchecked use of _CameraSetting as ContainsCamera.
+            //CameraSettingが読み込まれていなかった場合はログを出力して既定値を返す
+            if (_CameraSetting == null)
+            {
+                APLog.PrintEx(LOG_MSG_TITTLE, APLog.LogLevel.Error, LOG_MSG_ERROR_FILEUNREAD + LOG_MSG_FILE_PATH_CAMERA_SETTING);
+                return stream;
+            }
+
             foreach (category cat in _CameraSetting.categorylist.category)
             {
                 // モデル情報を取得する
@@ -1668,11 +1681,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             {
                 // 先頭の「*」または先頭2文字とハイフンを除いて、検索用の機種名を作る
                 string findModelName = System.Text.RegularExpressions.Regex.Replace(model, "^..-|^\\*", "");
-                if(!string.IsNullOrEmpty(findModelName))
+                if(!string.IsNullOrEmpty(findModelName) && _CameraSetting != null)
                 {
-                    // _CameraSetting is used without a null check, so this throws if
-                    // CameraSetting.xml was not loaded; every baseModel fallback in the public
-                    // methods runs through here.
+                    // When CameraSetting.xml was not loaded this returns false; every baseModel
+                    // fallback in the public methods runs through here.
                     foreach (camsettinglist settinglist in _CameraSetting.camsettinglist)
                     {
                         foreach (camsetting setting in settinglist.settinglist)
