@@ -658,14 +658,14 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // Always writes the 18-field layout. X and Y are written with 15 decimals, but Z and
             // DP differ: Z keeps only one decimal, so Z values are rounded on every save and load.
             String data = String.Format("{0}_{1}", info.SaveTime.ToString(DATETIME_FORMAT), info.Type);
-            data += String.Format("_{0}_{1}_{2}", info.X1[0].ToString("F15"), info.Y1[0].ToString("F15"),
-                info.Z1[0].ToString("F1"));
+            data += String.Format("_{0}_{1}_{2}", info.X1[0].ToString("F15", CultureInfo.InvariantCulture), info.Y1[0].ToString("F15", CultureInfo.InvariantCulture),
+                info.Z1[0].ToString("F1", CultureInfo.InvariantCulture));
             for (int i = 0; i < 4; i++)
             {
-                data += String.Format("_{0}_{1}_{2}", info.X4[i].ToString("F15"), info.Y4[i].ToString("F15"), 
-                    info.Z4[i].ToString("F1"));
+                data += String.Format("_{0}_{1}_{2}", info.X4[i].ToString("F15", CultureInfo.InvariantCulture), info.Y4[i].ToString("F15", CultureInfo.InvariantCulture), 
+                    info.Z4[i].ToString("F1", CultureInfo.InvariantCulture));
             }
-            data += String.Format("_{0}", info.DP.ToString("F15"));
+            data += String.Format("_{0}", info.DP.ToString("F15", CultureInfo.InvariantCulture));
 
             return data;
         }
