@@ -65,9 +65,8 @@ namespace Lorvolin.Bus.Asx.FW.Common
             // Sort and redundancy processing
             NumberStyles styles = NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands;
             CultureInfo ci = CultureInfo.CreateSpecificCulture("en-US");
-            // Sorts by id ascending, then by version descending. The comparer never returns 0,
-            // even when an item is compared with itself or with an equal version. The merge below
-            // does not depend on this order.
+            // Sorts by id ascending, then by version descending. Equal versions compare as 0.
+            // The merge below does not depend on this order.
             _RecorderSetting.recorder.Sort((a, b) =>
             {
                 int temp = a.id - b.id;
@@ -77,6 +76,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 }
                 // Versions are parsed as en-US decimals, so "1.10" and "1.1" count as equal here.
                 // A version string that is not numeric throws FormatException and stops Load.
+                if (double.Parse(a.version, styles, ci) == double.Parse(b.version, styles, ci))
+                {
+                    return 0;
+                }
                 if (double.Parse(a.version, styles, ci) < double.Parse(b.version, styles, ci))
                 {
                     return 1;
@@ -112,6 +115,10 @@ namespace Lorvolin.Bus.Asx.FW.Common
             {
                 rec.cameralist.Sort((a, b) =>
                 {
+                    if (double.Parse(a.version, styles, ci) == double.Parse(b.version, styles, ci))
+                    {
+                        return 0;
+                    }
                     if (double.Parse(a.version, styles, ci) < double.Parse(b.version, styles, ci))
                     {
                         return 1;
@@ -927,9 +934,9 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 return null;
             }
 
-            // DefaultIfEmpty(null) adds one null element when no entry matches, so the loop below
-            // would throw on val.version. The list itself is never null.
-            List<recorder> founfRec = _RecorderSetting.recorder.Where(parm => parm.id == foundRecID.id).DefaultIfEmpty(null).ToList();
+            // The list is empty when no entry matches, so the loop below adds nothing. The list
+            // itself is never null.
+            List<recorder> founfRec = _RecorderSetting.recorder.Where(parm => parm.id == foundRecID.id).ToList();
             if (founfRec == null)
             {
                 return null;
