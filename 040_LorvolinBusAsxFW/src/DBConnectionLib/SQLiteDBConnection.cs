@@ -416,7 +416,7 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
                     // SqlConnection does not throw on SQLite errors; it records them in ErrorCode
                     // instead. When ErrorCode is nonzero the callback is skipped and isRetry stays
                     // true. The loop then waits and tries again whatever the error was, and
-                    // returns without an exception once attempts run out.
+                    // throws an exception once attempts run out.
                     conn.SqlConnection(useNewTable);
                     if (conn.ErrorCode == 0)
                     {
@@ -464,6 +464,10 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
                 }
                 Thread.Sleep(retryInterval);
                 APLog.Print(SQL_TRACE_FILE, APLog.LogLevel.Information, "ExecTransCommand(a) Retry " + (retryCount + 1).ToString());
+            }
+            if (conn.ErrorCode != 0)
+            {
+                throw new SQLiteException("SqlConnection failed. ErrorCode:" + conn.ErrorCode);
             }
         }
 
@@ -576,6 +580,10 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
                 Thread.Sleep(retryInterval);
                 APLog.Print(SQL_TRACE_FILE, APLog.LogLevel.Information, "ExecTransCommand(c) Retry " + (retryCount + 1).ToString());
             }
+            if (conn.ErrorCode != 0)
+            {
+                throw new SQLiteException("SqlConnection failed. ErrorCode:" + conn.ErrorCode);
+            }
         }
 
         /// <summary>
@@ -638,6 +646,10 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
                 }
                 Thread.Sleep(retryInterval);
                 APLog.Print(SQL_TRACE_FILE, APLog.LogLevel.Information, "ExecTransCommand(c) Retry " + (retryCount + 1).ToString());
+            }
+            if (conn.ErrorCode != 0)
+            {
+                throw new SQLiteException("SqlConnection failed. ErrorCode:" + conn.ErrorCode);
             }
         }
 
