@@ -233,8 +233,8 @@ namespace Lorvolin
 							if(_receiveWorker.IsBusy)
 							{
 								_receiveWorker.CancelAsync();
-								_client.Close();
 							}
+							_client.Close();
 						}
 
                         /// <summary>
@@ -712,8 +712,9 @@ namespace Lorvolin
 								try
 								{
 									
-									if (e.Cancel)
+									if (_listenWorker.CancellationPending)
 									{
+										e.Cancel = true;
 										return;
 									}
 									// Start returns without effect on a listener that is already
