@@ -25,16 +25,21 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             bool recRelationFlag = false;
             bool recUserFlag = false;
             bool recFaceUserFlag = false;
-            // recBufTmp, recRelTmp and recUseTmp are shared by three tables (ItemIDs 182–185,
-            // 191–193 and 200–202). Each table sets its own flag, and the last row to assign a
-            // buffer wins. If two tables appear in one row set, the post-loop pass for the first
-            // table reads buffers sized for the second and can index past their end.
+            // recBufTmp, recRelTmp and recUseTmp hold the alarm terminal table (ItemIDs 182–185).
+            // The camera-link (191–193) and user (200–202) tables have their own buffers, and
+            // each table sets its own flag.
             int[] recBufTmp = new int[1];
             // Starts as a one-element array, so a table whose flag is set but whose relation row
             // is absent fails at index 1 in the post-loop pass. The flag row and its companion
             // rows are expected to arrive together.
             int[] recRelTmp = new int[1];
             int[] recUseTmp = new int[1];
+            int[] recCamBufTmp = new int[1];
+            int[] recCamRelTmp = new int[1];
+            int[] recCamUseTmp = new int[1];
+            int[] recUserBufTmp = new int[1];
+            int[] recUserRelTmp = new int[1];
+            int[] recUserUseTmp = new int[1];
             int[] recPreAlarmTmp = new int[1];
             int[] recFaceUseTmp = new int[1];
             bool[] recClcTmp = new bool[1];
@@ -306,24 +311,24 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                         // Camera-link switching: same scheme as 182, with one entry per camera,
                         // expanded into 546/547 after the loop together with 192 and 193.
                         recRelationFlag = true;
-                        recBufTmp = new int[Define.RecCamNum];
+                        recCamBufTmp = new int[Define.RecCamNum];
                         for (int cnt = 0; cnt < Define.RecCamNum; cnt++)
                         {
-                            recBufTmp[cnt] = ((int[])row.Value)[cnt];
+                            recCamBufTmp[cnt] = ((int[])row.Value)[cnt];
                         }
                         break;
                     case 192:
-                        recRelTmp = new int[Define.RecCamNum];
+                        recCamRelTmp = new int[Define.RecCamNum];
                         for (int cnt = 0; cnt < Define.RecCamNum; cnt++)
                         {
-                            recRelTmp[cnt] = ((int[])row.Value)[cnt];
+                            recCamRelTmp[cnt] = ((int[])row.Value)[cnt];
                         }
                         break;
                     case 193:
-                        recUseTmp = new int[Define.RecCamNum];
+                        recCamUseTmp = new int[Define.RecCamNum];
                         for (int cnt = 0; cnt < Define.RecCamNum; cnt++)
                         {
-                            recUseTmp[cnt] = ((int[])row.Value)[cnt];
+                            recCamUseTmp[cnt] = ((int[])row.Value)[cnt];
                         }
                         break;
                     case 196:
@@ -336,24 +341,24 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                         // User switching: 128 entries, expanded into 553/554 after the loop
                         // together with 201 and 202.
                         recUserFlag = true;
-                        recBufTmp = new int[128];
+                        recUserBufTmp = new int[128];
                         for (int cnt = 0; cnt < 128; cnt++)
                         {
-                            recBufTmp[cnt] = ((int[])row.Value)[cnt];
+                            recUserBufTmp[cnt] = ((int[])row.Value)[cnt];
                         }
                         break;
                     case 201:
-                        recRelTmp = new int[128];
+                        recUserRelTmp = new int[128];
                         for (int cnt = 0; cnt < 128; cnt++)
                         {
-                            recRelTmp[cnt] = ((int[])row.Value)[cnt];
+                            recUserRelTmp[cnt] = ((int[])row.Value)[cnt];
                         }
                         break;
                     case 202:
-                        recUseTmp = new int[128];
+                        recUserUseTmp = new int[128];
                         for (int cnt = 0; cnt < 128; cnt++)
                         {
-                            recUseTmp[cnt] = ((int[])row.Value)[cnt];
+                            recUserUseTmp[cnt] = ((int[])row.Value)[cnt];
                         }
                         break;
                     case 212:
@@ -1256,7 +1261,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             {
                 for (int cnt1 = 0; cnt1 < Define.RecCamNum; cnt1++)
                 {
-                    if (recBufTmp[cnt1] == 0)
+                    if (recCamBufTmp[cnt1] == 0)
                     {//使用しない
                         checkFlg = 0;
                         for (int cnt2 = 0; cnt2 < Define.RecCamNum; cnt2++)
@@ -1265,25 +1270,25 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                             recProp.SetValue(547, cnt1, cnt2, checkFlg);
                         }
                     }
-                    else if (recBufTmp[cnt1] == 255)
+                    else if (recCamBufTmp[cnt1] == 255)
                     {//全Ch対象
                         for (int cnt2 = 0; cnt2 < Define.RecCamNum; cnt2++)
                         {
                             checkFlg = 1;
                             recProp.SetValue(546, cnt1, cnt2, checkFlg);
-                            recProp.SetValue(547, cnt1, cnt2, recRelTmp[cnt1]);
+                            recProp.SetValue(547, cnt1, cnt2, recCamRelTmp[cnt1]);
                         }
                     }
                     else
                     {
-                        int chNum = recBufTmp[cnt1];
+                        int chNum = recCamBufTmp[cnt1];
                         for (int cnt2 = 0; cnt2 < Define.RecCamNum; cnt2++)
                         {
                             if (chNum == cnt2 + 1)
                             {
                                 checkFlg = 1;
                                 recProp.SetValue(546, cnt1, cnt2, checkFlg);
-                                recProp.SetValue(547, cnt1, cnt2, recRelTmp[cnt1]);
+                                recProp.SetValue(547, cnt1, cnt2, recCamRelTmp[cnt1]);
                             }
                             else
                             {
@@ -1293,7 +1298,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                             }
                         }
                     }
-                    recProp.SetValue(544, cnt1, recUseTmp[cnt1]);
+                    recProp.SetValue(544, cnt1, recCamUseTmp[cnt1]);
                 }
             }
             // Same expansion for 128 user entries into 553/554, with use in 551.
@@ -1301,7 +1306,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             {
                 for (int cnt1 = 0; cnt1 < 128; cnt1++)
                 {
-                    if (recBufTmp[cnt1] == 0)
+                    if (recUserBufTmp[cnt1] == 0)
                     {//使用しない
                         checkFlg = 0;
                         for (int cnt2 = 0; cnt2 < Define.RecCamNum; cnt2++)
@@ -1310,25 +1315,25 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                             recProp.SetValue(554, cnt1, cnt2, checkFlg);
                         }
                     }
-                    else if (recBufTmp[cnt1] == 255)
+                    else if (recUserBufTmp[cnt1] == 255)
                     {//全Ch対象
                         for (int cnt2 = 0; cnt2 < Define.RecCamNum; cnt2++)
                         {
                             checkFlg = 1;
                             recProp.SetValue(553, cnt1, cnt2, checkFlg);
-                            recProp.SetValue(554, cnt1, cnt2, recRelTmp[cnt1]);
+                            recProp.SetValue(554, cnt1, cnt2, recUserRelTmp[cnt1]);
                         }
                     }
                     else
                     {
-                        int chNum = recBufTmp[cnt1];
+                        int chNum = recUserBufTmp[cnt1];
                         for (int cnt2 = 0; cnt2 < Define.RecCamNum; cnt2++)
                         {
                             if (chNum == cnt2 + 1)
                             {
                                 checkFlg = 1;
                                 recProp.SetValue(553, cnt1, cnt2, checkFlg);
-                                recProp.SetValue(554, cnt1, cnt2, recRelTmp[cnt1]);
+                                recProp.SetValue(554, cnt1, cnt2, recUserRelTmp[cnt1]);
                             }
                             else
                             {
@@ -1338,7 +1343,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                             }
                         }
                     }
-                    recProp.SetValue(551, cnt1, recUseTmp[cnt1]);
+                    recProp.SetValue(551, cnt1, recUserUseTmp[cnt1]);
                 }
             }
             if (recFaceUserFlag)
