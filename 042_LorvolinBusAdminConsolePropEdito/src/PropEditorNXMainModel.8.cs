@@ -1173,7 +1173,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                 workRow = pageData.PageDataDT.NewPageDataDTRow();
                 workRow.ItemID = 500;
                 // The flag is passed as the number 1 or 0, not as a bool.
-                recProp.GetValue((int)Define.PROP_AdminOption.UserFocusHost2, ref wkBool);
+                wkBool = IsUserPassCheckTypeMix3();
                 if (wkBool)
                 {
                     workRow.Value = 1;
