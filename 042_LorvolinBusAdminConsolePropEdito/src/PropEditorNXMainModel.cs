@@ -706,6 +706,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             }
             // カメラ情報を取得
             CameraData camData = CamData.SearchCameraData(modelID);
+            if (camData == null)
+            {
+                return false;
+            }
 
             // Only a Bestshot value of exactly 1 counts; other nonzero values return false.
             if (camData.Bestshot != 1)
