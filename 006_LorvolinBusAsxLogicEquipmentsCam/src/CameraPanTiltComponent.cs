@@ -11,13 +11,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Camera4K2K
   /// <summary>
   /// Drives pan and tilt for one camera. A move command is sent once and then repeated every second
   /// by a one-shot timer until End, PtPadEnd or another command stops it. The timer and its
-  /// argument array are static, so one running move is shared by every instance.
+  /// argument array belong to the instance, so a move on one camera leaves another's alone.
   /// </summary>
   public class CameraPanTiltComponent : ICameraPanTilt
   {
-    private static string[] _args;
+    private string[] _args;
     private string _cgiName = "";
-    private static Timer _timer;
+    private Timer _timer;
     private int _interval = 1000;
     private Camera4K2KComponent _equipment;
     private int _error;
