@@ -15,11 +15,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
     public class CameraDirectCtrlComponent : ICameraDirectCtrl, FW.Common.ICommand
     {
         /// <summary>
-        /// The timer is static, so every instance of this class shares one repeat loop; starting
-        /// control on one camera stops any loop running for another.
+        /// The timer and its arguments belong to the instance, so starting control on one camera
+        /// leaves the loop running for another alone.
         /// </summary>
-        private static Timer _timer = null;
-        private static string[] _args;
+        private Timer _timer = null;
+        private string[] _args;
         /// <summary>
         /// Maps a pan step to the value sent to the 256-step command: step n (1..64) uses _pan[n -
         /// 1], and step -n uses the negated same entry. A step outside -64..64 throws
