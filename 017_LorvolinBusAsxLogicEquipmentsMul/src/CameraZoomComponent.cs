@@ -16,10 +16,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
         private string _cgiName;
         private string[] _args;
         /// <summary>
-        /// The timer is static, so all instances share it. StopTimer on any instance disposes the
-        /// timer started by another, and End sees whichever timer is current.
+        /// The timer belongs to the instance, so StopTimer and End act only on the zoom this
+        /// instance started.
         /// </summary>
-        private static System.Timers.Timer _timer;
+        private System.Timers.Timer _timer;
         private MultiSensorCameraComponent _equipment;
         /// <summary>
         /// This is the delay in milliseconds between repeated zoom commands.
