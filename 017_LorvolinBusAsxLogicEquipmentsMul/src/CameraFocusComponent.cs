@@ -16,9 +16,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
         private string _cgiName;
         private string[] _args;
         /// <summary>
-        /// Static, so every focus instance shares one repeat loop.
+        /// Each focus instance has its own repeat loop.
         /// </summary>
-        private static Timer _timer;
+        private Timer _timer;
 
         private MultiSensorCameraComponent _equipment = null;
 
