@@ -13,10 +13,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Hd300
     public class CameraFocusComponent : ICameraFocus, ICommand
     {
         /// <summary>
-        /// The timer is static and shared by all instances, so a Far or Near on one instance
-        /// replaces any focus cycle from another instance.
+        /// The timer belongs to the instance, so a Far or Near on one instance leaves the focus
+        /// cycle of another instance alone.
         /// </summary>
-        private static Timer _timer;
+        private Timer _timer;
         private Hd300Component _equipment;
         private int _error;
         private int _interval = 1000;
