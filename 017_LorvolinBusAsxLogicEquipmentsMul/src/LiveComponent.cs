@@ -278,7 +278,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                 if (chInfo.LogOnInfo.Result != LogOnResult.Ok)
                 {
                     FW.APLogLib.APLog.Print("MultiSensorCamera", FW.APLogLib.APLog.LogLevel.Info, "LiveComponent ★ログイン失敗=" + chInfo.LogOnInfo.Result);
-                    _equipment.FireNetworkErrorEvent(NetworkErrorStatus.LogOnError, _equipment.LogOnInfo.Result, chInfo);
+                    _equipment.FireNetworkErrorEvent(NetworkErrorStatus.LogOnError, chInfo.LogOnInfo.Result, chInfo);
                     continue;
                 }
 
