@@ -107,6 +107,11 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 				lstVwError.Columns.Add(SharedInstance.Wording.GetWord((int)WordId.lblDevNo), 50);
 				lstVwError.Columns.Add(SharedInstance.Wording.GetWord((int)WordId.ColumnTextItem), 150);
 				lstVwError.Columns.Add(SharedInstance.Wording.GetWord((int)WordId.lblDevErrDescription), 300);
+				// A column flagged hidden above is set to width 0 once it exists.
+				if (!VisibleDevListColumns[(int)ColumnType.Item])
+				{
+					ShowColumn(ColumnType.Item, false);
+				}
 			}
 
 			// This runs after the columns exist, so every item's subitems line up with columns 0
