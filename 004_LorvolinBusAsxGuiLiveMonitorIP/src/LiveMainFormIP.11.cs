@@ -222,7 +222,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     var instance = new ClFormEnableSetNtyData();
                     instance.enabledFlag = false;
-                    item.ClFormEnableSetNty(instance);
+                    try
+                    {
+                        item.ClFormEnableSetNty(instance);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClFormEnableSetNty()" + ex.Message);
+                    }
                 }
             });
             tempScan.Start();
@@ -241,7 +248,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     var instance = new ClFormEnableSetNtyData();
                     instance.enabledFlag = true;
-                    item.ClFormEnableSetNty(instance);
+                    try
+                    {
+                        item.ClFormEnableSetNty(instance);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClFormEnableSetNty()" + ex.Message);
+                    }
                 }
             });
             tempScan2.Start();
@@ -268,7 +282,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     var instance = new ClFormEnableSetNtyData();
                     instance.enabledFlag = false;
-                    item.ClFormEnableSetNty(instance);
+                    try
+                    {
+                        item.ClFormEnableSetNty(instance);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClFormEnableSetNty()" + ex.Message);
+                    }
                 }
             });
             tempScan1.Start();
@@ -282,7 +303,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     var instance = new ClFormEnableSetNtyData();
                     instance.enabledFlag = true;
-                    item.ClFormEnableSetNty(instance);
+                    try
+                    {
+                        item.ClFormEnableSetNty(instance);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClFormEnableSetNty()" + ex.Message);
+                    }
                 }
             });
             tempScan2.Start();
@@ -306,7 +334,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
                         var instance = new ClFormEnableSetNtyData();
                         instance.enabledFlag = false;
-                        item.ClFormEnableSetNty(instance);
+                        try
+                        {
+                            item.ClFormEnableSetNty(instance);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClFormEnableSetNty()" + ex.Message);
+                        }
                     }
                 });
                 tempScan1.Start();
@@ -322,7 +357,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
                         var instance = new ClFormEnableSetNtyData();
                         instance.enabledFlag = true;
-                        item.ClFormEnableSetNty(instance);
+                        try
+                        {
+                            item.ClFormEnableSetNty(instance);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClFormEnableSetNty()" + ex.Message);
+                        }
                     }
                 });
                 tempScan2.Start();
@@ -604,7 +646,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 instance.Param = ((int)ClPopupNtyData.POPUPSTATE.DRAGANDZOOM_END);
                 foreach (WcfLiveIP.Client.IClient chan in ServerImpl.Clients)
                 {
-                    chan.ClPopupNty(instance);
+                    try
+                    {
+                        chan.ClPopupNty(instance);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClPopupNty()" + ex.Message);
+                    }
                 }
                 // _volume2317 is reset on the worker thread only after every client has been
                 // notified.
@@ -650,7 +699,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 instance.Param = ((int)ClPopupNtyData.POPUPSTATE.DRAGANDZOOM_END);
                 foreach (WcfLiveIP.Client.IClient chan in ServerImpl.Clients)
                 {
-                    chan.ClPopupNty(instance);
+                    try
+                    {
+                        chan.ClPopupNty(instance);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClPopupNty()" + ex.Message);
+                    }
                 }
                 this._volume2317 = 0;
             });
@@ -701,7 +757,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         instance.fishEyeCropNumber = this.uiaImageArea.FishEyeCropNumber;
                         foreach (WcfLiveIP.Client.IClient item in ServerImpl.Clients)
                         {
-                            item.ClAreaSelectNty(instance);
+                            try
+                            {
+                                item.ClAreaSelectNty(instance);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClAreaSelectNty()" + ex.Message);
+                            }
                         }
 
                     });
