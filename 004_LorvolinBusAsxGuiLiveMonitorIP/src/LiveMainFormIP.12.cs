@@ -167,12 +167,19 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     APLog.SeqArrowLiveIpToOpe("ClDownloadNty");
                     foreach (IClient client in ServerImpl.Clients)
                     {
-                        client.ClDownloadNty(data);
+                        try
+                        {
+                            client.ClDownloadNty(data);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClDownloadNty()" + ex.Message);
+                        }
                     }
 
                     // The worker thread cannot change the cursor directly, so the reset is
-                    // marshalled back to the UI thread. If a client call throws, this line is
-                    // never reached and the wait cursor stays.
+                    // marshalled back to the UI thread. A client call that throws is logged, so
+                    // this line is still reached.
                     this.BeginInvoke(new Action(() => { this.Cursor = Cursors.Default; }));
                 }
                 ));
@@ -214,7 +221,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     APLog.SeqArrowLiveIpToOpe("ClDownloadNty");
                     foreach (IClient client in ServerImpl.Clients)
                     {
-                        client.ClDownloadNty(data);
+                        try
+                        {
+                            client.ClDownloadNty(data);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClDownloadNty()" + ex.Message);
+                        }
                     }
 
                     this.BeginInvoke(new Action(() => { this.Cursor = Cursors.Default; }));
@@ -269,7 +283,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             APLog.SeqArrowLiveIpToOpe("ClDownloadNty");
                             foreach (IClient client in ServerImpl.Clients)
                             {
-                                client.ClDownloadNty(data);
+                                try
+                                {
+                                    client.ClDownloadNty(data);
+                                }
+                                catch (Exception ex)
+                                {
+                                    APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClDownloadNty()" + ex.Message);
+                                }
                             }
                         }
                     }
@@ -324,11 +345,25 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
                         if (uiaImageArea.AreaMode == ImageAreaUC.AreaModeType.FourMMode)
                         {
-                            client.ClVideoOffNty();
+                            try
+                            {
+                                client.ClVideoOffNty();
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClVideoOffNty()" + ex.Message);
+                            }
                         }
                         else
                         {
-                            client.ClAreaClearNty();
+                            try
+                            {
+                                client.ClAreaClearNty();
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClAreaClearNty()" + ex.Message);
+                            }
                         }
                     }
                 }
@@ -802,7 +837,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         APLog.SeqArrowLiveIpToOpe("ClMainExitNty");
                         foreach (IClient client in ServerImpl.Clients)
                         {
-                            client.ClMainExitNty();
+                            try
+                            {
+                                client.ClMainExitNty();
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClMainExitNty()" + ex.Message);
+                            }
                         }
                     }
                     ));
