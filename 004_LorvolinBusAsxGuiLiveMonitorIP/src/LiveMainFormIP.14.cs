@@ -279,7 +279,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                     foreach (IClient cb in ServerImpl.Clients)
                     {
-                        cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.MenuPanel);
+                        try
+                        {
+                            cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.MenuPanel);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClMoniVisibleNty()" + ex.Message);
+                        }
                     }
                 });
                 t.Start();
@@ -295,7 +302,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                     foreach (IClient cb in ServerImpl.Clients)
                     {
-                        cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.MenuPanel);
+                        try
+                        {
+                            cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.MenuPanel);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClMoniVisibleNty()" + ex.Message);
+                        }
                     }
                 });
                 t.Start();
@@ -331,7 +345,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                     foreach (IClient cb in ServerImpl.Clients)
                     {
-                        cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.FaceFrame);
+                        try
+                        {
+                            cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.FaceFrame);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClMoniVisibleNty()" + ex.Message);
+                        }
                     }
                 });
                 t.Start();
@@ -349,7 +370,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                     foreach (IClient cb in ServerImpl.Clients)
                     {
-                        cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.FaceFrame);
+                        try
+                        {
+                            cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.FaceFrame);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClMoniVisibleNty()" + ex.Message);
+                        }
                     }
                 });
                 t.Start();
@@ -396,7 +424,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                     foreach (IClient cb in ServerImpl.Clients)
                     {
-                        cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.EvMode);
+                        try
+                        {
+                            cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.EvMode);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClMoniVisibleNty()" + ex.Message);
+                        }
                     }
                 });
                 t.Start();
@@ -436,7 +471,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
 
                     foreach (IClient cb in ServerImpl.Clients)
                     {
-                        cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.EvMode);
+                        try
+                        {
+                            cb.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.EvMode);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClMoniVisibleNty()" + ex.Message);
+                        }
                     }
                 });
                 t.Start();
