@@ -756,14 +756,28 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     foreach (var client in ServerImpl.Clients)
                     {
-                        client.ClNetworkErrorNty(clData, ClNetworkErrorNtyData.NetworkErrorType.Trouble);
+                        try
+                        {
+                            client.ClNetworkErrorNty(clData, ClNetworkErrorNtyData.NetworkErrorType.Trouble);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClNetworkErrorNty()" + ex.Message);
+                        }
                     }
                 }
                 else
                 {
                     foreach (var client in ServerImpl.Clients)
                     {
-                        client.ClNetworkErrorNty(clData, ClNetworkErrorNtyData.NetworkErrorType.Normal);
+                        try
+                        {
+                            client.ClNetworkErrorNty(clData, ClNetworkErrorNtyData.NetworkErrorType.Normal);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClNetworkErrorNty()" + ex.Message);
+                        }
                     }
                 }
             });
@@ -801,14 +815,28 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     {
                         foreach (var client in ServerImpl.Clients)
                         {
-                            client.ClHardwareErrorNty(clData, ClHardwareErrorNtyData.HardwareErrorType.Trouble);
+                            try
+                            {
+                                client.ClHardwareErrorNty(clData, ClHardwareErrorNtyData.HardwareErrorType.Trouble);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClHardwareErrorNty()" + ex.Message);
+                            }
                         }
                     }
                     else
                     {
                         foreach (var client in ServerImpl.Clients)
                         {
-                            client.ClHardwareErrorNty(clData, ClHardwareErrorNtyData.HardwareErrorType.Normal);
+                            try
+                            {
+                                client.ClHardwareErrorNty(clData, ClHardwareErrorNtyData.HardwareErrorType.Normal);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClHardwareErrorNty()" + ex.Message);
+                            }
                         }
                     }
                 });
