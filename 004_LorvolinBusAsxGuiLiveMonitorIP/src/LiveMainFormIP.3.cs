@@ -601,8 +601,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 }
 
                 // The reply goes out on a separate thread, so outgoing WCF calls do not block the
-                // UI thread. If one client's callback throws, that thread stops, the remaining
-                // clients get no reply, and the outer catch does not see it.
+                // UI thread. If one client's callback throws, it is logged on that thread and
+                // the remaining clients still get the reply.
                 Thread thr = new Thread(() =>
                 {
                     // Each client in ServerImpl.Clients gets the same res object. Replies are not
@@ -612,7 +612,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     foreach (var client in Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server.ServerImpl.Clients)
                     {
                         //さっきの配列でデリゲートよぶ
-                        client.ClCamTextReqEvent(res);
+                        try
+                        {
+                            client.ClCamTextReqEvent(res);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClCamTextReqEvent()" + ex.Message);
+                        }
                     }
                 });
 
