@@ -73,7 +73,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                 // each console is called in turn.
                                 foreach (var x in ServerImpl.Clients)
                                 {
-                                    x.ClSvGetEnhancementNty(result);
+                                    try
+                                    {
+                                        x.ClSvGetEnhancementNty(result);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClSvGetEnhancementNty()" + ex.Message);
+                                    }
                                 }
                             });
                             notify.Start();
@@ -125,7 +132,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             {
                                 // The method type received from the operator side is forwarded to
                                 // the consoles unchanged.
-                                x.ClCamCtlJudgeImaegNty(type, result);
+                                try
+                                {
+                                    x.ClCamCtlJudgeImaegNty(type, result);
+                                }
+                                catch (Exception ex)
+                                {
+                                    APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClCamCtlJudgeImaegNty()" + ex.Message);
+                                }
                             }
                         });
                         notify.Start();
@@ -374,7 +388,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             APLog.SeqArrowLiveIpToOpe("ClPresetSuccessNty");
                             foreach (var x in ServerImpl.Clients)
                             {
-                                x.ClPresetSuccessNty(responce);
+                                try
+                                {
+                                    x.ClPresetSuccessNty(responce);
+                                }
+                                catch (Exception ex)
+                                {
+                                    APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClPresetSuccessNty()" + ex.Message);
+                                }
                             }
                         });
                         notify.Start();
