@@ -480,7 +480,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     APLog.SeqArrowLiveIpToOpe("★SvEndExclusionCtlGuiNtyEvent");
                     foreach (Client.IClient client in Server.ServerImpl.Clients)
                     {
-                        client.ClEndExclusionCtlGuiNty();
+                        try
+                        {
+                            client.ClEndExclusionCtlGuiNty();
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", LogLevel.ERROR, "[WCF] ClEndExclusionCtlGuiNty()" + ex.Message);
+                        }
                     }
                 });
                 thread.Start();
@@ -510,7 +517,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     APLog.SeqArrowLiveIpToOpe("★SvEndExclusionCtlEventNtyEvent");
                     foreach (Client.IClient client in Server.ServerImpl.Clients)
                     {
-                        client.ClEndExclusionCtlEventNty();
+                        try
+                        {
+                            client.ClEndExclusionCtlEventNty();
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", LogLevel.ERROR, "[WCF] ClEndExclusionCtlEventNty()" + ex.Message);
+                        }
                     }
                 });
                 thread.Start();
