@@ -281,7 +281,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                select c;
                         foreach (IClient element in list)
                         {
-                            element.ClGetStatusNty(null);
+                            try
+                            {
+                                element.ClGetStatusNty(null);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClGetStatusNty()" + ex.Message);
+                            }
                         }
                     });
                     thE.Start();
