@@ -804,7 +804,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         //活性状態
                         objData.enabledFlag = false;
 
-                        client.ClFormEnableSetNty(objData);
+                        try
+                        {
+                            client.ClFormEnableSetNty(objData);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClFormEnableSetNty()" + ex.Message);
+                        }
                     }
                 });
                 thd1.Start();
@@ -902,7 +909,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         //活性状態
                         objData.enabledFlag = true;
 
-                        client.ClFormEnableSetNty(objData);
+                        try
+                        {
+                            client.ClFormEnableSetNty(objData);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClFormEnableSetNty()" + ex.Message);
+                        }
                     }
                 });
                 thd2.Start();
@@ -949,7 +963,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             //活性状態
                             objData.enabledFlag = false;
 
-                            client.ClFormEnableSetNty(objData);
+                            try
+                            {
+                                client.ClFormEnableSetNty(objData);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClFormEnableSetNty()" + ex.Message);
+                            }
                         }
                     }); 
                     thd1.Start();
@@ -984,7 +1005,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                             //活性状態
                             objData.enabledFlag = true;
 
-                            client.ClFormEnableSetNty(objData);
+                            try
+                            {
+                                client.ClFormEnableSetNty(objData);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClFormEnableSetNty()" + ex.Message);
+                            }
                         }
                     });
                     thd3.Start();
