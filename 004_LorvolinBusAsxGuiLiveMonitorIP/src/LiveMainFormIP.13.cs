@@ -64,8 +64,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
             _sequenceListMenuItem = (SequenceListMenuItem)sender;
 
             // Each client notification runs on a new thread so a slow or unreachable WCF client
-            // does not freeze the UI; an exception thrown by any client ends the loop, the
-            // remaining clients receive nothing, and the exception is unhandled on that thread.
+            // does not freeze the UI; an exception thrown by any client is logged and the
+            // remaining clients are still notified.
             System.Threading.Thread th = new System.Threading.Thread(delegate()
             {
                 APLog.SeqArrowLiveIpToOpe("ClSequenceNty");
@@ -77,7 +77,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 {
                     // The type sent is always Start; the selected call control is carried in the
                     // data instead.
-                    client.ClSequenceNty(data, ClSequenceNtyData.SequenceType.Start);
+                    try
+                    {
+                        client.ClSequenceNty(data, ClSequenceNtyData.SequenceType.Start);
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClSequenceNty()" + ex.Message);
+                    }
                 }
             });
             th.Start();
@@ -133,7 +140,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     // 参加者全員に配信
                     foreach (Logic.WcfLiveIP.Client.IClient client in ServerImpl.Clients)
                     {
-                        client.ClSequenceNty(data, ClSequenceNtyData.SequenceType.Stop);
+                        try
+                        {
+                            client.ClSequenceNty(data, ClSequenceNtyData.SequenceType.Stop);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClSequenceNty()" + ex.Message);
+                        }
                     }
                 });
                 th.Start();
@@ -157,7 +171,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     // 参加者全員に配信
                     foreach (Logic.WcfLiveIP.Client.IClient client in ServerImpl.Clients)
                     {
-                        client.ClSequenceNty(data, ClSequenceNtyData.SequenceType.Stop);
+                        try
+                        {
+                            client.ClSequenceNty(data, ClSequenceNtyData.SequenceType.Stop);
+                        }
+                        catch (Exception ex)
+                        {
+                            APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClSequenceNty()" + ex.Message);
+                        }
                     }
                 });
                 th.Start();
@@ -204,7 +225,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         // 参加者全員に配信
                         foreach (Logic.WcfLiveIP.Client.IClient client in ServerImpl.Clients)
                         {
-                            client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.Information);
+                            try
+                            {
+                                client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.Information);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClMoniVisibleNty()" + ex.Message);
+                            }
                         }
                     });
                     th.Start();
@@ -219,7 +247,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         // 参加者全員に配信
                         foreach (Logic.WcfLiveIP.Client.IClient client in ServerImpl.Clients)
                         {
-                            client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.Information);
+                            try
+                            {
+                                client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.Information);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClMoniVisibleNty()" + ex.Message);
+                            }
                         }
                     });
                     th.Start();
@@ -267,7 +302,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         // 参加者全員に配信
                         foreach (Logic.WcfLiveIP.Client.IClient client in ServerImpl.Clients)
                         {
-                            client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.Camera);
+                            try
+                            {
+                                client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.Camera);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClMoniVisibleNty()" + ex.Message);
+                            }
                         }
                     });
                     th.Start();
@@ -283,7 +325,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         // 参加者全員に配信
                         foreach (Logic.WcfLiveIP.Client.IClient client in ServerImpl.Clients)
                         {
-                            client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.Camera);
+                            try
+                            {
+                                client.ClMoniVisibleNty(data, ClMoniVisibleNtyData.VisibleType.Camera);
+                            }
+                            catch (Exception ex)
+                            {
+                                APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClMoniVisibleNty()" + ex.Message);
+                            }
                         }
                     });
                     th.Start();
@@ -491,7 +540,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 // 参加者全員に配信
                 foreach (Logic.WcfLiveIP.Client.IClient client in ServerImpl.Clients)
                 {
-                    client.ClSequenceCloseNty();
+                    try
+                    {
+                        client.ClSequenceCloseNty();
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClSequenceCloseNty()" + ex.Message);
+                    }
                 }
             });
             th.Start();
@@ -528,7 +584,14 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 APLog.SeqArrowLiveIpToOpe("ClMainExitNty");                
                 foreach (Logic.WcfLiveIP.Client.IClient client in ServerImpl.Clients)
                 {
-                    client.ClMainExitNty();
+                    try
+                    {
+                        client.ClMainExitNty();
+                    }
+                    catch (Exception ex)
+                    {
+                        APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClMainExitNty()" + ex.Message);
+                    }
                 }
             });
             th.Start();
