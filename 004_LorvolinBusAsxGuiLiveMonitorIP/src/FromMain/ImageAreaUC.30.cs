@@ -644,11 +644,25 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             if (_LiveMonitorIdx == 11)
                             {
                                 //LiveIpMonのプロセスからはLiveIpのプロセスへ送信
-                                client.ClSdStreamErrorNty(data, ClSdStreamErrorNtyData.SdStreamErrType.LIVEIP_MON_TO_LIVEIP);
+                                try
+                                {
+                                    client.ClSdStreamErrorNty(data, ClSdStreamErrorNtyData.SdStreamErrType.LIVEIP_MON_TO_LIVEIP);
+                                }
+                                catch (Exception ex)
+                                {
+                                    APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClSdStreamErrorNty()" + ex.Message);
+                                }
                             }
                             else
                             {
-                                client.ClSdStreamErrorNty(data, ClSdStreamErrorNtyData.SdStreamErrType.NOT_LIVEIP_MON_TO_LIVEIP_MON);
+                                try
+                                {
+                                    client.ClSdStreamErrorNty(data, ClSdStreamErrorNtyData.SdStreamErrType.NOT_LIVEIP_MON_TO_LIVEIP_MON);
+                                }
+                                catch (Exception ex)
+                                {
+                                    APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] ClSdStreamErrorNty()" + ex.Message);
+                                }
                             }
                         }
                     };
