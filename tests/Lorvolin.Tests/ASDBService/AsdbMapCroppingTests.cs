@@ -10,7 +10,7 @@ using Xunit;
 namespace Lorvolin.Tests.ASDBService
 {
     /// <summary>
-    /// Map icons and cropping settings through the running ASDB service (issue 31, items 10 and 11).
+    /// Map icons and cropping settings through the running ASDB service.
     /// </summary>
     public class AsdbMapCroppingTests : IClassFixture<AsdbServiceHost>
     {

@@ -8,7 +8,7 @@ namespace Lorvolin.Tests.LiveMonitorIP
 {
     /// <summary>
     /// The live monitor's full screen, clearing and closing by the main application's notices, and a camera's error
-    /// reaching the main application (issue 15, job 6).
+    /// reaching the main application.
     /// </summary>
     public class FullScreenClearCloseTests
     {
