@@ -159,8 +159,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
         public void Load()
         {
             string path = AppDomain.CurrentDomain.BaseDirectory;
-            string temp = "Load() path=" + path;
-            APLog.Print("AddOnManager", APLog.LogLevel.Debug, temp);
+            APLog.Print("AddOnManager", APLog.LogLevel.Debug, "Load() path=" + path);
            GetPlugins(path);
         }
 

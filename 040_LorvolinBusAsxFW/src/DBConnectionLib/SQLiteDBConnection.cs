@@ -189,10 +189,8 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
             {
                 // The caller supplies the full file path, so no connection-name mapping applies
                 // here.
-                var dbFilePath = asdbPath;
-
                 //SQLiteの接続を作成
-                var connectionString = "Data Source=" + dbFilePath + ";Version=3;foreign keys=true;DateTimeKind=Utc";
+                var connectionString = "Data Source=" + asdbPath + ";Version=3;foreign keys=true;DateTimeKind=Utc";
                 this._conn = new SQLiteConnection(connectionString);
                 //データベースに接続
                 this._conn.Open();
@@ -217,10 +215,8 @@ namespace Lorvolin.Bus.Asx.FW.DBConnectionLib
             this._errorCode = 0;
             try
             {
-                var dbFilePath = asdbPath;
-
                 //SQLiteの接続を作成
-                var connectionString = "Data Source=" + dbFilePath + ";Version=3;foreign keys=true;DateTimeKind=Utc";
+                var connectionString = "Data Source=" + asdbPath + ";Version=3;foreign keys=true;DateTimeKind=Utc";
                 this._conn = new SQLiteConnection(connectionString);
                 //データベースに接続
                 this._conn.Open();

@@ -128,8 +128,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             {
                 return _exDeviceInfoList[key];
             }
-            var nonCa = default(ExDeviceInfoManager.ExDeviceInfo);
-            return nonCa;
+            return default(ExDeviceInfoManager.ExDeviceInfo);
         }
 
 
