@@ -93,7 +93,7 @@ namespace Lorvolin.Tests.Camera4K2K
         }
 
         [Fact]
-        public void Job1_LogOn_TriesTheCodecsFromTheHighestStreamDownUntilTheCameraDeliversOne()
+        public void LogOn_TriesTheCodecsFromTheHighestStreamDownUntilTheCameraDeliversOne()
         {
             _device.VideoCodecs = new[] { "h264" };
             var camera = Load(6001, 1, 0);
@@ -141,7 +141,7 @@ namespace Lorvolin.Tests.Camera4K2K
         }
 
         [Fact]
-        public void Job2_PanTilt_DirectionIsResentEachSecondUntilEnd_PadClickAndDragSendChannelAndStream()
+        public void PanTilt_DirectionIsResentEachSecondUntilEnd_PadClickAndDragSendChannelAndStream()
         {
             LoadCropCamera(6002);
             var panTilt = Command<ICameraPanTilt>(6002, "CameraPanTilt");
@@ -166,7 +166,7 @@ namespace Lorvolin.Tests.Camera4K2K
         }
 
         [Fact]
-        public void Job3_DirectPtz_AutoModes_Aux_Compensation_SuperDynamic_BackFocus_Preset()
+        public void DirectPtz_AutoModes_Aux_Compensation_SuperDynamic_BackFocus_Preset()
         {
             LoadCropCamera(6003);
             var direct = Command<ICameraDirectCtrl>(6003, "CameraDirectCtrl");
@@ -219,7 +219,7 @@ namespace Lorvolin.Tests.Camera4K2K
         }
 
         [Fact]
-        public void Job3_DirectPtzOnTwoCameras_EachKeepsItsOwnRepeatAndGetsItsOwnStop()
+        public void DirectPtzOnTwoCameras_EachKeepsItsOwnRepeatAndGetsItsOwnStop()
         {
             Load(6005, 2, 1);
             LoadCropCamera(6006);
@@ -238,7 +238,7 @@ namespace Lorvolin.Tests.Camera4K2K
         }
 
         [Fact]
-        public void Job4_CameraNotInCropMode_OrWithoutTheCapability_RefusesAsTheCodeDecides()
+        public void CameraNotInCropMode_OrWithoutTheCapability_RefusesAsTheCodeDecides()
         {
             // Normal mode, stream 2: moves and presets need crop mode; a preset sequence needs crop mode or stream 2.
             _device.ImageCapture = "normal";
