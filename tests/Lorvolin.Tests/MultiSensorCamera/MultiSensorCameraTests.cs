@@ -101,7 +101,7 @@ namespace Lorvolin.Tests.MultiSensorCamera
         }
 
         [Fact]
-        public void Job1_LogOnOfEachChannel_SendsItsCodecAndChannel_AndTheRetryLogsOnWhenTheDeviceIsBack()
+        public void LogOnOfEachChannel_SendsItsCodecAndChannel_AndTheRetryLogsOnWhenTheDeviceIsBack()
         {
             MultiSensorCameraComponent camera = LoadCamera();
             Assert.Equal(4, camera.EncoderChDictionary.Count);
@@ -137,7 +137,7 @@ namespace Lorvolin.Tests.MultiSensorCamera
         }
 
         [Fact]
-        public void Job2_StartLive_GivesEachControlItsChannelsStreamUrl_AndTheControlShowsTheDevicesFrames()
+        public void StartLive_GivesEachControlItsChannelsStreamUrl_AndTheControlShowsTheDevicesFrames()
         {
             LoadCamera();
             var live = (LiveComponent)EquipmentManager.Instance.QueryCommand(EquipmentId, "Live").Command;
@@ -168,7 +168,7 @@ namespace Lorvolin.Tests.MultiSensorCamera
         }
 
         [Fact]
-        public void Job4_CameraControls_SendTheirCgiWithTheChannel()
+        public void CameraControls_SendTheirCgiWithTheChannel()
         {
             LoadCamera();
             Func<string, object> command = name => EquipmentManager.Instance.QueryCommand(EquipmentId, name).Command;
@@ -205,7 +205,7 @@ namespace Lorvolin.Tests.MultiSensorCamera
         }
 
         [Fact]
-        public void Job5_AudioStatusPoll_ReadsTheDevicesAudioModeAndOutput_AndTheSnapshotIsTheDevicesJpeg()
+        public void AudioStatusPoll_ReadsTheDevicesAudioModeAndOutput_AndTheSnapshotIsTheDevicesJpeg()
         {
             MultiSensorCameraComponent camera = LoadCamera();
             MultiSensorCameraChInfo second = camera.EncoderChDictionary[2], third = camera.EncoderChDictionary[3];
@@ -236,7 +236,7 @@ namespace Lorvolin.Tests.MultiSensorCamera
         }
 
         [Fact]
-        public void Job6_NetworkMic_LogsOnSetsUpItsCamerasAudio_AndReportsTheDeviceStoppingAnswering()
+        public void NetworkMic_LogsOnSetsUpItsCamerasAudio_AndReportsTheDeviceStoppingAnswering()
         {
             const int micId = 7100, cameraId = 7012;
             var user = new LogOnUserInfo(1);
@@ -288,7 +288,7 @@ namespace Lorvolin.Tests.MultiSensorCamera
         }
 
         [Fact]
-        public void Job3_SdPlay_SeeksTheControlToTheDate_AndForcedStopStopsIt()
+        public void SdPlay_SeeksTheControlToTheDate_AndForcedStopStopsIt()
         {
             MultiSensorCameraComponent camera = LoadCamera();
             var play = (SDPlayComponent)EquipmentManager.Instance.QueryCommand(EquipmentId, "SDPlay").Command;
