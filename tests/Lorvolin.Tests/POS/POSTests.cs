@@ -54,7 +54,7 @@ namespace Lorvolin.Tests.POS
         }
 
         [Fact]
-        public void Job1_ServerInfoAndTerminalsComeFromTheTransactionDatabase_UnreachableGivesConnectError()
+        public void ServerInfoAndTerminalsComeFromTheTransactionDatabase_UnreachableGivesConnectError()
         {
             Assert.Equal("127.0.0.1", Equipment.HostName);
             HttpConnection connection = Equipment.CreateHttpConnection();
@@ -69,7 +69,7 @@ namespace Lorvolin.Tests.POS
         }
 
         [Fact]
-        public void Job2_HealthCheckStaysBehindTheEZMonitorLicenceOption()
+        public void HealthCheckStaysBehindTheEZMonitorLicenceOption()
         {
             // The check queries tHealthState only with the EZMonitor option; without it the result is Normal at once,
             // without querying the unreachable server (which would give Error after the 6 s retry sleep).
@@ -85,7 +85,7 @@ namespace Lorvolin.Tests.POS
         }
 
         [Fact]
-        public void Job3_SearchLineupMapsIds0To36ToResourceKeysAndInputTypes_PresetsKeyResourceKeys()
+        public void SearchLineupMapsIds0To36ToResourceKeysAndInputTypes_PresetsKeyResourceKeys()
         {
             string[] keys =
             {
@@ -128,7 +128,7 @@ namespace Lorvolin.Tests.POS
         }
 
         [Fact]
-        public void Job3_LookupsReportTheirErrorCodesWhenTheDatabaseFails()
+        public void LookupsReportTheirErrorCodesWhenTheDatabaseFails()
         {
             var posInfo = new SqlPOSInfo("127.0.0.1", "pos", SecureStringConverter.Encode("secret"), 1, 1);
             Assert.Empty(posInfo.GetPOSTenderTypeInfo());
