@@ -74,7 +74,7 @@ namespace Lorvolin.Tests.Hd300Decoder
         }
 
         [Fact]
-        public void Job6_TitleLayoutLiveAudioPlaybackAndStop_ThenTheStatusPerArea()
+        public void TitleLayoutLiveAudioPlaybackAndStop_ThenTheStatusPerArea()
         {
             IDecoderControl decoder = Load(8201);
             Assert.IsType<CatalogInfoComponent>(EquipmentManager.Instance.QueryCommand(8201, "CatalogInfo").Command);

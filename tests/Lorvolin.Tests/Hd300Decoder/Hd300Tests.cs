@@ -83,7 +83,7 @@ namespace Lorvolin.Tests.Hd300Decoder
         }
 
         [Fact]
-        public void Job1_Session_LogsOnWithTheKeyScrambledCredentials_SetsTheFrameCount_AndLogsOff()
+        public void Session_LogsOnWithTheKeyScrambledCredentials_SetsTheFrameCount_AndLogsOff()
         {
             Hd300Component hd300 = Load(8101);
 
@@ -128,7 +128,7 @@ namespace Lorvolin.Tests.Hd300Decoder
         }
 
         [Fact]
-        public void Job2_Caption_IsWrittenAndReadBackForTheFrameShown_WhileThePlaybackIsPaused()
+        public void Caption_IsWrittenAndReadBackForTheFrameShown_WhileThePlaybackIsPaused()
         {
             Hd300Component hd300 = Load(8121);
             hd300.RecorderLogOn(LogOnCondition.None);
@@ -160,7 +160,7 @@ namespace Lorvolin.Tests.Hd300Decoder
         }
 
         [Fact]
-        public void Job3_Print_ScalesTheFrameShownTo640x480WithItsTime()
+        public void Print_ScalesTheFrameShownTo640x480WithItsTime()
         {
             Hd300Component hd300 = Load(8131);
             var video = (HDVideo)hd300.NewVideoActiveX(81312, "", false);
@@ -182,7 +182,7 @@ namespace Lorvolin.Tests.Hd300Decoder
         }
 
         [Fact]
-        public void Job4_LogLists_AreParsedIntoEntries_NetworkCodesThroughLogNoList()
+        public void LogLists_AreParsedIntoEntries_NetworkCodesThroughLogNoList()
         {
             Hd300Component[] loaded = Load(Tuple.Create(8141, "nope", _port), Tuple.Create(8142, "pw", _port));
             loaded[0].RecorderLogOn(LogOnCondition.None);
@@ -206,7 +206,7 @@ namespace Lorvolin.Tests.Hd300Decoder
         }
 
         [Fact]
-        public void Job5_PtzAndFocus_AreResentEverySecondUntilEnd()
+        public void PtzAndFocus_AreResentEverySecondUntilEnd()
         {
             Hd300Component hd300 = Load(8151);
             hd300.RecorderLogOn(LogOnCondition.None);
