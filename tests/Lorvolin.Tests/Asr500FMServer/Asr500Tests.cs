@@ -82,7 +82,7 @@ namespace Lorvolin.Tests.Asr500FMServer
         }
 
         [Fact]
-        public void Job1_Search_AsksHourByHourOnAWorkerThread_AndReportsTheRecordingsInTheEquipmentsTimeZone()
+        public void Search_AsksHourByHourOnAWorkerThread_AndReportsTheRecordingsInTheEquipmentsTimeZone()
         {
             var t = new DateTime(2026, 1, 10, 10, 0, 0);
             _device.Asr500Recordings.Add(new DeviceStandIn.Device.Recording { CameraIdx = 0, Start = t.AddMinutes(5), End = t.AddMinutes(20), Type = "SCHEDULE", Audio = 1 });
@@ -135,7 +135,7 @@ namespace Lorvolin.Tests.Asr500FMServer
         }
 
         [Fact]
-        public void Job2_Status_AliveWhileTheRecorderOpens_LogOnRetriedEvery10s_SummerInfoParsed()
+        public void Status_AliveWhileTheRecorderOpens_LogOnRetriedEvery10s_SummerInfoParsed()
         {
             _device.SummerTime = true;
             _device.TimeZoneIndex = 35;

@@ -59,7 +59,7 @@ namespace Lorvolin.Tests.Asr500FMServer
         }
 
         [Fact]
-        public void Job3_CameraCatalogMapsGuidsToCameraNumbersAndServerErrors_HealthCheckStaysBehindTheLicenceOption()
+        public void CameraCatalogMapsGuidsToCameraNumbersAndServerErrors_HealthCheckStaysBehindTheLicenceOption()
         {
             Guid first = Guid.NewGuid(), second = Guid.NewGuid();
             _device.FMCameras[first] = 1;
