@@ -10,7 +10,7 @@ namespace Lorvolin.Tests.FishEyeCamera
     public class FishEyeCameraTests
     {
         [Fact]
-        public void Job5_SDStatus_ReportsTheStateTheComponentHolds_ForStreams1And2Only()
+        public void SDStatus_ReportsTheStateTheComponentHolds_ForStreams1And2Only()
         {
             EquipmentManager.AddEquipmentKey(new EquipmentKey(3801, "FishEyeCamera", "1.0", null, null));
             EquipmentManager.Instance.Load();
