@@ -29,15 +29,15 @@ namespace IxriDex
             double blockAngle_vertical = 5.625;
             double blockAngle_horizonal = 2.8125;
 
-            for (int syg = 0; syg < 16; syg++)
+            for (int ring = 0; ring < 16; ring++)
             {
-                for (int tea = 0; tea < 128; tea++)
+                for (int column = 0; column < 128; column++)
                 {
                     Point3D currentPoint = new Point3D();
-                    double azimuth = blockAngle_horizonal * tea;
+                    double azimuth = blockAngle_horizonal * column;
 
                     double elevation;
-                    if (syg == 0)
+                    if (ring == 0)
                     {
                         // The first ring sits at cutField degrees instead of 0, so raising
                         // cutField trims the edge of the image.
@@ -45,7 +45,7 @@ namespace IxriDex
                     }
                     else
                     {
-                        elevation = blockAngle_vertical * syg;
+                        elevation = blockAngle_vertical * ring;
                     }
 
                     double xzProjectionLength = 1 * Math.Cos(elevation * 2 * Math.PI / 360);
@@ -54,7 +54,7 @@ namespace IxriDex
                     currentPoint.Z = (float)(xzProjectionLength * Math.Sin(azimuth * 2 * Math.PI / 360.0));
                     // Y is negated so the rings run downward, toward the pole at (0, -1, 0).
                     currentPoint.Y = -(float)(1 * Math.Sin(elevation * 2 * Math.PI / 360.0));
-                    vertex[syg * 128 + tea] = currentPoint;
+                    vertex[ring * 128 + column] = currentPoint;
                 }
             }
 
@@ -86,38 +86,38 @@ namespace IxriDex
             // Each ring except the last gives two triangles per column and the last gives one fan
             // triangle, for 15*256 + 128 = 3968.
             Triangle[] triangle = new Triangle[128 * 16 * 2 - 128];
-            for (int syg = 0; syg < 16; syg++)
+            for (int ring = 0; ring < 16; ring++)
             {
-                for (int tea = 0; tea < 128; tea++)
+                for (int column = 0; column < 128; column++)
                 {
-                    int firstVertexOfSquareBase = syg * 128 + tea;
+                    int firstVertexOfSquareBase = ring * 128 + column;
                     // The last column wraps to column 0 so every ring closes without a seam.
-                    int secondVertexOfSquareBase = ((tea + 1) != 128) ? syg * 128 + (tea + 1) : syg * 128;
+                    int secondVertexOfSquareBase = ((column + 1) != 128) ? ring * 128 + (column + 1) : ring * 128;
                     int first, second;
-                    if ((syg + 1) != 16)
+                    if ((ring + 1) != 16)
                     {
-                        first = (syg + 1) * 128 + tea;
-                        second = ((tea + 1) != 128) ? (syg + 1) * 128 + (tea + 1) : (syg + 1) * 128;
-                        triangle[syg * 128 * 2 + tea * 2] = new Triangle();
-                        triangle[syg * 128 * 2 + tea * 2].vertices[0] = firstVertexOfSquareBase;
-                        triangle[syg * 128 * 2 + tea * 2].vertices[1] = first;
-                        triangle[syg * 128 * 2 + tea * 2].vertices[2] = secondVertexOfSquareBase;
+                        first = (ring + 1) * 128 + column;
+                        second = ((column + 1) != 128) ? (ring + 1) * 128 + (column + 1) : (ring + 1) * 128;
+                        triangle[ring * 128 * 2 + column * 2] = new Triangle();
+                        triangle[ring * 128 * 2 + column * 2].vertices[0] = firstVertexOfSquareBase;
+                        triangle[ring * 128 * 2 + column * 2].vertices[1] = first;
+                        triangle[ring * 128 * 2 + column * 2].vertices[2] = secondVertexOfSquareBase;
 
-                        triangle[syg * 128 * 2 + tea * 2 + 1] = new Triangle();
-                        triangle[syg * 128 * 2 + tea * 2 + 1].vertices[0] = secondVertexOfSquareBase;
-                        triangle[syg * 128 * 2 + tea * 2 + 1].vertices[1] = first;
-                        triangle[syg * 128 * 2 + tea * 2 + 1].vertices[2] = second;
+                        triangle[ring * 128 * 2 + column * 2 + 1] = new Triangle();
+                        triangle[ring * 128 * 2 + column * 2 + 1].vertices[0] = secondVertexOfSquareBase;
+                        triangle[ring * 128 * 2 + column * 2 + 1].vertices[1] = first;
+                        triangle[ring * 128 * 2 + column * 2 + 1].vertices[2] = second;
                     }
                     else
                     {
                         first = 2048;
                         second = 2048;
-                        // The last ring uses index syg*256 + tea, filling slots 3840 to 3967 with
+                        // The last ring uses index ring*256 + column, filling slots 3840 to 3967 with
                         // no gaps.
-                        triangle[syg * 128 * 2 + tea] = new Triangle();
-                        triangle[syg * 128 * 2 + tea].vertices[0] = firstVertexOfSquareBase;
-                        triangle[syg * 128 * 2 + tea].vertices[1] = first;
-                        triangle[syg * 128 * 2 + tea].vertices[2] = secondVertexOfSquareBase;
+                        triangle[ring * 128 * 2 + column] = new Triangle();
+                        triangle[ring * 128 * 2 + column].vertices[0] = firstVertexOfSquareBase;
+                        triangle[ring * 128 * 2 + column].vertices[1] = first;
+                        triangle[ring * 128 * 2 + column].vertices[2] = secondVertexOfSquareBase;
                     }
                 }
             }
