@@ -305,8 +305,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
             {
                 switch (e.errCode)
                 {
-                    case 35:
-                    case 36:
+                    case MULTIPORT_SAME:
+                    case UNIPORT_SAME:
                         // Port composite codes are stored as the channel result first, so the
                         // event below finds the matching message id.
                         multiSensorCameraChInfo.LogOnInfo.Result = LogOnResult.PortCompositeError;
@@ -331,7 +331,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                         // is still raised with an empty message.
                         FireNetworkErrorEvent(NetworkErrorStatus.ActivexError, LogOnResult.ActivexVideoLossError, multiSensorCameraChInfo, firstVideoLoss);
                         break;
-                    case 2012:
+                    case CAMCONNECT_LOST:
                         DateTime activexCameraConnectLostClearDate = DateTime.Now;
                         // A 2012 report raises a Timeout only when the previous 2012 came no more
                         // than 60 seconds before it. The very first report only records its time.
@@ -354,24 +354,24 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                         // same 60 second window.
                         this._activexErrorTime = activexCameraConnectLostClearDate;
                         break;
-                    case 3001:
-                    case 3002:
-                    case 3003:
-                    case 3004:
-                    case 3005:
-                    case 3006:
-                    case 3007:
-                    case 3008:
+                    case ERR_RTSP_3001:
+                    case ERR_RTSP_3002:
+                    case ERR_RTSP_3003:
+                    case ERR_RTSP_3004:
+                    case ERR_RTSP_3005:
+                    case ERR_RTSP_3006:
+                    case ERR_RTSP_3007:
+                    case ERR_RTSP_3008:
                         multiSensorCameraChInfo.LogOnInfo.Result = LogOnResult.ActivexRtspError;
                         FireNetworkErrorEvent(NetworkErrorStatus.ActivexError, LogOnResult.ActivexRtspError, multiSensorCameraChInfo);
                         break;
-                    case 901:
-                    case 902:
+                    case RESOLUTION_CHANGE:
+                    case RESOLUTION_CHANGE_FROM_FISHEYE:
                         // Result is not changed here, so the message comes from whatever result
                         // the channel already holds.
                         FireNetworkErrorEvent(NetworkErrorStatus.ActivexResolutionChange, LogOnResult.ResolutionChange, multiSensorCameraChInfo);
                         break;
-                    case 911:
+                    case RESOLUTION_OVER:
                         // The same over-resolution code is reported differently for H265 streams.
                         // The choice uses the component-level image format, not the channel's.
                         if (_imageFormat == CompressType.H265)
@@ -385,18 +385,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                             FireNetworkErrorEvent(NetworkErrorStatus.ActivexError, multiSensorCameraChInfo.LogOnInfo.Result, multiSensorCameraChInfo);
                         }
                         break;
-                    case 5001:
-                    case 5002:
-                    case 5003:
-                    case 5004:
+                    case DECODE_ERR_5001:
+                    case DECODE_ERR_5002:
+                    case DECODE_ERR_5003:
+                    case DECODE_ERR_5004:
                         // Decode codes 5001 to 5004, buffer underflow and the decoder switch are
                         // only traced. They raise no event.
                         APLog.Print("MultiSensorCamera", APLog.LogLevel.Error, "ActiveX Decode Err:" + e.errCode);
                         break;
-                    case 5106:
+                    case BUFFER_UNDERFLOW:
                         APLog.Print("MultiSensorCamera", APLog.LogLevel.Error, "Buffer underflow in ActiveX");
                         break;
-                    case 5107:
+                    case CHANGE_QSVtoIPP:
                         APLog.Print("MultiSensorCamera", APLog.LogLevel.Error, "QSVからIPPへデコーダーの切り替わりが発生");
                         break;
                     case ERR_DECODE:
