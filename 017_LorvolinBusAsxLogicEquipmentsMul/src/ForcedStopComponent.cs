@@ -65,7 +65,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
             for (Int32 i = 0; i < activeX.Length; i++)
             {
                 // チャネル情報を取得
-                MultiSensorCameraChInfo chInfo = _equipment.EncoderChDictionary[(int)activeX[i].ChannelNo];
+                MultiSensorCameraChInfo chInfo = _equipment.EncoderChDictionary[activeX[i].ChannelNo];
                 if (networkErrorStatus != NetworkErrorStatus.PingCheckError)
                 {
                     // For any network error other than a failed ping check, the logon retry for

@@ -297,7 +297,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
             // The sender must be a WebMediaActiveX, and its ChannelNo must be a key in
             // EncoderChDictionary. Otherwise the cast or the lookup throws here, before the health
             // check is made, and no end trace is written.
-            MultiSensorCameraChInfo multiSensorCameraChInfo = this.EncoderChDictionary[(int)((WebMediaActiveX)sender).ChannelNo];
+            MultiSensorCameraChInfo multiSensorCameraChInfo = this.EncoderChDictionary[((WebMediaActiveX)sender).ChannelNo];
 
             // While the health check is NG, plug-in errors are only traced. No result is changed
             // and no event is raised.

@@ -2551,8 +2551,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 			webVideoCtrl.HttpPort = _equipment.HttpPort;
 			// A RetryCount of -1 and a RetryTime of 10 are passed to the control as is.
 			// HttpTimeout and MicrophoneVolume below reuse the same value 10.
-			webVideoCtrl.RetryCount = (int)ActiveXRetryCount;
-			webVideoCtrl.RetryTime = (int)ActiveXRetryTime;
+			webVideoCtrl.RetryCount = ActiveXRetryCount;
+			webVideoCtrl.RetryTime = ActiveXRetryTime;
             webVideoCtrl.TransMethod = (int)ActiveXCommandEnum.TRANS_RTSP_HTTP;
             webVideoCtrl.RTSPDstHost = _equipment.ConvertedHostName;
             webVideoCtrl.RTSPPathName = MultiSensorCameraConst.STRING_SLASH + MultiSensorCameraConst.STRING_STORAGE;
@@ -2562,7 +2562,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 			webVideoCtrl.MaxViewRate = MultiSensorCameraConst.ZERO;
 			webVideoCtrl.MPEG4ViewMode = (int)ActiveXCommandEnum.FLG_MPEG4VIEW_NORMAL;
 			webVideoCtrl.MyPortString = PORT_CAMERA;
-			webVideoCtrl.HttpTimeout = (int)ActiveXRetryTime;
+			webVideoCtrl.HttpTimeout = ActiveXRetryTime;
 
 			// The URL stream parameter is empty for Auto. Stream2 gives "&stream=2", and every
 			// other stream type gives "&stream=1".
@@ -2662,7 +2662,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 
 			// 1.27f[^
 			// Ax}`IXɗppẍݒ݂͌
-			webVideoCtrl.MicrophoneVolume = (int)ActiveXRetryTime;
+			webVideoCtrl.MicrophoneVolume = ActiveXRetryTime;
 
             APLog.Print(MultiSensorCameraConst.LOGLABEL,
                 APLog.LogLevel.Debug,
@@ -2700,8 +2700,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 
 			webVideoCtrl.RateEstimateMode = (int)ActiveXCommandEnum.ESTIMATE_NORMAL;
 			webVideoCtrl.HttpPort = _equipment.HttpPort;
-			webVideoCtrl.RetryCount = (int)ActiveXRetryCount;
-			webVideoCtrl.RetryTime = (int)ActiveXRetryTime;
+			webVideoCtrl.RetryCount = ActiveXRetryCount;
+			webVideoCtrl.RetryTime = ActiveXRetryTime;
 			webVideoCtrl.TransMethod = (int)ActiveXCommandEnum.TRANS_HTTP;
 			webVideoCtrl.MultiCastMode = (int)ActiveXCommandEnum.FLG_MULTI;
 			webVideoCtrl.MultiCastAddr = _equipment.LogOnInfo.MulticastAddress;
@@ -2709,7 +2709,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 			webVideoCtrl.MaxViewRate = (int)ActiveXCommandEnum.INIT_VALUE;
 			webVideoCtrl.MPEG4ViewMode = (int)ActiveXCommandEnum.FLG_MPEG4VIEW_NORMAL;
 			webVideoCtrl.MyPortString = PORT_CAMERA;
-			webVideoCtrl.HttpTimeout = (int)ActiveXRetryTime;
+			webVideoCtrl.HttpTimeout = ActiveXRetryTime;
 
 			var streamChOfURL = string.Empty;
 			if (_equipment.StreamType != StreamType.Auto)
@@ -2777,7 +2777,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 
 			// 1.27f[^
 			// Ax}`IXɗppẍݒ݂͌
-			webVideoCtrl.MicrophoneVolume = (int)ActiveXRetryTime;
+			webVideoCtrl.MicrophoneVolume = ActiveXRetryTime;
 
 			webVideoCtrl.AudioMyPortString = PORT_CAMERA;
 
@@ -2819,7 +2819,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                 "LiveComponent.SetWebVideoAutoUnicast() Start");
 
 			// Proxy settings override direct access only when a proxy is configured.
-			webVideoCtrl.AccessType = (int)(int)FwAccessType.Direct;
+			webVideoCtrl.AccessType = (int)FwAccessType.Direct;
 			if (_equipment.ProxySetting == true)
 			{
 				webVideoCtrl.ProxyName = _equipment.ConvertedProxyName;
@@ -2838,8 +2838,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 
 			webVideoCtrl.RateEstimateMode = (int)ActiveXCommandEnum.ESTIMATE_NORMAL;
 			webVideoCtrl.HttpPort = _equipment.HttpPort;
-			webVideoCtrl.RetryCount = (int)ActiveXRetryCount;
-			webVideoCtrl.RetryTime = (int)ActiveXRetryTime;
+			webVideoCtrl.RetryCount = ActiveXRetryCount;
+			webVideoCtrl.RetryTime = ActiveXRetryTime;
             webVideoCtrl.TransMethod = (int)ActiveXCommandEnum.TRANS_RTSP_HTTP;
             webVideoCtrl.RTSPDstHost = _equipment.ConvertedHostName;
 
@@ -2889,7 +2889,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 			webVideoCtrl.FixUDPPort = (int)ActiveXCommandEnum.UDP_PORT_FLEX;
 			webVideoCtrl.MaxViewRate = (int)ActiveXCommandEnum.INIT_VALUE;
 			webVideoCtrl.MPEG4ViewMode = (int)ActiveXCommandEnum.FLG_MPEG4VIEW_NORMAL;
-			webVideoCtrl.HttpTimeout = (int)ActiveXRetryTime;
+			webVideoCtrl.HttpTimeout = ActiveXRetryTime;
 
 			// The stream parameter is empty for Auto. Stream2 gives "&stream=2", and every other
 			// stream type gives "&stream=1".
@@ -2982,7 +2982,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 
 			// 1.27f[^
 			// Ax}`IXɗppẍݒ݂͌
-			webVideoCtrl.MicrophoneVolume = (int)ActiveXRetryTime;
+			webVideoCtrl.MicrophoneVolume = ActiveXRetryTime;
 
             APLog.Print(MultiSensorCameraConst.LOGLABEL,
                 APLog.LogLevel.Debug,
@@ -3023,8 +3023,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 
 			webVideoCtrl.RateEstimateMode = (int)ActiveXCommandEnum.ESTIMATE_NORMAL;
 			webVideoCtrl.HttpPort = _equipment.HttpPort;
-			webVideoCtrl.RetryCount = (int)ActiveXRetryCount;
-			webVideoCtrl.RetryTime = (int)ActiveXRetryTime;
+			webVideoCtrl.RetryCount = ActiveXRetryCount;
+			webVideoCtrl.RetryTime = ActiveXRetryTime;
 			webVideoCtrl.TransMethod = (int)ActiveXCommandEnum.TRANS_RTSP_HTTP;
             webVideoCtrl.RTSPDstHost = _equipment.ConvertedHostName;
 
@@ -3073,7 +3073,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
             webVideoCtrl.FixUDPPort = (int)ActiveXCommandEnum.UDP_PORT_FIXED;
 			webVideoCtrl.MaxViewRate = (int)ActiveXCommandEnum.INIT_VALUE;
 			webVideoCtrl.MPEG4ViewMode = (int)ActiveXCommandEnum.FLG_MPEG4VIEW_NORMAL;
-			webVideoCtrl.HttpTimeout = (int)ActiveXRetryTime;
+			webVideoCtrl.HttpTimeout = ActiveXRetryTime;
 
 			var streamChOfURL = string.Empty;
 			if (_equipment.StreamType != StreamType.Auto)
@@ -3163,7 +3163,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 
 			// 1.27f[^
 			// Ax}`IXɗppẍݒ݂͌
-			webVideoCtrl.MicrophoneVolume = (int)ActiveXRetryTime;
+			webVideoCtrl.MicrophoneVolume = ActiveXRetryTime;
 
             APLog.Print(MultiSensorCameraConst.LOGLABEL,
                 APLog.LogLevel.Debug,
@@ -3195,14 +3195,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
             webVideoCtrl.ImageFormat = (int)ActiveXCommandEnum.FORMAT_MJPEG;
 			webVideoCtrl.RateEstimateMode = (int)ActiveXCommandEnum.ESTIMATE_NORMAL;
 			webVideoCtrl.HttpPort = _equipment.HttpPort;
-			webVideoCtrl.RetryCount = (int)ActiveXRetryCount;
-			webVideoCtrl.RetryTime = (int)ActiveXRetryTime;
+			webVideoCtrl.RetryCount = ActiveXRetryCount;
+			webVideoCtrl.RetryTime = ActiveXRetryTime;
 			webVideoCtrl.TransMethod = (int)ActiveXCommandEnum.JPEG_MODE;
 			webVideoCtrl.MultiCastMode = (int)ActiveXCommandEnum.FLG_UNICAST;
 			webVideoCtrl.UDPPort = _equipment.LogOnInfo.UdpPort;
             webVideoCtrl.MyPortString = MultiSensorCameraConst.STRING_PORT;
 			webVideoCtrl.FixUDPPort = (int)ActiveXCommandEnum.UDP_PORT_FLEX;
-			webVideoCtrl.HttpTimeout = (int)ActiveXRetryTime;
+			webVideoCtrl.HttpTimeout = ActiveXRetryTime;
 			string resolution; 
 			int interval;
 
@@ -3916,11 +3916,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
 			webVideoCtrl.VoiceInterval = _equipment.LogOnInfo.InInterval;		// IXŃobt@[iAwjԁimValueangϐؕpj
 			webVideoCtrl.VoiceSendInterval = _equipment.LogOnInfo.OutInterval;	// MŏthԁimValueangϐؕpj
 
-			webVideoCtrl.VoiceSendFormat = (int)(int)ActiveXCommandEnum.AUDIO_AAC;		// M`imValueangؕpj
+			webVideoCtrl.VoiceSendFormat = (int)ActiveXCommandEnum.AUDIO_AAC;		// M`imValueangؕpj
 
 			// 1.27f[^
 			// Ax}`IXɗppẍݒ݂͌
-			webVideoCtrl.MicrophoneVolume = (int)ActiveXRetryTime;
+			webVideoCtrl.MicrophoneVolume = ActiveXRetryTime;
 			webVideoCtrl.HTTPPushUrl = _equipment.SSLString + MultiSensorCameraConst.STRING_COLON + 
                                        MultiSensorCameraConst.STRING_SLASH + MultiSensorCameraConst.STRING_SLASH + _equipment.ConvertedHostName
                                        + MultiSensorCameraConst.MSCSDCG + MultiSensorCameraConst.AUDIO_PUBLICA
