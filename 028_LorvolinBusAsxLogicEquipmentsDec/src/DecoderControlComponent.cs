@@ -53,7 +53,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
                 _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, "Decoder_Disp_Title_Cgi", 
                 param, _equipment.SslFlag, _equipment.Authentication, ref _error);
 
-            if (null != retValue && DecoderControlResult.CGI_RESULT_OK == (DecoderControlResult)retValue.Result)
+            if (null != retValue && DecoderControlResult.CGI_RESULT_OK == retValue.Result)
             {
                 return true;
             }
@@ -103,7 +103,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
 
             DecoderControlData retValue = (DecoderControlData)ControlCgiSender.PostEquipmentCgiRet(_equipment.HostName, _equipment.HttpPort,
                 _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, cgiName, param, _equipment.SslFlag, _equipment.Authentication, ref _error);
-            if (null != retValue && DecoderControlResult.CGI_RESULT_OK == (DecoderControlResult)retValue.Result)
+            if (null != retValue && DecoderControlResult.CGI_RESULT_OK == retValue.Result)
             {
                 return true;
             }
@@ -150,7 +150,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
 
             DecoderControlData retValue = (DecoderControlData)ControlCgiSender.PostEquipmentCgiRet(_equipment.HostName, _equipment.HttpPort,
                 _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, cgiName, param, _equipment.SslFlag, _equipment.Authentication, ref _error);
-            if (null != retValue && DecoderControlResult.CGI_RESULT_OK == (DecoderControlResult)retValue.Result)
+            if (null != retValue && DecoderControlResult.CGI_RESULT_OK == retValue.Result)
             {
                 return true;
             }
@@ -246,7 +246,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
                 _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, playCgiName, paramPlay, _equipment.SslFlag, _equipment.Authentication, ref _error);
             // The title CGI is sent only after the play command succeeds. A title failure makes
             // the whole call return false, even though playback was already changed.
-            if (null != retValuePlay && DecoderControlResult.CGI_RESULT_OK == (DecoderControlResult)retValuePlay.Result)
+            if (null != retValuePlay && DecoderControlResult.CGI_RESULT_OK == retValuePlay.Result)
             {
                 // 再生開始の場合
                 string[] paramPlayTitle = { cameraTitle };
@@ -254,7 +254,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
                 // 再生タイトルCGIを送信する
                 DecoderControlData retValuePlayTitle = (DecoderControlData)ControlCgiSender.PostEquipmentCgiRet(_equipment.HostName, _equipment.HttpPort,
                     _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, playTitleCgiName, paramPlayTitle, _equipment.SslFlag, _equipment.Authentication, ref _error);
-                if (null != retValuePlayTitle && DecoderControlResult.CGI_RESULT_OK == (DecoderControlResult)retValuePlayTitle.Result)
+                if (null != retValuePlayTitle && DecoderControlResult.CGI_RESULT_OK == retValuePlayTitle.Result)
                 {
                     return true;
                 }
@@ -289,7 +289,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Decoder
             // This overload sends no parameter array.
             DecoderControlData retValue = (DecoderControlData)ControlCgiSender.PostEquipmentCgiRet(_equipment.HostName, _equipment.HttpPort,
                 _equipment.UserName, _equipment.Password, _equipment.ProxySetting, _equipment.ProxyName, _equipment.ProxyPort, _equipment.HealthCheckResult, cgiName, _equipment.SslFlag, _equipment.Authentication, ref _error);
-            if (null != retValue && DecoderControlResult.CGI_RESULT_OK == (DecoderControlResult)retValue.Result)
+            if (null != retValue && DecoderControlResult.CGI_RESULT_OK == retValue.Result)
             {
                 return true;
             }
