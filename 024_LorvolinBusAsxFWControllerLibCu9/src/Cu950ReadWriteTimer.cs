@@ -583,7 +583,7 @@ namespace Lorvolin.Bus.Asx.FW.ControllerLib.Cu950
                         _inputNumber = 0;
                     }
                     _inputNumber = _inputNumber * READ_INTERVAL + int.Parse(number);
-                    _inputNumber = (int)(_inputNumber % DIGIT_DISPLAY);
+                    _inputNumber = _inputNumber % DIGIT_DISPLAY;
                     DisplayNumber();
                     return false;
 
