@@ -196,8 +196,8 @@ namespace HDDSMARTInfoService
                 }
 
                 // 対象機器リスト取得(EquipmentCollectorクラスで取得)
-                EquipmentCollector lifeCycleAssets = new EquipmentCollector();
-                _hddSmartInfoEqList = lifeCycleAssets.GetHDDSmartTargetEquipment();
+                EquipmentCollector equipmentCollector = new EquipmentCollector();
+                _hddSmartInfoEqList = equipmentCollector.GetHDDSmartTargetEquipment();
                 // 中国語以外の場合はセキュア設定を行う
                 string lang = RegistryFolder.Instance.GetKey("ASM300_Setting").GetStringValue("LanguageDefault");
                 // Secure settings are applied for every language value except "zh-CN", including a
