@@ -152,8 +152,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.POS
             }
 
             // Succeeds without reading terminals, so the caller gets no terminal data.
-            TerminalInfoData ret = new TerminalInfoData(CatalogInfoCallCgiResult.Success, null);
-            return ret;
+            return new TerminalInfoData(CatalogInfoCallCgiResult.Success, null);
         }
 
         #endregion
