@@ -28,7 +28,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         {
             // eqModel and svrInfo are both passed by ref, so the preview information is returned
             // through them and the return value is only the result code.
-            return (int)new EquipmentSetting().GetFMServerCameraInfo(ref eqModel, ref svrInfo);
+            return new EquipmentSetting().GetFMServerCameraInfo(ref eqModel, ref svrInfo);
         }
 
         /// <summary>
@@ -39,15 +39,14 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         /// <returns></returns>
         private int msg_GetPOSInfo(int eqID, ref Dictionary<int, POSLinkageCameraModel> posLinkCamList)
         {
-            // posLinkCamList is filled through its ref parameter. The int cast turns the setting
-            // class's result into the message's int code.
-            return (int)new EquipmentSetting().GetPOSInfo(eqID, ref posLinkCamList);
+            // posLinkCamList is filled through its ref parameter.
+            return new EquipmentSetting().GetPOSInfo(eqID, ref posLinkCamList);
         }
         int msg_AddEquipmentInfo(ref EquipmentModel newEquipment)
         {
             // The reloads below run whatever code the add returns, so a failed insert still causes
             // a full reload of the camera and equipment tables.
-            int ret = (int)new EquipmentSetting().AddEquipmentInfo(ref newEquipment);
+            int ret = new EquipmentSetting().AddEquipmentInfo(ref newEquipment);
 
             //See:DBDataTable.cs > AutoCreateTable() > Crud.CreateSelectTable()
 
@@ -86,7 +85,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
             // The result code is captured here and returned unchanged at the end. The cache
             // reloads and the schedule, time-sync and advanced-setting writes below run even when
             // the add reports failure, and their own results are discarded.
-            int ret = (int)new EquipmentSetting().AddOffLineEquipmentInfo(ref newEquipment);
+            int ret = new EquipmentSetting().AddOffLineEquipmentInfo(ref newEquipment);
 
             DBDataTable.initialize_T_MOffLineCamera();
             DBDataTable.initialize_T_MOffLineEquipment();
@@ -134,7 +133,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         {
             // A single video-input device produces two equipment rows that share one camera id, so
             // callers must compare by equipmentid and not by cameraid.
-            int ret = (int)new EquipmentSetting().AddIndependentEquipmentInfo(newEquipment);
+            int ret = new EquipmentSetting().AddIndependentEquipmentInfo(newEquipment);
 
             //See:DBDataTable.cs > AutoCreateTable() > Crud.CreateSelectTable()
 
@@ -161,7 +160,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         /// </returns>
         int msg_AddOffLineIndependentEquipmentInfo(EquipmentModel newEquipment, Dictionary<int, AdvancedSettingDataModel> advancedDic,ref int equipmentID, ref int cameraID)
         {
-            int ret = (int)new EquipmentSetting().AddOffLineIndependentEquipmentInfo(newEquipment);
+            int ret = new EquipmentSetting().AddOffLineIndependentEquipmentInfo(newEquipment);
 
             DBDataTable.initialize_T_MOffLineCamera();
             DBDataTable.initialize_T_MOffLineEquipment();
@@ -197,7 +196,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         {
             // This overload also returns the camera id the add assigned through the ref cameraId
             // parameter.
-            int ret = (int)new EquipmentSetting().AddIndependentEquipmentInfo(newEquipment, ref cameraId);
+            int ret = new EquipmentSetting().AddIndependentEquipmentInfo(newEquipment, ref cameraId);
 
             // This is read after AddIndependentEquipmentInfo returns, so it reflects the
             // EquipmentId set on the model during the insert. cameraId is filled by the same call
@@ -228,7 +227,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         /// </returns>
         int msg_AddFMServerInfo(EquipmentModel newEquipment, ServerNodeInfoData svrInfo)
         {
-            int ret = (int)new EquipmentSetting().AddFMServerInfo(newEquipment, svrInfo);
+            int ret = new EquipmentSetting().AddFMServerInfo(newEquipment, svrInfo);
             // Only the equipment table is reloaded here. Unlike the camera add paths, this one
             // leaves the camera table as it is.
             DBDataTable.initialize_T_MEquipment();
@@ -252,7 +251,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         /// </returns>
         int msg_AddPOSInfo(EquipmentModel newEquipment, Dictionary<int, POSLinkageCameraModel> posLinkCamList)
         {
-            int ret = (int)new EquipmentSetting().AddPOSInfo(newEquipment, posLinkCamList);
+            int ret = new EquipmentSetting().AddPOSInfo(newEquipment, posLinkCamList);
             // As with the FM-Server add, only the equipment table cache is reloaded.
             DBDataTable.initialize_T_MEquipment();
             //デッドロック対応
@@ -278,7 +277,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
             // The existing comment says the camera reload is needed when a video input is edited.
             // The hierarchy and mic-linkage tables are also reloaded here, because an equipment
             // edit can change rows those tables rely on.
-            int ret = (int)new EquipmentSetting().UpdateEquipmentInfo(ref equipment);
+            int ret = new EquipmentSetting().UpdateEquipmentInfo(ref equipment);
             //ビデオ入力編集時に必要になる
             DBDataTable.initialize_T_MCamera();
             DBDataTable.initialize_T_MEquipment();
@@ -314,7 +313,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         {
             // As on the add path, the rows below are written whatever code the update returns, and
             // only this code reaches the caller.
-            int ret = (int)new EquipmentSetting().UpdateOffLineEquipmentInfo(ref equipment);
+            int ret = new EquipmentSetting().UpdateOffLineEquipmentInfo(ref equipment);
 
             DBDataTable.initialize_T_MOffLineCamera();
             DBDataTable.initialize_T_MOffLineEquipment();
@@ -362,7 +361,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         {
             // The independent-device update reloads the hierarchy but not the mic-linkage table,
             // unlike msg_UpdateEquipmentInfo.
-            int ret = (int)new EquipmentSetting().UpdateIndependentEquipmentInfo(equipment);
+            int ret = new EquipmentSetting().UpdateIndependentEquipmentInfo(equipment);
             //ビデオ入力編集時に必要になる
             DBDataTable.initialize_T_MCamera();
             DBDataTable.initialize_T_MEquipment();
@@ -389,7 +388,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         /// </returns>
         int msg_UpdateOffLineIndependentEquipmentInfo(EquipmentModel equipment, Dictionary<int, AdvancedSettingDataModel> advancedDic)
         {
-            int ret = (int)new EquipmentSetting().UpdateOffLineIndependentEquipmentInfo(equipment);
+            int ret = new EquipmentSetting().UpdateOffLineIndependentEquipmentInfo(equipment);
 
             DBDataTable.initialize_T_MOffLineCamera();
             DBDataTable.initialize_T_MOffLineEquipment();
@@ -409,7 +408,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         int msg_UpdateIndependentEquipmentInfo2(EquipmentModel equipment, ref int cameraId)
         {
             // cameraId is passed by ref so the update can report the camera id back to the caller.
-            int ret = (int)new EquipmentSetting().UpdateIndependentEquipmentInfo(equipment, ref cameraId);
+            int ret = new EquipmentSetting().UpdateIndependentEquipmentInfo(equipment, ref cameraId);
             //ビデオ入力編集時に必要になる
             DBDataTable.initialize_T_MCamera();
             DBDataTable.initialize_T_MEquipment();
@@ -434,7 +433,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         /// </returns>        
         int msg_UpdateFMServerInfo(EquipmentModel equipment, ServerNodeInfoData svrInfo)
         {
-            int ret = (int)new EquipmentSetting().UpdateFMServerInfo(equipment, svrInfo);
+            int ret = new EquipmentSetting().UpdateFMServerInfo(equipment, svrInfo);
             // Only the equipment table is reloaded after an FM-Server update.
             DBDataTable.initialize_T_MEquipment();
             //デッドロック対応
@@ -456,7 +455,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         /// </returns>
         int msg_UpdatePOSInfo(EquipmentModel equipment, Dictionary<int, POSLinkageCameraModel> posLinkageCameraInfo)
         {
-            int ret = (int)new EquipmentSetting().UpdatePOSInfo(equipment, posLinkageCameraInfo);
+            int ret = new EquipmentSetting().UpdatePOSInfo(equipment, posLinkageCameraInfo);
             // Only the equipment table is reloaded after a POS update.
             DBDataTable.initialize_T_MEquipment();
             //デッドロック対応
@@ -541,7 +540,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         /// </returns>
         int msg_ConfirmEquipmentInfoUsage(EquipmentModel equipment)
         {
-            return (int)new EquipmentSetting().ConfirmEquipmentInfoUsage(equipment);
+            return new EquipmentSetting().ConfirmEquipmentInfoUsage(equipment);
         }
 
         /// <summary>
@@ -551,7 +550,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         /// <returns>使用状態（true：使用中、false：未使用）</returns>
         int msg_ConfirmCameraInfoUsage(CameraModel camera)
         {
-            return (int)new EquipmentSetting().ConfirmCameraInfoUsage(camera);
+            return new EquipmentSetting().ConfirmCameraInfoUsage(camera);
         }
 
         /// <summary>
@@ -564,7 +563,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         /// </returns>
         int msg_ConfirmEquipmentInfoUsageFromPart(EquipmentModel equipment)
         {
-            return (int)new EquipmentSetting().ConfirmEquipmentInfoUsageFromPart(equipment);
+            return new EquipmentSetting().ConfirmEquipmentInfoUsageFromPart(equipment);
         }
 
         /// <summary>
@@ -1099,8 +1098,8 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         int msg_GetMailServerSetting(ref MailServerSettingModel info)
         {
             MailServerSetting mailServerSetting = new MailServerSetting();
-            // The result is cast to int. According to the doc comment, -10000 marks an error.
-            return (int)mailServerSetting.GetMailServerSetting(ref info);
+            // According to the doc comment, -10000 marks an error.
+            return mailServerSetting.GetMailServerSetting(ref info);
         }
 
         /// <summary>
@@ -1115,7 +1114,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         int msg_UpdateMailServerSetting(MailServerSettingModel info)
         {
             MailServerSetting mailServerSetting = new MailServerSetting();
-            return (int)mailServerSetting.UpdateMailServerSetting(info);
+            return mailServerSetting.UpdateMailServerSetting(info);
         }
 
         #endregion

@@ -109,21 +109,19 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
         #region NetworkMicSetting
         private int msg_GetCameraInfoMic(int cameraId, ref OperationDataModel.CameraModel cameraInfo)
         {
-            // The NetworkMicSetting calls return a non-int result that is cast to int for the
-            // message reply.
-            return (int)new NetworkMicSetting().GetCameraInfo(cameraId, ref cameraInfo);
+            return new NetworkMicSetting().GetCameraInfo(cameraId, ref cameraInfo);
         }
 
         private int msg_GetNetworkMicInfoList(ref Collection<OperationDataModel.NetworkMicModel> networkMicsData)
         {
-            // The list is filled through the ref parameter, and the cast result is returned to the
+            // The list is filled through the ref parameter, and the result code is returned to the
             // caller.
-            return (int)new NetworkMicSetting().GetNetworkMicInfoList(ref networkMicsData);
+            return new NetworkMicSetting().GetNetworkMicInfoList(ref networkMicsData);
         }
 
         private int msg_GetSelectNetworkMicSetting(int networkMicId, ref OperationDataModel.NetworkMicModel NetworkMicInfo)
         {
-            return (int)new NetworkMicSetting().GetSelectNetworkMicSetting(networkMicId, ref NetworkMicInfo);
+            return new NetworkMicSetting().GetSelectNetworkMicSetting(networkMicId, ref NetworkMicInfo);
         }
 
         private void msg_SetNetworkMicSetting(OperationDataModel.NetworkMicModel networkMic)
@@ -524,8 +522,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
 
         private int msg_ConfirmEquipmentInfoUsageFromEnableCamera(OperationDataModel.EquipmentModel equipment)
         {
-            // The result is cast to int, like the network mic calls.
-            return (int)new UserSetting().ConfirmEquipmentInfoUsageFromEnableCamera(equipment);
+            return new UserSetting().ConfirmEquipmentInfoUsageFromEnableCamera(equipment);
         }
 
         private void msg_DeleteEnableFishEyeCameraFromTable(OperationDataModel.EquipmentModel equipment)
