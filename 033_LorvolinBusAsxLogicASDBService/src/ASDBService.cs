@@ -53,7 +53,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
                     + @"\Lorvolin\ASM300\db\";
 
                 var snsybolddbfile = $@"{svcCommonPath}{"asdb.db"}";
-                var sheetLockingolddbfile = $@"{svcCommonPath}{"asuserdb.db"}";
+                var asuserdbfile = $@"{svcCommonPath}{"asuserdb.db"}";
                 var snsyoldlogdbfile = $@"{svcCommonPath}{"astldb.db"}";
                 var deviceoldlogdbfile = $@"{svcCommonPath}{"ashddInfo.db"}";
                 var asIPClogdbfile = $@"{svcCommonPath}{"asloginfo.db"}";
@@ -93,9 +93,9 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
                     var oldsnsylogdbFile = $@"{oldSvcPath}{@"\"}{@"backup\"}{"astldb.db"}";
                     var olddvicelogFile = $@"{oldSvcPath}{@"\"}{@"backup\"}{"ashddInfo.db"}";
                     File.Copy(oldsnsyboldbFile, snsybolddbfile);
-                    if (!File.Exists(sheetLockingolddbfile))
+                    if (!File.Exists(asuserdbfile))
                     {
-                        File.Copy(oldshUserdbFile, sheetLockingolddbfile);
+                        File.Copy(oldshUserdbFile, asuserdbfile);
                     }
                     if (!File.Exists(snsyoldlogdbfile) && File.Exists(oldsnsylogdbFile))
                     {
@@ -109,7 +109,7 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
                 }
                 // Each later block checks one file again on its own, so a file skipped by an
                 // earlier failure still gets one more copy attempt here.
-                if (!File.Exists(sheetLockingolddbfile))
+                if (!File.Exists(asuserdbfile))
                 {
                     string SvcExePathName = null;
                     ManagementClass manageCimObject = new ManagementClass("Win32_Service");
@@ -124,8 +124,8 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
                     }
                     int num = SvcExePathName.LastIndexOf('\\');
                     string oldSvcPath = SvcExePathName.Substring(1, num);
-                    var oldsnsylogdbFile = $@"{oldSvcPath}{@"\"}{@"backup\"}{"asuserdb.db"}";
-                    File.Copy(oldsnsylogdbFile, sheetLockingolddbfile);
+                    var oldshUserdbFile = $@"{oldSvcPath}{@"\"}{@"backup\"}{"asuserdb.db"}";
+                    File.Copy(oldshUserdbFile, asuserdbfile);
                 }
                 if (!File.Exists(snsyoldlogdbfile))
                 {
