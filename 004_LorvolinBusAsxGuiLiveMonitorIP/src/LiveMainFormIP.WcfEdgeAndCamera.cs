@@ -313,12 +313,12 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         {
                             case SvCamPrivacyModeNtyData.PrivacyModeType.Start:
                                 {
-                                    this.uiaImageArea.OperatesCameraPrivacyModeOn((int)layoutNo);
+                                    this.uiaImageArea.OperatesCameraPrivacyModeOn(layoutNo);
                                     break;
                                 }
                             case SvCamPrivacyModeNtyData.PrivacyModeType.End:
                                 {
-                                    this.uiaImageArea.OperatesCameraPrivacyModeOff((int)layoutNo);
+                                    this.uiaImageArea.OperatesCameraPrivacyModeOff(layoutNo);
                                     break;
                                 }
                         }
@@ -440,7 +440,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     int layoutNo = this.FullAreaNoToChildLayoutNo(areaMode, fullAreaNo);
                     if (layoutNo != -1)
                     {
-                        this.uiaImageArea.OperatesCameraAutoBackFocus((int)layoutNo);
+                        this.uiaImageArea.OperatesCameraAutoBackFocus(layoutNo);
                     }
                 }
 
@@ -485,12 +485,12 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         {
                             case SvCamSuperdynamicNtyData.SuperdynamicType.Start:
                                 {
-                                    this.uiaImageArea.OperatesCameraSuperDynamicON((int)layoutNo);
+                                    this.uiaImageArea.OperatesCameraSuperDynamicON(layoutNo);
                                     break;
                                 }
                             case SvCamSuperdynamicNtyData.SuperdynamicType.End:
                                 {
-                                    this.uiaImageArea.OperatesCameraSuperDynamicOFF((int)layoutNo);
+                                    this.uiaImageArea.OperatesCameraSuperDynamicOFF(layoutNo);
                                     break;
                                 }
                         }
@@ -538,17 +538,17 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                         {
                             case SvCamCompensationNtyData.CompensationType.MODEON:
                                 {
-                                    this.uiaImageArea.OperatesCameraCompensationOn((int)layoutNo, data.compensationValue);
+                                    this.uiaImageArea.OperatesCameraCompensationOn(layoutNo, data.compensationValue);
                                     break;
                                 }
                             case SvCamCompensationNtyData.CompensationType.MODEOFF:
                                 {
-                                    this.uiaImageArea.OperatesCameraCompensationOff((int)layoutNo, data.compensationValue);
+                                    this.uiaImageArea.OperatesCameraCompensationOff(layoutNo, data.compensationValue);
                                     break;
                                 }
                             case SvCamCompensationNtyData.CompensationType.CHANGE:
                                 {
-                                    this.uiaImageArea.OperatesCameraSetCompensationValue((int)layoutNo, data.compensationValue);
+                                    this.uiaImageArea.OperatesCameraSetCompensationValue(layoutNo, data.compensationValue);
                                     break;
                                 }
                         }
@@ -644,12 +644,12 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                                     {
                                         // Start carries pan, tilt, zoom and direct. End needs only
                                         // the layout number.
-                                        this.uiaImageArea.ControllerCameraPanTiltStart((int)layoutNo, data.pan, data.tilt, data.zoom, data.direct);
+                                        this.uiaImageArea.ControllerCameraPanTiltStart(layoutNo, data.pan, data.tilt, data.zoom, data.direct);
                                         break;
                                     }
                                 case SvCtrlerPantiltNtyData.PantiltType.End:
                                     {
-                                        this.uiaImageArea.ControllerCameraPanTiltEnd((int)layoutNo);
+                                        this.uiaImageArea.ControllerCameraPanTiltEnd(layoutNo);
                                         break;
                                     }
                             }

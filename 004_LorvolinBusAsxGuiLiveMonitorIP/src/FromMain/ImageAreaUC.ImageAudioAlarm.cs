@@ -368,7 +368,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 if (cmd.CommandStatus == CommandStatus.OK)
                 {
                     var audio = (IAudio)cmd.Command;
-                    var target = (IVideoActiveX)video;
+                    var target = video;
 
                     // 再生中の起動
                     if (_playState == PlayStateType.PLAY && video.UserControl != null)
@@ -390,7 +390,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                                 target = activeX;			// 再生中のマルチライブコントロール
                                 // This carries the mute level just set on the area control over to
                                 // the substitute control.
-                                target.MuteLevel = (video as IVideoActiveX).MuteLevel;
+                                target.MuteLevel = video.MuteLevel;
                             }
                         }
                     }
@@ -429,7 +429,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 if (cmd.CommandStatus == CommandStatus.OK)
                 {
                     var audio = (IAudio)cmd.Command;
-                    var target = (IVideoActiveX)video;
+                    var target = video;
 
                     if (_playState == PlayStateType.PLAY && video.UserControl != null)
                     {
@@ -443,7 +443,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             if (activeX != null)
                             {
                                 target = activeX;			// 再生中のマルチライブコントロール
-                                target.MuteLevel = (video as IVideoActiveX).MuteLevel;
+                                target.MuteLevel = video.MuteLevel;
                             }
                         }
                     }
@@ -542,7 +542,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 if (cmd.CommandStatus == CommandStatus.OK)
                 {
                     var audio = (IAudio)cmd.Command;
-                    var target = (IVideoActiveX)video;
+                    var target = video;
 
                     // 再生中の起動
                     if (_playState == PlayStateType.PLAY && video.UserControl != null)

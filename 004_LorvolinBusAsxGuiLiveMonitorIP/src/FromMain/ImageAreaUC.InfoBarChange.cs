@@ -672,7 +672,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                             checkSD(iVideoActiveX.EquipmentId, ref isdrivecontactgeted, ref isSDskinoGeted);
                             // Without drive contact the icon is Nothing, and the stored SD states
                             // are not updated.
-                            if ((bool)isdrivecontactgeted)
+                            if (isdrivecontactgeted)
                             {
                                 // The previous states are read before SetSDStatus overwrites them,
                                 // so the error check below compares against the last refresh

@@ -159,7 +159,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                         break;
                     }
                     // タイトルの表示
-                    ivideoactivex.SetTitle(4, str, x, y, txtPosition, this.Font.Name, (int)(16), 16777215, 0, 0);
+                    ivideoactivex.SetTitle(4, str, x, y, txtPosition, this.Font.Name, 16, 16777215, 0, 0);
                     // MORテキスト表示を有効化
                     ivideoactivex.MorTextEnable = true;
                     // Only the first matching area gets the text; later areas showing the same
@@ -627,8 +627,8 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
                 , out widthCellCount, out heightCellCount);
             // アスペクト保持した状態で表示可能な横縦の最大サイズを算出
             // （対象エリアサイズ / 最大表示可能な画像表示個数 ）
-            CalculateRatioOfThreeFour(((int)formWidth - (2 * widthSelectLineCount)) / widthCellCount,
-                    ((int)formHeight - (2 * heightSelectLineCount)) / heightCellCount,
+            CalculateRatioOfThreeFour((formWidth - (2 * widthSelectLineCount)) / widthCellCount,
+                    (formHeight - (2 * heightSelectLineCount)) / heightCellCount,
                     ref imgWidth, ref imgHeight);
 
             //各表示モード毎の線幅数、セルを取得
