@@ -772,7 +772,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 }
 
                 //frmを最前方に移動させる
-                SetWindowPos(this.Handle, HWND_TOPMOST, 0, 0, 0, 0, (uint)1 | (uint)2);
+                SetWindowPos(this.Handle, HWND_TOPMOST, 0, 0, 0, 0, SWP_NOSIZE | SWP_NOMOVE);
 
                 if (this.uiaImageArea.SelectFrame == false)
                 {
@@ -788,7 +788,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                 }
 
                 //frmの最前面表示を解除する
-                SetWindowPos(this.Handle, HWND_NOTOPMOST, 0, 0, 0, 0, (uint)1 | (uint)2);
+                SetWindowPos(this.Handle, HWND_NOTOPMOST, 0, 0, 0, 0, SWP_NOSIZE | SWP_NOMOVE);
             }
         }
 
