@@ -103,8 +103,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain {
                 return;
             }
 
-            int areaMoed = areaSize;
-            int setSceneMode = GetScreenCount(areaMoed, areaModeIP);
+            int setSceneMode = GetScreenCount(areaSize, areaModeIP);
             // エリアごとに配置されている画像処理部番号リストを取得
             int[] screenNoList = _screenComponent.GetAreaNo(setSceneMode);
             int screenIndex = 0;
