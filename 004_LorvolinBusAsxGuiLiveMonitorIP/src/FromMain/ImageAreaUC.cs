@@ -21,7 +21,7 @@ using Lorvolin.Bus.Asx.FW.Commands;
 using Lorvolin.Bus.Asx.FW.Account;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.DateLib;
-using g = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
+using FromMain = Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain;
 
 
 namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
@@ -252,7 +252,7 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP.FromMain
         /// <summary>
         /// 表示エリア変更
         /// </summary>
-        public event g.ImageAreaUC.NumberOfAreaChange AreaModeChange;
+        public event FromMain.ImageAreaUC.NumberOfAreaChange AreaModeChange;
 
         /// <summary>
         /// 選択エリア選択開始
