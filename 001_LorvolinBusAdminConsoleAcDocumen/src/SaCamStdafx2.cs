@@ -46,8 +46,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // \nの直前が\rならさらに-1する
             int tmpIndex1 = findE - 1;
             // Example: "a=5\r\n" with key "a=" yields "5", not "5\r".
-            int tmpType1 = (ss[tmpIndex1] == '\r') ? tmpIndex1 : findE;
-            findE = tmpType1;
+            findE = (ss[tmpIndex1] == '\r') ? tmpIndex1 : findE;
 
             return ss.Substring(findS, findE - findS);
         }
@@ -83,8 +82,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             // カメラソフト特有の改行コードの調整対応
             // \nの直前が\rならさらに-1する
             int tmpIndex1 = findE - 1;
-            int tmpType1 = (ss[tmpIndex1] == '\r') ? tmpIndex1 : findE;
-            findE = tmpType1;
+            findE = (ss[tmpIndex1] == '\r') ? tmpIndex1 : findE;
 
             return ss.Substring(findS, findE - findS);
         }
