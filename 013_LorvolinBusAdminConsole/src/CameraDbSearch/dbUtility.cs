@@ -87,7 +87,7 @@ namespace Lorvolin.Bus.AdminConsole.CameraDbSearch
             {
                 DataRow dr = dtResult.Rows[recCnt];
 
-                idModel = Convert.ToInt32( dr[(int)0] );
+                idModel = Convert.ToInt32( dr[0] );
 
                 // Each row costs further queries: the full model row plus its version rows.
                 mdfindData = searchModelId( _objDB, idModel );
@@ -133,7 +133,7 @@ namespace Lorvolin.Bus.AdminConsole.CameraDbSearch
             {
                 DataRow dr = dtResult.Rows[recCnt];
 
-                idModel = Convert.ToInt32(dr[(int)0]);
+                idModel = Convert.ToInt32(dr[0]);
 
                 mdfindData = searchModelId(_objDB, idModel);
 
@@ -178,7 +178,7 @@ namespace Lorvolin.Bus.AdminConsole.CameraDbSearch
             {
                 DataRow dr = dtResult.Rows[recCnt];
 
-                idModel = Convert.ToInt32(dr[(int)0]);
+                idModel = Convert.ToInt32(dr[0]);
 
                 mdfindData = searchModelId(_objDB, idModel);
 
@@ -965,16 +965,16 @@ namespace Lorvolin.Bus.AdminConsole.CameraDbSearch
                 DataRow dr = dtResult.Rows[recNo];
 
                 // Gets setting value
-                int iAttrib         = Convert.ToInt32(dr[(int)6]);
-                int iKind           = Convert.ToInt32(dr[(int)3]);
-                int iName           = Convert.ToInt32(dr[(int)7]);
-                int iItemID         = Convert.ToInt32(dr[(int)2]);
-                string strDataValues = dr[(int)4].ToString();
+                int iAttrib         = Convert.ToInt32(dr[6]);
+                int iKind           = Convert.ToInt32(dr[3]);
+                int iName           = Convert.ToInt32(dr[7]);
+                int iItemID         = Convert.ToInt32(dr[2]);
+                string strDataValues = dr[4].ToString();
 
                 // A NULL id_init leaves the item with no previous value.
-                if (!dr[(int)5].Equals(System.DBNull.Value))
+                if (!dr[5].Equals(System.DBNull.Value))
                 {
-                    strInitValue = dr[(int)5].ToString();
+                    strInitValue = dr[5].ToString();
                 }
                 else
                 {
