@@ -823,7 +823,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // Each array holds one entry per terminal alarm, indexed by jndex, for 9 entries in
             // total.
             int[] camerapara = new int[9];
-            int[] camerapapapa = new int[9];
+            int[] cameraPresets = new int[9];
             int[] alm0 = new int[9];
             int[] alm1 = new int[9];
 
@@ -890,7 +890,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                 // the previous alarm cannot trigger the 99 rule here.
                 iCnt = 0;
                 camerapara[jndex] = 0;
-                camerapapapa[jndex] = 0;
+                cameraPresets[jndex] = 0;
 
                 alm0[jndex] = 0;
                 alm1[jndex] = 0;
@@ -916,14 +916,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                             // linked". Camera index 0 is stored as 1.
                             camerapara[jndex] = iindex + 1;
 
-                            camerapapapa[jndex] = pre;
+                            cameraPresets[jndex] = pre;
                         }
                     }
                 }
 
                 // A value of 99 in place of a camera number marks an alarm linked to more than one
                 // camera. For example, if cameras 3 and 5 are both set, iCnt is 2 and the slot
-                // becomes 99. camerapapapa still keeps the preset read for camera 3, the first one
+                // becomes 99. cameraPresets still keeps the preset read for camera 3, the first one
                 // found.
                 if (1 < iCnt)
                 {
@@ -946,7 +946,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // alarm i.
             p100120.Value = camerapara;
 
-            p100121.Value = camerapapapa;
+            p100121.Value = cameraPresets;
 
             p100131.Value = alm0;
 
@@ -975,7 +975,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             // Site alarms are one per camera, so these arrays are sized by Define.RecCamNum, and
             // the loop below walks the same range.
             int[] camerapara = new int[Define.RecCamNum];
-            int[] camerapapapa = new int[Define.RecCamNum];
+            int[] cameraPresets = new int[Define.RecCamNum];
             int[] alm0 = new int[Define.RecCamNum];
 
             // カメラサイトアラーム
@@ -1029,7 +1029,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
             {
                 iCnt = 0;
                 camerapara[jndex] = 0;
-                camerapapapa[jndex] = 0;
+                cameraPresets[jndex] = 0;
 
                 alm0[jndex] = 0;
 
@@ -1054,7 +1054,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
                             // means no camera is linked to this site alarm.
                             camerapara[jndex] = iindex + 1;
 
-                            camerapapapa[jndex] = pre;
+                            cameraPresets[jndex] = pre;
                         }
                     }
                 }
@@ -1073,7 +1073,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV
 
             p110150.Value = camerapara;
 
-            p110151.Value = camerapapapa;
+            p110151.Value = cameraPresets;
 
             p110161.Value = alm0;
 
