@@ -494,8 +494,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             PageDataDS.PageDataDTRow workRow;
             List<string> passValue = new List<string>();
             List<string> guideValue = new List<string>();
-            List<int> specMonCamNo = new List<int>();
-            List<int> specTvisplayCamNo = new List<int>();
+            List<int> gmenuLanguages = new List<int>();
+            List<int> screenLanguages = new List<int>();
             List<int> cpPassOutNo = new List<int>();
             List<bool> userGroup = new List<bool>();
             string workString = string.Empty;
@@ -661,9 +661,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                 for (int index = 0; index < 32; index++)
                 {
                     recProp.GetValue((int)Define.PROP_AdminOption.GmenuLanguage, index, ref wkInt);
-                    specMonCamNo.Add(wkInt);
+                    gmenuLanguages.Add(wkInt);
                 }
-                workRow.Value = specMonCamNo;
+                workRow.Value = gmenuLanguages;
                 pageData.PageDataDT.Rows.Add(workRow);
             }
 
@@ -676,9 +676,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                 for (int index = 0; index < 32; index++)
                 {
                     recProp.GetValue((int)Define.PROP_AdminOption.ScreenLanguage, index, ref wkInt);
-                    specTvisplayCamNo.Add(wkInt);
+                    screenLanguages.Add(wkInt);
                 }
-                workRow.Value = specTvisplayCamNo;
+                workRow.Value = screenLanguages;
                 pageData.PageDataDT.Rows.Add(workRow);
             }
 
