@@ -1473,11 +1473,11 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
                         // adding 1 and keeping byte 0 wraps within that byte; for example 0xFF
                         // becomes 0x00 with no carry into byte 4.
                         int iV = BitConverter.ToInt32(by, 0);
-                        byte[] bbb = BitConverter.GetBytes(iV + 1);
+                        byte[] incrementedBytes = BitConverter.GetBytes(iV + 1);
                         // The detected MAC array is assigned by reference, so the increment on the
                         // next line also writes into the detected device's own MacAddr.
                         changeTarget[i].MacAddr = info.MacAddr;
-                        changeTarget[i].MacAddr[5] = bbb[0];
+                        changeTarget[i].MacAddr[5] = incrementedBytes[0];
                     }
                     else
                     {
