@@ -748,13 +748,11 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             //setdataResultの改行コードごとに分解する
             string[] temp = setdataResult.Split(new char[] { '\r', '\n' });
 
-            String anilise;
             String trimed;
             char[] characters;
             foreach (String str in temp)
             {
-                anilise = str;
-                trimed = anilise.Trim();
+                trimed = str.Trim();
                 characters = trimed.ToCharArray();
                 // A line beginning with U+FEFF is skipped as a whole, not just its first
                 // character, so a setting on the very first line after a byte-order mark is lost.
