@@ -1692,11 +1692,11 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
 
             /// Min欄へ入力したIPアドレスを数値に変換する。
             Int32 iStartIpAddress = ConvertIPAddress(txtStartIP1.Text, txtStartIP2.Text, txtStartIP3.Text, txtStartIP4.Text);
-            iStartIpAddress = IPAddress.NetworkToHostOrder((Int32)iStartIpAddress);
+            iStartIpAddress = IPAddress.NetworkToHostOrder(iStartIpAddress);
 
             /// Max欄へ入力したIPアドレスを数値に変換する。
             Int32 iEndIpAddress = ConvertIPAddress(txtEndIP1.Text, txtEndIP2.Text, txtEndIP3.Text, txtEndIP4.Text);
-            iEndIpAddress = IPAddress.NetworkToHostOrder((Int32)iEndIpAddress);
+            iEndIpAddress = IPAddress.NetworkToHostOrder(iEndIpAddress);
 
             /// ND400の範囲チェック
             if (iStartIpAddress > iEndIpAddress)
