@@ -714,9 +714,9 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         /// </summary>
         /// <param name="imageIndex">検索機種情報番号</param>
         /// <returns>見つかった機種情報番号。見つからない場合はnull</returns>
-        /// <merharks>
+        /// <remarks>
         ///     <para> 機器のアイコンからアイコンタイプを取得</para>
-        /// </merharks>
+        /// </remarks>
         public static string SearchEquipmentImageIndex(int imageIndex)
         {
             // The result stays null for any index not listed below. This includes all camera
