@@ -205,13 +205,13 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                     while (waitingEquipmentList.Count > 0)
                     {
                         //リスト先頭から取得
-                        SearchTargetEquipmentInfo searchTageg = waitingEquipmentList[0];
+                        SearchTargetEquipmentInfo searchTarget = waitingEquipmentList[0];
                         //リストから削除
                         waitingEquipmentList.RemoveAt(0);
                         //検索終了リストに追加
-                        completeEquipmentList.Add(searchTageg);
+                        completeEquipmentList.Add(searchTarget);
                         //キャンセル済みステータスをセット
-                        equipmentSearchStatusList[searchTageg.EquipmentId] = SearchProcessStatus.Canceled;
+                        equipmentSearchStatusList[searchTarget.EquipmentId] = SearchProcessStatus.Canceled;
                     }
 
                     //検索種別によってキャンセル対象コンポーネントを区別します。
@@ -426,13 +426,13 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
             lock (waitingEquipmentList)
             {
                 //リスト先頭から取得
-                SearchTargetEquipmentInfo searchTageg = waitingEquipmentList[0];
+                SearchTargetEquipmentInfo searchTarget = waitingEquipmentList[0];
                 //リストから削除
                 waitingEquipmentList.RemoveAt(0);
                 //検索開始。検索種別(映像 or Event)はsearchConditionの内容で決定する
 
                 QueryCommandParameter param = new QueryCommandParameter();
-                param.EquipmentId = searchTageg.EquipmentId;
+                param.EquipmentId = searchTarget.EquipmentId;
 
                 CommandInfo cmdInfo;
                 string commandKeyStr;
@@ -450,7 +450,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                         if (PermissionController.Instance.QueryCommand(commandKeyStr, param, out cmdInfo))
                         {
                             ISearch searchCom = (ISearch)cmdInfo.Command;
-                            StartSearch(searchCom, null, searchTageg);
+                            StartSearch(searchCom, null, searchTarget);
                             //検索が始まった
                             return true;
                         }
@@ -464,7 +464,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                         if (PermissionController.Instance.QueryCommand(commandKeyStr, param, out cmdInfo))
                         {
                             IVmdSearch vmdSearchCom = (IVmdSearch)cmdInfo.Command;
-                            StartSearch(null, vmdSearchCom, searchTageg);
+                            StartSearch(null, vmdSearchCom, searchTarget);
                             //検索が始まった
                             return true;
                         }
@@ -474,8 +474,8 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                         break;
                 }
                 //コマンド取得に失敗
-                equipmentSearchStatusList[searchTageg.EquipmentId] = SearchProcessStatus.SearchError;
-                completeEquipmentList.Add(searchTageg);
+                equipmentSearchStatusList[searchTarget.EquipmentId] = SearchProcessStatus.SearchError;
+                completeEquipmentList.Add(searchTarget);
                 return false;
             }
         }
@@ -526,13 +526,13 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                         break;
                 }
                 //検索終了した機器を、仕掛り中のリストから削除し検索完了リストに登録
-                SearchTargetEquipmentInfo searchTageg = e.TargetEquipment;
-                searchingEquipmentList.Remove(searchTageg);
-                completeEquipmentList.Add(searchTageg);
+                SearchTargetEquipmentInfo searchTarget = e.TargetEquipment;
+                searchingEquipmentList.Remove(searchTarget);
+                completeEquipmentList.Add(searchTarget);
                 //受け取った結果を格納、ステータスは旧バージョンに合わせ、Waitingになることはない
-                equipmentSearchStatusList[searchTageg.EquipmentId] = e.SearchResultStatus;
-                searchMatchCounts[searchTageg.EquipmentId] = e.SearchMatchCount;
-                searchResultGetCounts[searchTageg.EquipmentId] = e.SearchResultGetCount;
+                equipmentSearchStatusList[searchTarget.EquipmentId] = e.SearchResultStatus;
+                searchMatchCounts[searchTarget.EquipmentId] = e.SearchMatchCount;
+                searchResultGetCounts[searchTarget.EquipmentId] = e.SearchResultGetCount;
 
                 // Each completion refills the free slots from the waiting queue, keeping at most
                 // MAX_SEARCH_THREAD devices searching at once.
@@ -761,13 +761,13 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
         {
             lock (waitingEquipmentList)
             {
-                SearchTargetEquipmentInfo searchTageg = e.TargetEquipment;
-                searchingEquipmentList.Remove(searchTageg);
-                completeEquipmentList.Add(searchTageg);
+                SearchTargetEquipmentInfo searchTarget = e.TargetEquipment;
+                searchingEquipmentList.Remove(searchTarget);
+                completeEquipmentList.Add(searchTarget);
                 //受け取った結果を格納
-                equipmentSearchStatusList[searchTageg.EquipmentId] = e.SearchResultStatus;
-                searchMatchCounts[searchTageg.EquipmentId] = e.SearchMatchCount;
-                searchResultGetCounts[searchTageg.EquipmentId] = e.SearchResultGetCount;
+                equipmentSearchStatusList[searchTarget.EquipmentId] = e.SearchResultStatus;
+                searchMatchCounts[searchTarget.EquipmentId] = e.SearchMatchCount;
+                searchResultGetCounts[searchTarget.EquipmentId] = e.SearchResultGetCount;
 
                 while (searchingEquipmentList.Count < MAX_SEARCH_THREAD && waitingEquipmentList.Count > 0)
                 {
