@@ -588,7 +588,7 @@ namespace Lorvolin.Bus.Asx.Gui.GuiLib
                             // the same sign, so +09:00 gives 540 and -03:30 gives -180 + -30 =
                             // -210. Daylight saving is not included, because BaseUtcOffset never
                             // contains it.
-                            int tmpEquipLocalTimeOffset = (((TimeSpan)(tmpPAEquipLocalTimeZoneInfo.BaseUtcOffset)).Hours * 60) + (((TimeSpan)(tmpPAEquipLocalTimeZoneInfo.BaseUtcOffset)).Minutes);   
+                            int tmpEquipLocalTimeOffset = (tmpPAEquipLocalTimeZoneInfo.BaseUtcOffset.Hours * 60) + (tmpPAEquipLocalTimeZoneInfo.BaseUtcOffset.Minutes);   
 
                             //機器LocalTimeの検索対象期間(Start/End)のDSTのために検索
                             DateTime tmpPALocalTimeStart = new DateTime(tmpSearchAs.Gmt.Year, tmpSearchAs.Gmt.Month, tmpSearchAs.Gmt.Day, tmpSearchAs.Gmt.Hour, tmpSearchAs.Gmt.Minute, tmpSearchAs.Gmt.Second, tmpSearchAs.Gmt.Millisecond);
