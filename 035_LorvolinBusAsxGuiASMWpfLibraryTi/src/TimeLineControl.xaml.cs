@@ -1345,7 +1345,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.TimeLineControl
                 // instead of around the mouse.
                 TimeSpan seekBarForScaleStartTime = (DateTime)SeekBar.Tag - _pageInfo.pageStartDate;
                 double tempPosition = seekBarForScaleStartTime.TotalSeconds / _pageTime[_pageInfo.scale];
-                double seekBarAbsolutePos = 400 * tempPosition;
+                double seekBarAbsolutePos = TIME_LINE_LENGTH * tempPosition;
 
                 ChangeScale(val, seekBarAbsolutePos, direction, _pageInfo.scale);
                 
