@@ -575,8 +575,7 @@ namespace PelleDex
         {
             // All fields are value types or immutable strings, so the copy constructor is already
             // a full deep copy.
-            PluginSDKCameraModel cameraData = new PluginSDKCameraModel(this);
-            return cameraData;
+            return new PluginSDKCameraModel(this);
         }
     }
 
@@ -881,8 +880,7 @@ namespace PelleDex
         public object Clone()
         {
             // Deep copy: the camera entries are cloned through the copy constructor.
-            PluginSDKEquipmentModel equipmentData = new PluginSDKEquipmentModel(this);
-            return equipmentData;
+            return new PluginSDKEquipmentModel(this);
         }
     }
 
