@@ -48,6 +48,17 @@ namespace PelleDex
 
         private static readonly object clientLock = new object();
 
+        /// <summary>
+        /// Looks up a plug-in's callback channel under the lock that guards the name map.
+        /// </summary>
+        private static bool TryGetClient(string name, out IASM300PluginCallbackService channel)
+        {
+            lock (clientLock)
+            {
+                return client.TryGetValue(name, out channel);
+            }
+        }
+
 
         /// <summary>
         /// Must run inside a service call, because OperationContext.Current supplies the caller's
@@ -73,12 +84,9 @@ namespace PelleDex
                 return false;
             }
             IASM300PluginCallbackService channel;
-            lock (clientLock)
+            if (!TryGetClient(name, out channel))
             {
-                if (!client.TryGetValue(name, out channel))
-                {
-                    return false;
-                }
+                return false;
             }
             // The entry is removed even if the client cannot be reached.
             try
@@ -192,12 +200,9 @@ namespace PelleDex
                 return -1;
             }
             IASM300PluginCallbackService channel;
-            lock (clientLock)
+            if (!TryGetClient(name, out channel))
             {
-                if (!client.TryGetValue(name, out channel))
-                {
-                    return -2;
-                }
+                return -2;
             }
             try
             {
@@ -217,12 +222,9 @@ namespace PelleDex
                 return -1;
             }
             IASM300PluginCallbackService channel;
-            lock (clientLock)
+            if (!TryGetClient(name, out channel))
             {
-                if (!client.TryGetValue(name, out channel))
-                {
-                    return -2;
-                }
+                return -2;
             }
             // Delivery failures are swallowed, so 0 does not mean the client received the notice.
             try
@@ -242,12 +244,9 @@ namespace PelleDex
                 return -1;
             }
             IASM300PluginCallbackService channel;
-            lock (clientLock)
+            if (!TryGetClient(name, out channel))
             {
-                if (!client.TryGetValue(name, out channel))
-                {
-                    return -2;
-                }
+                return -2;
             }
             try
             {
@@ -266,12 +265,9 @@ namespace PelleDex
                 return -1;
             }
             IASM300PluginCallbackService channel;
-            lock (clientLock)
+            if (!TryGetClient(name, out channel))
             {
-                if (!client.TryGetValue(name, out channel))
-                {
-                    return -2;
-                }
+                return -2;
             }
             try
             {
