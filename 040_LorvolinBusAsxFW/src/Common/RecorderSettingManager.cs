@@ -76,18 +76,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
                 }
                 // Versions are parsed as en-US decimals, so "1.10" and "1.1" count as equal here.
                 // A version string that is not numeric throws FormatException and stops Load.
-                if (double.Parse(a.version, styles, ci) == double.Parse(b.version, styles, ci))
-                {
-                    return 0;
-                }
-                if (double.Parse(a.version, styles, ci) < double.Parse(b.version, styles, ci))
-                {
-                    return 1;
-                }
-                else
-                {
-                    return -1;
-                }
+                return double.Parse(b.version, styles, ci).CompareTo(double.Parse(a.version, styles, ci));
             });
             _RecorderSetting.recorder.ForEach(rec1 =>
             {
@@ -113,21 +102,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
 
             _RecorderSettingResolution.ForEach(rec =>
             {
-                rec.cameralist.Sort((a, b) =>
-                {
-                    if (double.Parse(a.version, styles, ci) == double.Parse(b.version, styles, ci))
-                    {
-                        return 0;
-                    }
-                    if (double.Parse(a.version, styles, ci) < double.Parse(b.version, styles, ci))
-                    {
-                        return 1;
-                    }
-                    else
-                    {
-                        return -1;
-                    }
-                });
+                rec.cameralist.Sort((a, b) => double.Parse(b.version, styles, ci).CompareTo(double.Parse(a.version, styles, ci)));
                 rec.cameralist.ForEach(cam1 =>
                 {
                     rec.cameralist.ForEach(cam2 =>
