@@ -187,7 +187,6 @@ namespace Lorvolin.Bus.Asx.Gui.LiveMonitorIP
                     APLog.Print("TRACE", APLog.LogLevel.ERROR, "[WCF] SvHddCommandNtyEvent()" + ex.Message);
                     // The exception is only logged, since inside the queued delegate it would surface
                     // on the UI thread and not to the WCF caller.
-                    return;
                 }
             }));
         }
