@@ -235,6 +235,7 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
                  // gives the same value because the properties have no logic.
                  _cameraLogId = source._cameraLogId;
                  _cameraLogPass = source.CameraLogPass;
+                 _encCameraLogPass = source.EncCameraLogPass;
                  _ipAddress = source.IPAddress;
                  _httpPortNo = source.HttpPortNo;
                  _ftpPortNo = source.FtpPortNo;
@@ -568,8 +569,6 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
         {
             get
             {
-                // This value is not copied by the copy constructor, so it is not carried over by
-                // Clone.
                 return _encCameraLogPass;
             }
             set
