@@ -28,8 +28,8 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.DatePickerControl
         public event EventHandler ValueChanged;
 
         /// <summary>
-        /// Setting this also rewrites the thread culture's short date pattern, so it affects every
-        /// later date formatting on this thread.
+        /// Setting a non-empty format also rewrites the thread culture's short date pattern, so it
+        /// affects every later date formatting on this thread.
         /// </summary>
         public string CustomFormat
         {
@@ -196,8 +196,7 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.DatePickerControl
         {
             InitializeComponent();
 
-            // Runs with the empty initial format, which sets an empty short date pattern on the
-            // thread culture.
+            // Runs with the empty initial format, which leaves the language's short date pattern.
             SetDateFormat();
             // Starts on today's date so that Value and Text have a date to read right after
             // construction.
@@ -229,6 +228,12 @@ namespace Lorvolin.Bus.Asx.Gui.ScalingLibrary.DatePickerControl
         private void SetDateFormat()
         {
             this.OutputLogEvent(System.Reflection.MethodBase.GetCurrentMethod().Name, null);
+
+            // No custom format yet: the language's own short date pattern stays.
+            if (string.IsNullOrEmpty(this._dateFormat))
+            {
+                return;
+            }
 
             // CurrentCulture may be read-only, so a clone is edited and assigned back instead of
             // changing it in place.
