@@ -224,10 +224,11 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBService
             //ローカルTLサーバ接続可
             if (systemSetting.LocalTLServerEnable && start != 0)
             {
-                String addr = "net.tcp://" + "localhost" + ":" + Convert.ToString(start) + "/asdbtlremote/WcfService";
+                // Only a timeline server on this machine connects: the endpoint listens on the loopback address alone.
+                String addr = "net.tcp://" + "127.0.0.1" + ":" + Convert.ToString(start) + "/asdbtlremote/WcfService";
                 //サービス追加
                 sh.AddServiceEndpoint(typeof(WcfDbIfLib.IWcfAsDb),
-                new NetTcpBinding(SecurityMode.None),
+                new NetTcpBinding(SecurityMode.None) { HostNameComparisonMode = HostNameComparisonMode.Exact },
                 addr);
                 
                 //サービス開始

@@ -5,6 +5,8 @@ using System.Data.SQLite;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.ServiceModel;
 using System.Threading;
@@ -333,6 +335,27 @@ namespace Lorvolin.Tests.ASDBService
             Asdb.UpdateSystemInfo(new BasicSettingModel { LimitDaysFlag = true, LimitDays = 30 });
             Assert.True(api.GetSystemInfo(out basicInfo));
             Assert.Equal(30, basicInfo.LimitDays);
+        }
+
+        [Fact]
+        public void TheTimelineInterfaceListensOnTheLoopbackAddressOnly()
+        {
+            // 127.0.0.2 stands for any other address of the machine: every network namespace has it, and a
+            // listener on all addresses answers there too.
+            Func<string, bool> reaches = address =>
+            {
+                try
+                {
+                    using (var client = new TcpClient()) client.Connect(IPAddress.Parse(address), _host.TimeLinePort);
+                    return true;
+                }
+                catch (SocketException)
+                {
+                    return false;
+                }
+            };
+            Assert.True(AsdbServiceHost.WaitFor(() => reaches("127.0.0.1")));
+            Assert.False(reaches("127.0.0.2"));
         }
 
         [Fact]
