@@ -136,18 +136,18 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             try
             {
 
-                // The damaged file is removed first because File.Copy does not overwrite an
-                // existing target.
-                System.IO.File.Delete(_dbPath);
                 if (System.IO.File.Exists(_recovPath))
                 {
+                    // The damaged file is removed first because File.Copy does not overwrite an
+                    // existing target.
+                    System.IO.File.Delete(_dbPath);
                     System.IO.File.Copy(_recovPath, _dbPath);
 
                 }
                 else
                 {
-                    // With no backup the damaged file is already deleted, and this is reported as
-                    // a failed restore.
+                    // With no backup the damaged file is kept, and this is reported as a failed
+                    // restore.
                     return true;     //If ther is no backup file, Reove fail
 
                 }
