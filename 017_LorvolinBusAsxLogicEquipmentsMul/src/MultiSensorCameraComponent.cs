@@ -1515,28 +1515,28 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.MultiSensorCamera
                 {
                     if ((StreamType)multiSensorCameraChInfo.StreamType == StreamType.First)
                     {
-                        if (multiSensorCameraChInfo.LogOnInfo.RtspMode_h264_1 == 2)
+                        if (multiSensorCameraChInfo.LogOnInfo.RtspMode_h265_1 == 2)
                         {
                             return true;
                         }
                     }
                     else if ((StreamType)multiSensorCameraChInfo.StreamType == StreamType.Second)
                     {
-                        if (multiSensorCameraChInfo.LogOnInfo.RtspMode_h264_2 == 2)
+                        if (multiSensorCameraChInfo.LogOnInfo.RtspMode_h265_2 == 2)
                         {
                             return true;
                         }
                     }
                     else if ((StreamType)multiSensorCameraChInfo.StreamType == StreamType.Third)
                     {
-                        if (multiSensorCameraChInfo.LogOnInfo.RtspMode_h264_3 == 2)
+                        if (multiSensorCameraChInfo.LogOnInfo.RtspMode_h265_3 == 2)
                         {
                             return true;
                         }
                     }
                     else if ((StreamType)multiSensorCameraChInfo.StreamType == StreamType.Fourth)
                     {
-                        if (multiSensorCameraChInfo.LogOnInfo.RtspMode_h264_4 == 2)
+                        if (multiSensorCameraChInfo.LogOnInfo.RtspMode_h265_4 == 2)
                         {
                             return true;
                         }

@@ -1,7 +1,8 @@
 // Device stand-in, multi-sensor camera and network microphone part: what their log-on replies add after the UID,
 // computed from the request (codec, channel) and the device's channels, and the CGI the device received.
 // Multi-sensor log-on (MultiSensorCamera…_Getuid_Cgi?vcodec=CODEC&ch=N): JPEG is delivered as dual JPEG, the other
-// codecs by auto unicast on even UDP ports per channel; audio in/out. Network microphone log-on: unicast audio.
+// codecs by auto unicast on even UDP ports per channel; audio in/out; with RtspMode set, that RTSP mode for the four streams
+// of the asked H.264/H.265 codec (RtspMode_h265_1…4 for vcodec=h265…). Network microphone log-on: unicast audio.
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
@@ -12,6 +13,9 @@ namespace DeviceStandIn
     {
         private readonly List<string> _logOnRequests = new List<string>();
         private string _audioOutUid;
+
+        /// <summary>The RTSP mode a multi-sensor log-on reply gives the streams of the asked H.264/H.265 codec (0: no such lines).</summary>
+        public int RtspMode { get; set; }
 
         /// <summary>The log-on CGI received, "Name?key=value&amp;…" in order.</summary>
         public List<string> LogOnRequests
@@ -57,9 +61,12 @@ namespace DeviceStandIn
             if (name.StartsWith("MultiSensorCamera"))
             {
                 bool jpeg = query["vcodec"] == "jpeg";
+                string codec = (query["vcodec"] ?? "").Split('_')[0];
+                string rtspMode = RtspMode != 0 && codec.StartsWith("h26")
+                    ? string.Concat(Enumerable.Range(1, 4).Select(n => "RtspMode_" + codec + "_" + n + "=" + RtspMode + "\r\n")) : "";
                 return "Delivery=" + (jpeg ? "DualJpeg" : "AutoUnicast") + "\r\nUdpPort=" + (30000 + 2 * ch) + "\r\nAudioUdpPort=" + (31000 + 2 * ch)
                     + "\r\nOutPort=" + (32000 + 2 * ch) + "\r\nAudioMode=In_Out\r\nAudioBitrate=64\r\nAudioCodec=AAC\r\nResolution=" + (jpeg ? 640 : 1920)
-                    + "\r\nRatio=" + (jpeg ? "four_three" : "sixteen_nine") + "\r\n";
+                    + "\r\nRatio=" + (jpeg ? "four_three" : "sixteen_nine") + "\r\n" + rtspMode;
             }
             if (name.StartsWith("NetworkMic"))
             {

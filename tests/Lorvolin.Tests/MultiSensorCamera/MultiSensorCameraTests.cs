@@ -35,6 +35,7 @@ namespace Lorvolin.Tests.MultiSensorCamera
         private readonly AsdbRemoteHost _asdb;
         private readonly RegistryRemoteObject _registry = new RegistryRemoteObject();
         private Thread _thread;
+        private bool _internetMode;
 
         public MultiSensorCameraTests()
         {
@@ -44,7 +45,7 @@ namespace Lorvolin.Tests.MultiSensorCamera
             RemotingServices.Marshal(_registry, "messageRegistry");
             _asdb.Served.GetEquipmentInfoRemote += (int id, ref EquipmentModel model) =>
             {
-                model = new EquipmentModel { EquipmentId = id, EquipmentLoginId = "admin", EquipmentLoginPass = "pw" };
+                model = new EquipmentModel { EquipmentId = id, EquipmentLoginId = "admin", EquipmentLoginPass = "pw", UseFtpFlag = _internetMode };
                 return 0;
             };
             _asdb.Served.GetSystemSettingRemote += (ref SystemSettingModel model) => { model = new SystemSettingModel(); return 0; };
@@ -134,6 +135,19 @@ namespace Lorvolin.Tests.MultiSensorCamera
             Assert.Equal(LogOnResult.Ok, first.LogOnInfo.Result);
             Assert.Equal("MultiSensorCameraMpegJpeg_Getuid_Cgi_Retry", _device.LogOnRequests.Last().Split('?')[0]);
             camera.StopLogOnRetry(first);
+        }
+
+        [Fact]
+        public void InternetMode_IsSetOnAnH265StreamWhoseRtspModeIsTwo()
+        {
+            _internetMode = true;
+            _device.RtspMode = 2;
+            MultiSensorCameraComponent camera = LoadCamera();
+            MultiSensorCameraChInfo h265 = camera.EncoderChDictionary[3];
+            camera.LogOn(h265);
+            camera.InternetModeSet(h265);
+            Assert.Equal(LogOnResult.Ok, h265.LogOnInfo.Result);
+            Assert.StartsWith("p1=h265&p2=1&", _device.LastCommand("Camera_InternetMode_Set_Cgi"));
         }
 
         [Fact]
