@@ -21,12 +21,17 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server
         /// </summary>
         private static List<IClient> _clients = new List<IClient>();
         /// <summary>
+        /// クライアントリストの排他用オブジェクト
+        /// </summary>
+        private static readonly object _syncRoot = new object();
+        /// <summary>
         /// クライアントリスト
         /// </summary>
         public static List<IClient> Clients
         {
-            // Returns the live static list itself, not a copy, so callers see and can change the
-            // same entries that Initialize adds to.
+            // Returns the current list. Initialize never adds to a list once handed out: it puts a
+            // copy holding the new client in its place, so enumerating this list is safe while another
+            // terminal registers. Clear empties the current list.
             get { return _clients ; }
         }
         #endregion
@@ -45,10 +50,15 @@ namespace Lorvolin.Bus.Asx.Logic.WcfLiveIP.Server
                 // The list is static and shared by every service instance, so a terminal that
                 // calls Initialize more than once is registered only once, as long as it reports
                 // the same callback object. Entries are never removed in this class.
-                if (!_clients.Contains(srv))
+                bool added;
+                lock (_syncRoot)
                 {
+                    added = !_clients.Contains(srv);
                     // リストに格納
-                    _clients.Add(srv);
+                    if (added) _clients = new List<IClient>(_clients) { srv };
+                }
+                if (added)
+                {
                     // クライアントに初回排他制御の設定を行うようにする
                     Task callback = Task.Run(() =>
                     {

@@ -108,5 +108,41 @@ namespace Lorvolin.Tests.LiveMonitorLib
                 host.Abort();
             }
         }
+
+        [Fact]
+        public void ATerminalRegistersWhileTheClientsAreBeingNotified()
+        {
+            SynchronizationContext.SetSynchronizationContext(null);
+            string url = FreeTcpUrl("LiveMonitorIP");
+            var host = new ServiceHost(typeof(ServerImpl));
+            host.AddServiceEndpoint(typeof(IServer), new NetTcpBinding(SecurityMode.None), url);
+            host.Open();
+            var first = new ClientImpl();
+            var second = new ClientImpl();
+            first.ClCheckExclusionControlNtyEvent += data => true;
+            second.ClCheckExclusionControlNtyEvent += data => true;
+            var firstFactory = new DuplexChannelFactory<IServer>(new InstanceContext(first), new NetTcpBinding(SecurityMode.None), url);
+            var secondFactory = new DuplexChannelFactory<IServer>(new InstanceContext(second), new NetTcpBinding(SecurityMode.None), url);
+            try
+            {
+                firstFactory.CreateChannel().Initialize();
+                int notified = 0;
+                // The live monitor goes through its clients (one so far) while a second terminal registers.
+                foreach (IClient client in ServerImpl.Clients)
+                {
+                    secondFactory.CreateChannel().Initialize();
+                    notified++;
+                }
+                Assert.Equal(1, notified);
+                Assert.Equal(2, ServerImpl.Clients.Count);
+            }
+            finally
+            {
+                ServerImpl.Clients.Clear();
+                firstFactory.Abort();
+                secondFactory.Abort();
+                host.Abort();
+            }
+        }
     }
 }
