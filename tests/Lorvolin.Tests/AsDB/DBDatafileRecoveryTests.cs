@@ -45,10 +45,11 @@ namespace Lorvolin.Tests.AsDB
                 Assert.Equal(DBDatafileRecovery.DBFileOK, new DBDatafileRecovery(DBDatafileRecovery.DBFileType.HDDInfo).State);
                 SQLiteConnection.ClearAllPools();
 
-                // Damaged with no backup: the restore fails.
+                // Damaged with no backup: the restore fails and the damaged file is kept.
                 File.Delete(bak);
                 File.WriteAllText(db, new string('y', 4096));
                 Assert.Equal(DBDatafileRecovery.DBFileRecoveryError, new DBDatafileRecovery(DBDatafileRecovery.DBFileType.HDDInfo).State);
+                Assert.Equal(new string('y', 4096), File.ReadAllText(db));
             }
             finally
             {
@@ -57,30 +58,6 @@ namespace Lorvolin.Tests.AsDB
                 File.Delete(bak);
                 if (hadDb) { File.Move(saved + ".db", db); }
                 if (hadBak) { File.Move(saved + ".bak", bak); }
-            }
-        }
-
-        [Fact]
-        public void DamagedFileWithNoBackupIsKept()
-        {
-            Directory.CreateDirectory(DbFolder);
-            string db = Path.Combine(DbFolder, "astldb.db"), bak = Path.Combine(DbFolder, "astldb.bak");
-            string saved = Path.Combine(Path.GetTempPath(), "astldb-" + Guid.NewGuid().ToString("N"));
-            bool hadDb = File.Exists(db), hadBak = File.Exists(bak);
-            if (hadDb) File.Move(db, saved + ".db");
-            if (hadBak) File.Move(bak, saved + ".bak");
-            try
-            {
-                File.WriteAllText(db, new string('y', 4096));
-                Assert.Equal(DBDatafileRecovery.DBFileRecoveryError, new DBDatafileRecovery(DBDatafileRecovery.DBFileType.ASTLDB).State);
-                Assert.Equal(new string('y', 4096), File.ReadAllText(db));
-            }
-            finally
-            {
-                SQLiteConnection.ClearAllPools();
-                File.Delete(db);
-                if (hadDb) File.Move(saved + ".db", db);
-                if (hadBak) File.Move(saved + ".bak", bak);
             }
         }
     }
